@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Singletons
+{
+    public sealed partial class DeviceListForm : Form
+    {
+		internal sealed class DeviceEntry
+		{
+			public bool isSelected;
+
+            public string name;
+			public string path;
+			public string address;
+			public string description;
+			public int index;
+
+			/// <summary>
+			/// Defaults come from stored values and a label resource. For channels, only path is
+			/// overwritten later.
+			/// </summary>
+			public DeviceEntry()
+			{
+				isSelected = (ResourceStore.dik(10992) != 0);
+				name = "";
+				path = "";
+				address = "";
+				description = LabelResourceStore.dim(3055);
+				index = ResourceStore.dik(10996);
+			}
+		}
+
+		private List<DeviceEntry> dsr;
+
+		private DataSet dss;
+
+		private ComponentResourceManager dst;
+		private IContainer dsu;
+		private Button dsv;
+		private TextBox dsw;
+		private ListBox dsx;
+		private Label dsy;
+		private Label dsz;
+		private Label dta;
+		private TextBox dtb;
+		private Button dtc;
+		private FolderBrowserDialog dtd;
+		private OpenFileDialog dte;
+		private GroupBox dtf;
+		private CheckBox dtg;
+		private Label dth;
+		private ComboBox dti;
+		private Button dtj;
+		private Button dtk;
+		private ProgressBar dtl;
+		private Label dtm;
+		private TextBox dtn;
+		private ChannelDefinition[] dsq;
+
+		/// <summary>
+		/// channels is kept as dsq and is also iterated below. A null array throws at the foreach.
+		/// </summary>
+		public DeviceListForm(ChannelDefinition[] channels, DataSet dataSet)
+		{
+			dsr = new List<DeviceEntry>();
+			dsu = null;
+			dst = new ComponentResourceManager(typeof(DordeVex.Language));
+			dsq = channels;
+			dss = dataSet;
+			dto();
+			Holder246.kii(this, FontResolver.oql(CultureContext.ixk()));
+			foreach (Control group in Controls)
+			{
+				if (StaticHolder259.pwz(group) == typeof(GroupBox))
+				{
+					Holder246.kii(group, LayoutSource.opj(CultureContext.ixk()));
+					foreach (Control control in ((GroupBox)group).Controls)
+					{
+						if ((StaticHolder259.pwz(control) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10952))
+							InstanceHolder272.nen(control, TextResources.onn(CultureContext.ixk()));
+					}
+				}
+				if ((StaticHolder259.pwz(group) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10956))
+					InstanceHolder272.nen(group, TextResources.onn(CultureContext.ixk()));
+			}
+			// Each channel goes either to dsx, with a DeviceEntry added to dsr in the same order,
+			// or to dti, depending on how eev() compares with a stored value. Entries in dti get
+			// no DeviceEntry.
+			foreach (ChannelDefinition channel in channels)
+			{
+				if (((int)channel.eev() == ResourceStore.dik(10964) ? 1 : 0) != ResourceStore.dik(10968))
+				{
+					DeviceEntry entry = new DeviceEntry();
+					entry.path = channel.eez();
+					dsr.Add(entry);
+					dsx.Items.Add(channel.eez());
+				}
+				else
+				{
+					dti.Items.Add(channel.eez());
+				}
+			}
+			// When dsx is empty nothing is selected, and Holder149.jzy is applied to dtf with a
+			// stored flag instead.
+			if (dsx.Items.Count > 0)
+				dsx.SelectedIndex = 0;
+			else
+				Holder149.jzy(dtf, ResourceStore.dik(10988) != 0);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && dsu != null)
+				dsu.Dispose();
+			base.Dispose(disposing);
+        }
+    }
+}
