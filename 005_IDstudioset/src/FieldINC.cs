@@ -77,7 +77,7 @@ namespace IDstudio_set
             // and has zero position and size.
             Var_Field = "";
             v_ExternalImagePath = "";
-            v_ImageStorageLocation = FileLocation.Database;
+            v_ImageStorageLocation = FileLocation.Internal;
             Var_Label = "";
             Var_Type = BoxType.Text;
             Var_Display = true;

@@ -97,11 +97,9 @@ namespace IDstudio_set
                         // When the file exists but its root element does not match this type, the
                         // file is overwritten with a fresh default layout holding only the path,
                         // and that default becomes this instance's state.
+                        XmlReader.Close();
                         LoadedFromFile.SaveSettings("");
                     }
-                    //Close Reader
-                    XmlReader.Close();
-                    StreamReader.Close();
                 }
                 catch (Exception General_Exception)
                 {
@@ -109,6 +107,12 @@ namespace IDstudio_set
                     // below, so this instance takes the path and the fresh default field array of
                     // 1028 entries, and its previous fields are dropped.
                     MessageBox.Show("Error: could not load settings file " + this.Var_IdFile + " Description:" + General_Exception.Message, "");
+                }
+                finally
+                {
+                    //Close Reader
+                    XmlReader.Close();
+                    StreamReader.Close();
                 }
                 //configure this instance with the values from the loaded instance.
                 this.Var_IdFile = LoadedFromFile.IdFile;

@@ -407,14 +407,17 @@ namespace IDstudio_set
                         objSettings = (IDstudio_Visitor_LocalSettings)xmlObjSer.Deserialize((System.Xml.XmlReader)xmlReader);
                     }
 
-                    xmlReader.Close();
-                    readerStream.Close();
                 }
                 catch (Exception e)
                 {
                     // The message is shown and the method goes on. The assignments below still
                     // run, using whatever objSettings holds at this point.
                     MessageBox.Show("The file " + Var_SettingFile + " is not a LocalDesigner setting file: " + e.Message, "Wrong file");                    
+                }
+                finally
+                {
+                    xmlReader.Close();
+                    readerStream.Close();
                 }
 
                 // Every setting is copied field by field, so a property that SaveSettings writes

@@ -317,11 +317,12 @@ namespace IDstudio_set
 
             if (TempIDfile.IsSettingsFileExisting())
             {
+                StreamReader file = null;
                 try
                 {
                     XmlSerializer LocalXMLSerializer = new XmlSerializer(TempIDfile.GetType());
 
-                    StreamReader file = new StreamReader(Var_SettingFile);
+                    file = new StreamReader(Var_SettingFile);
                     XmlTextReader reader = new XmlTextReader(file);
                     // A file containing a DTD makes the reader throw. The catch below reports it
                     // and the defaults are then applied.
@@ -341,13 +342,16 @@ namespace IDstudio_set
 
 
                     reader.Close();
-                    file.Close();
                 }
                 catch (Exception errormsg)
                 {
                     // Reports the problem but does not stop. The copy below still runs with
                     // whatever TempIDfile holds.
                     DialogResult Result = MessageBox.Show("Could not open file " + Var_SettingFile + "\nError detail: " + errormsg.Message, "Warning");
+                }
+                finally
+                {
+                    file?.Close();
                 }
 
                 // Every property that should survive a reload must be listed here. A property
