@@ -17,7 +17,7 @@ namespace DordeVex
 	[Serializable()]
     public class ImgBox : Element
 	{
-        private ImageLocation v_ImageLocation = ImageLocation.AZ;
+        private ImageLocation v_ImageLocation = ImageLocation.Internal;
         private string v_ExternalImagePath = "";
         private bool v_StretchImage = false;
         public	string[] FieldsToSelect = new string[0];

@@ -22,16 +22,6 @@ namespace DordeVex {
     }
 
     /// <summary>
-    /// An unset field of this type is 0, meaning Internal.
-    /// </summary>
-    public enum ImageLocation : int {
-
-        Internal = 0,
-
-        External = 1,
-    }
-
-    /// <summary>
     /// An unset field of this type is 0, meaning Move, not Nothing.
     /// </summary>
     public enum OnGroupResize : int {

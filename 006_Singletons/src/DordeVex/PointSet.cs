@@ -99,21 +99,21 @@ namespace DordeVex
                 // offsets is still shifted back to zero.
                 foreach (PointWr p in points)
                 {
-                    x = p.PointX;
-                    y = p.PointY;
+                    x = p.X;
+                    y = p.Y;
                     break;
                 }
                 foreach (PointWr p in points)
                 {
-                    if (p.PointX < x)
-                        x = p.PointX;
-                    if (p.PointY < y)
-                        y = p.PointY;
+                    if (p.X < x)
+                        x = p.X;
+                    if (p.Y < y)
+                        y = p.Y;
                 }
                 foreach (PointWr p in points)
                 {
-                    p.PointX = p.PointX - x;
-                    p.PointY = p.PointY - y;
+                    p.X = p.X - x;
+                    p.Y = p.Y - y;
                 }
                 this.X = this.X + x;
                 this.Y = this.Y + y;
@@ -125,7 +125,7 @@ namespace DordeVex
 
             foreach (PointWr pt in points)
             {
-                int i = _curvedPoints.Add(new Point(pt.PointX + this.X, pt.PointY + this.Y));
+                int i = _curvedPoints.Add(new Point(pt.X + this.X, pt.Y + this.Y));
             }
             return _curvedPoints;
         }
@@ -142,10 +142,10 @@ namespace DordeVex
             {
                 foreach (PointWr p in points)
                 {
-                    if (p.PointX > x)
-                        x = p.PointX;
-                    if (p.PointY > y)
-                        y = p.PointY;
+                    if (p.X > x)
+                        x = p.X;
+                    if (p.Y > y)
+                        y = p.Y;
                 }
                 Y1 = Y + y;
                 X1 = X + x;
@@ -197,14 +197,14 @@ namespace DordeVex
             int bottom = this.Y1;
             foreach (PointWr p in points)
             {
-                if (left > this.X + p.PointX)
-                    left = this.X + p.PointX;
-                if (top > this.Y + p.PointY)
-                    top = this.Y + p.PointY;
-                if (right < this.X + p.PointX)
-                    right = this.X + p.PointX;
-                if (bottom < this.Y + p.PointY)
-                    bottom = this.Y + p.PointY;
+                if (left > this.X + p.X)
+                    left = this.X + p.X;
+                if (top > this.Y + p.Y)
+                    top = this.Y + p.Y;
+                if (right < this.X + p.X)
+                    right = this.X + p.X;
+                if (bottom < this.Y + p.Y)
+                    bottom = this.Y + p.Y;
             }
             Rectangle r = new Rectangle(left, top, right - left, bottom - top);
             return r.Contains(x, y);
@@ -218,8 +218,8 @@ namespace DordeVex
                 {
                     // Integer division truncates toward zero. With scale 10, 27 becomes 20 and -7
                     // becomes 0. A scale of 0 throws DivideByZeroException.
-                    p.PointX = scale * (p.PointX / scale);
-                    p.PointY = scale * (p.PointY / scale);
+                    p.X = scale * (p.X / scale);
+                    p.Y = scale * (p.Y / scale);
                 }
             }
         }
@@ -277,7 +277,7 @@ namespace DordeVex
             {
                 p.selected = false;
                 Rectangle r = new Rectangle(x, y, x1 - x, y1 - y);
-                if (r.Contains(p.PointX + X, p.PointY + Y))
+                if (r.Contains(p.X + X, p.Y + Y))
                 {
                     p.selected = true;
                 }
@@ -340,8 +340,8 @@ namespace DordeVex
             foreach (PointWr p in points)
             {
                 Lines[indx++] = new PointF(
-                (p.PointX + X + x) * varsZoom,
-                 (p.PointY + Y + y) * varsZoom);
+                (p.X + X + x) * varsZoom,
+                 (p.Y + Y + y) * varsZoom);
             }
             // With three or more points, a closed shape is added as a polygon and an open one as a
             // cardinal curve, whatever Curved says.
@@ -376,8 +376,8 @@ namespace DordeVex
             foreach (PointWr pt in points)
             {
                 Lines[indx++] = new PointF(
-               (pt.PointX + X + x) * varsZoom,
-                (pt.PointY + Y + y) * varsZoom);
+               (pt.X + X + x) * varsZoom,
+                (pt.Y + Y + y) * varsZoom);
             }
             
             // Polygons and curves need at least three points. Fewer are drawn as plain lines, even

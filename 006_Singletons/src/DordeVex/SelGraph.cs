@@ -41,7 +41,7 @@ namespace DordeVex
                 // The NewPointHandle is offset from the vertex by SUB_PICTURE_HANDLE_LENGTH and
                 // SUB_PICTURE_HANDLE_HEIGHT rather than placed on the PointHandle at the same
                 // spot.
-                PointWr pw = new PointWr(element.x + SUB_PICTURE_HANDLE_LENGTH, element.y + SUB_PICTURE_HANDLE_HEIGHT);
+                PointWr pw = new PointWr(element.X + SUB_PICTURE_HANDLE_LENGTH, element.Y + SUB_PICTURE_HANDLE_HEIGHT);
                 NewPointHandle h = NewPointHandle(pw, (int)index);
                 h.setBoundTo(element);
                 handles.Add(h);
@@ -91,7 +91,7 @@ namespace DordeVex
             {
                 index = index + 1;
 
-                PointWr pw = new PointWr(element.x + SUB_PICTURE_HANDLE_LENGTH, element.y + SUB_PICTURE_HANDLE_HEIGHT);
+                PointWr pw = new PointWr(element.X + SUB_PICTURE_HANDLE_LENGTH, element.Y + SUB_PICTURE_HANDLE_HEIGHT);
                 NewPointHandle h = NewPointHandle(pw, (int)index);
                 h.setBoundTo(element);
                 handles.Add(h);

@@ -39,10 +39,10 @@ namespace DordeVex
 					handles.Add(PointHandle(pt));
 					if (pt0 != null)
 					{
-						xx= Math.Min(pt.x, pt0.x);
-						yy = Math.Min(pt.y, pt0.y);
-						xx1 = Math.Max(pt.x, pt0.x);
-						yy1 = Math.Max(pt.y, pt0.y);
+						xx= Math.Min(pt.X, pt0.X);
+						yy = Math.Min(pt.Y, pt0.Y);
+						xx1 = Math.Max(pt.X, pt0.X);
+						yy1 = Math.Max(pt.Y, pt0.Y);
 
 						// Midpoint of the two vertices, truncated by integer division: (10,0) and
 						// (3,7) give (3+7/2, 0+7/2) = (6,3). Its index i is that of the later
@@ -58,7 +58,7 @@ namespace DordeVex
                 // while null.
                 if (i > 2)
                 {
-                    pw = new PointWr(pt0.x + MIN_WIDTH, pt0.y + MIN_HEIGHT);
+                    pw = new PointWr(pt0.X + MIN_WIDTH, pt0.Y + MIN_HEIGHT);
                     handles.Add(NewPointHandle(pw, i + 1));
                 }
 
@@ -94,10 +94,10 @@ namespace DordeVex
                     i = i + 1;
                     if (pt0 != null)
                     {
-                        xx = Math.Min(pt.x, pt0.x);
-                        yy = Math.Min(pt.y, pt0.y);
-                        xx1 = Math.Max(pt.x, pt0.x);
-                        yy1 = Math.Max(pt.y, pt0.y);
+                        xx = Math.Min(pt.X, pt0.X);
+                        yy = Math.Min(pt.Y, pt0.Y);
+                        xx1 = Math.Max(pt.X, pt0.X);
+                        yy1 = Math.Max(pt.Y, pt0.Y);
 
                         pw = new PointWr(xx + (xx1 - xx) / 2, yy + (yy1 - yy) / 2);
                         handles.Add(NewPointHandle(pw, i));
@@ -107,7 +107,7 @@ namespace DordeVex
                 }
                 if (i > 2)
                 {
-                    pw = new PointWr(pt0.x + MIN_WIDTH, pt0.y + MIN_HEIGHT);
+                    pw = new PointWr(pt0.X + MIN_WIDTH, pt0.Y + MIN_HEIGHT);
                     handles.Add(NewPointHandle(pw, i + 1));
                 }
             }

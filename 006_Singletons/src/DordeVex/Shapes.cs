@@ -75,6 +75,24 @@ namespace DordeVex
         }
 
         /// <summary>
+        /// Brush of the selection highlight.
+        /// </summary>
+        public static Brush SelectionBrush()
+        {
+            return new SolidBrush(SystemColors.Highlight);
+        }
+
+        public static bool hse(object a, object b)
+        {
+            return Equals(a, b);
+        }
+
+        public static bool hsf(object a, object b)
+        {
+            return !Equals(a, b);
+        }
+
+        /// <summary>
         /// Read-only; it reflects the current paper size of SelPageSettings. The attributes group
         /// these page properties for display in a PropertyGrid.
         /// </summary>
@@ -1323,7 +1341,7 @@ namespace DordeVex
             this.ClearSelection();
             Stext text = new Stext(bounds.X, bounds.Y, bounds.Right, bounds.Bottom, fields);
             Holder315.knu(text, SingletonHolder069.ldq(textBox));
-            text.Font = Holder083.jus(textBox);
+            text.CharFont = Holder083.jus(textBox);
             InstanceHolder248.nck(text, color);
             ColorCopier.iyf(text, penWidth);
             Holder230.khb(text, fillColor);

@@ -15,7 +15,7 @@ namespace DordeVex
         private Font f;
         private StringAlignment Hsa = StringAlignment.Near;
         private StringAlignment Vsa = StringAlignment.Near;
-        private TextAdjustment vTextAdjustment = TextAdjustment.Normal;
+        private TextAdjustment vTextAdjustment = TextAdjustment.None;
         private string _DatabaseField = "";
         /// <summary>
         /// Stored as passed, so the caller and every clone share the same array.
@@ -241,13 +241,13 @@ namespace DordeVex
         /// </summary>
 		public override void Draw(Graphics g, int x, int y, float pc, bool ok)
 		{
-            // TextRotateLeft90 selects the stretched rendering, TextRotateRight90 the auto-sized
+            // DeformToBox selects the stretched rendering, SizeToBox the auto-sized
             // one, and any other value the normal one.
-            if (vTextAdjustment == TextAdjustment.TextRotateLeft90)
+            if (vTextAdjustment == TextAdjustment.DeformToBox)
                 Drawrotleft90(g, x, y, pc);
             else
             {
-                if (vTextAdjustment == TextAdjustment.TextRotateRight90)
+                if (vTextAdjustment == TextAdjustment.SizeToBox)
                     Drawrotright90(g, x, y, pc);
                 else
                     Drawrotnorm(g, x, y, pc);

@@ -90,21 +90,21 @@ void lineMoving()
    int _x=0,_y=0;
    PointWr p;
    foreach(PointWr i in points)
-   {_x=i.x;
-    _y=i.y;
+   {_x=i.X;
+    _y=i.Y;
     break;
    }
    foreach(PointWr j in points)
     {
      p=j;
-     if(p.x<_x)_x=p.x;
-     if(p.y<_y)_y=p.y;
+     if(p.X<_x)_x=p.X;
+     if(p.Y<_y)_y=p.Y;
     }
   foreach(PointWr k in points)
     {
      p=k;
-     p.x-= _x;
-     p.y-= _y;
+     p.X-= _x;
+     p.Y-= _y;
     }
   X+=_x;
   Y+=_y;
@@ -117,7 +117,7 @@ public ArrayList  GetAbsolutePoints()
 {
  ArrayList result=new ArrayList();
  foreach(PointWr p in points)
- result.Add(new Point(p.x+X,p.y+Y));
+ result.Add(new Point(p.X+X,p.Y+Y));
  return result;
 }
 public void Touch()
@@ -130,8 +130,8 @@ public void  UpdateBounds()
  {
   int _w=0;int _h=0;
    foreach(PointWr p in points)
-   { if(_w<p.x)_w=p.x;
-     if(_h<p.y)_h=p.y;
+   { if(_w<p.X)_w=p.X;
+     if(_h<p.Y)_h=p.Y;
    }
    // X1,Y1 are absolute, so the later shift of X,Y and the offsets leaves them unchanged.
    Y1=Y+_h;
@@ -161,10 +161,10 @@ int left=X;
 // Widens the box to take in points that lie outside X..X1 or Y..Y1. Contains excludes the right
 // and bottom edges.
 foreach(PointWr p in points){
-if(left>X+p.x)left=X+p.x;
-if(top>Y+p.y)top=Y+p.y;
-if(right<X+p.x)right=X+p.x;
-if(bottom<Y+p.y)bottom=Y+p.y;
+if(left>X+p.X)left=X+p.X;
+if(top>Y+p.Y)top=Y+p.Y;
+if(right<X+p.X)right=X+p.X;
+if(bottom<Y+p.Y)bottom=Y+p.Y;
 }
 Rectangle r=new Rectangle(left, top, right-left, bottom-top);
 return  r.Contains(x,y);
@@ -175,8 +175,8 @@ public override void SnapToGrid(int grid)
 base.SnapToGrid(grid);
 if(points!=null){
 foreach(PointWr p in points)
-  {p.x=grid*(p.x/grid);
-   p.y=grid*(p.y/grid);}
+  {p.X=grid*(p.X/grid);
+   p.Y=grid*(p.Y/grid);}
 }
 }
 
@@ -249,7 +249,7 @@ public override void SelectInRectangle(int x1, int y1, int x2, int y2)
 foreach(PointWr p in points)
  {p.selected=false;
   // Expects x1<=x2 and y1<=y2; a reversed drag gives a negative size and selects nothing.
-  if(new Rectangle(x1,y1,x2-x1,y2-y1).Contains(new Point(p.x+X,p.y+Y)))p.selected=true;
+  if(new Rectangle(x1,y1,x2-x1,y2-y1).Contains(new Point(p.X+X,p.Y+Y)))p.selected=true;
  }
 }
 public override Element Clone ()

@@ -33,21 +33,21 @@ public override void Draw(Graphics  bufGraph,int panning_x,int panning_y,float z
        int i=0;
       // Screen position is (offset + X + pan) * zoom: x=10, X=20, pan 5, zoom 2 gives 70.
       foreach(PointWr item in points)
-      { array[i]=new PointF((item.x+ X + panning_x) * zoomFactor,
-         (item.y+Y+panning_y)*zoomFactor);
+      { array[i]=new PointF((item.X+ X + panning_x) * zoomFactor,
+         (item.Y+Y+panning_y)*zoomFactor);
         if(item is PointColor )
-           colors[i++]=((PointColor)item).GetColor();
+           colors[i++]=((PointColor)item).Color;
       }
       // A polygon needs at least 3 points and a curve at least 2. Otherwise plain connected lines
       // are used.
-      if(array.Length<2 | !this.InterpolationMode_On)
+      if(array.Length<2 | !this.Curved)
       {
-       if(this.PointSetClose & array.Length>=3)path.AddPolygon(array);
+       if(this.Closed & array.Length>=3)path.AddPolygon(array);
        else path.AddLines(array);
        }
        else
        {
-       if(this.PointSetClose) path.AddClosedCurve(array);
+       if(this.Closed) path.AddClosedCurve(array);
        else path.AddCurve(array);
        }
    
@@ -61,7 +61,7 @@ public override void Draw(Graphics  bufGraph,int panning_x,int panning_y,float z
      (Y+panning_y+(Y1-Y)/2)*zoomFactor));
   path.Transform(myMatrix);
 bufGraph.FillPath(pgbrush, path);
- if(Graph_border_active)bufGraph.DrawPath(p , path);
+ if(Border)bufGraph.DrawPath(p , path);
 p.Dispose();
 path.Dispose();
 if(pgbrush!=null)pgbrush.Dispose();}
