@@ -116,5 +116,49 @@ namespace Singletons
 				dsu.Dispose();
 			base.Dispose(disposing);
         }
+
+		private void dto()
+		{
+			dss = new DataSet();
+			dsv = new Button();
+			dsw = new TextBox();
+			dsx = new ListBox();
+			dsy = new Label();
+			dsz = new Label();
+			dta = new Label();
+			dtb = new TextBox();
+			dtc = new Button();
+			dtd = new FolderBrowserDialog();
+			dte = new OpenFileDialog();
+			dtf = new GroupBox();
+			dtg = new CheckBox();
+			dth = new Label();
+			dti = new ComboBox();
+			dtj = new Button();
+			dtk = new Button();
+			dtl = new ProgressBar();
+			dtm = new Label();
+			dtn = new TextBox();
+			dsx.SetBounds(8, 8, 150, 95);
+			dsy.SetBounds(8, 20, 100, 20);
+			dsw.SetBounds(114, 20, 150, 20);
+			dsz.SetBounds(270, 20, 100, 20);
+			dtb.SetBounds(376, 20, 150, 20);
+			dtc.SetBounds(8, 46, 75, 23);
+			dta.SetBounds(89, 46, 100, 20);
+			dtg.SetBounds(195, 46, 150, 24);
+			dth.SetBounds(351, 46, 100, 20);
+			dti.SetBounds(8, 76, 150, 21);
+			dtf.Controls.AddRange(new Control[] { dsy, dsw, dsz, dtb, dtc, dta, dtg, dth, dti });
+			dtf.SetBounds(8, 109, 540, 111);
+			dtl.SetBounds(8, 226, 200, 23);
+			dtm.SetBounds(214, 226, 100, 20);
+			dtn.SetBounds(320, 226, 150, 20);
+			dsv.SetBounds(476, 226, 75, 23);
+			dtj.SetBounds(8, 255, 75, 23);
+			dtk.SetBounds(89, 255, 75, 23);
+			this.Controls.AddRange(new Control[] { dsx, dtf, dtl, dtm, dtn, dsv, dtj, dtk });
+			this.ClientSize = new System.Drawing.Size(565, 292);
+		}
     }
 }

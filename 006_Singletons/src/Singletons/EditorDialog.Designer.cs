@@ -29,5 +29,19 @@ namespace Singletons
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            EditText = new TextBox();
+            button1 = new Button();
+            Value = new ItemValue();
+            button2 = new Button();
+            EditText.SetBounds(8, 8, 150, 20);
+            Value.SetBounds(164, 8, 60, 20);
+            button1.SetBounds(230, 8, 75, 23);
+            button2.SetBounds(311, 8, 75, 23);
+            this.Controls.AddRange(new Control[] { EditText, Value, button1, button2 });
+            this.ClientSize = new System.Drawing.Size(400, 200);
+        }
     }
 }

@@ -177,5 +177,117 @@ namespace Singletons
 			dxt = color;
 			Holder419.kwo(dvu, dxt);
 		}
+
+		private void dxu()
+		{
+			SuspendLayout();
+			dug = new ToolStrip();
+			duh = new ToolStripDropDownButton();
+			dui = new ToolStripMenuItem();
+			duj = new ToolStripMenuItem();
+			duk = new ToolStripMenuItem();
+			dul = new ToolStripMenuItem();
+			dum = new ToolStripMenuItem();
+			dun = new ToolStripMenuItem();
+			duo = new ToolStripMenuItem();
+			dup = new ToolStripMenuItem();
+			duq = new ToolStripMenuItem();
+			dur = new ToolStripTextBox();
+			dus = new ToolStripDropDownButton();
+			dut = new ToolStripMenuItem();
+			duu = new ToolStripMenuItem();
+			duv = new ColorDialog();
+			duw = new ToolStripButton();
+			dux = new ToolStripSeparator();
+			duy = new ToolStripButton();
+			duz = new ToolStripButton();
+			dva = new ToolStripButton();
+			dvb = new ToolStripButton();
+			dvc = new ToolStripButton();
+			dvd = new ToolStripSeparator();
+			dve = new ToolStripSeparator();
+			dvf = new ToolStripSplitButton();
+			dvg = new ToolStripMenuItem();
+			dvh = new ToolStripMenuItem();
+			dvi = new ToolStripMenuItem();
+			dvj = new ToolStripMenuItem();
+			dvk = new ToolStripMenuItem();
+			dvl = new ToolStripMenuItem();
+			dvm = new ToolStripMenuItem();
+			dvn = new ToolStripMenuItem();
+			dvo = new ToolStripTextBox();
+			dvp = new ToolStrip();
+			dvq = new ToolStripSeparator();
+			dvr = new ToolStripButton();
+			dvs = new ToolStripButton();
+			dvt = new ToolStripButton();
+			dvu = new PropertyGrid();
+			dvv = new ToolStripDropDownButton();
+			dvw = new ToolStripMenuItem();
+			dvx = new ToolStripMenuItem();
+			dvy = new ToolStripMenuItem();
+			dvz = new ToolStripMenuItem();
+			dwa = new ToolStripButton();
+			dwb = new ToolStripButton();
+			dwc = new ToolStripButton();
+			dwd = new ToolStripButton();
+			dwe = new ToolStripDropDownButton();
+			dwf = new ToolStripMenuItem();
+			dwg = new ToolStripMenuItem();
+			dwh = new ToolStripButton();
+			dwi = new ToolStripMenuItem();
+			dwj = new ToolStripMenuItem();
+			dwk = new ToolStripMenuItem();
+			dwl = new ToolStripMenuItem();
+			dwm = new ToolStripMenuItem();
+			dwn = new ToolStripMenuItem();
+			dwo = new ToolStripMenuItem();
+			dwp = new ToolStripMenuItem();
+			dwq = new ToolStripMenuItem();
+			dwr = new ToolStripMenuItem();
+			dws = new ToolStripMenuItem();
+			dwt = new ToolStripMenuItem();
+			dwu = new ToolStripMenuItem();
+			dwv = new ToolStripSplitButton();
+			dww = new ToolStripMenuItem();
+			dwx = new ToolStripMenuItem();
+			dwy = new ToolStripButton();
+			dwz = new ToolStripMenuItem();
+			dxa = new ToolStripMenuItem();
+			dxb = new ToolStripMenuItem();
+			dxc = new ToolStripMenuItem();
+			dxd = new ToolStripMenuItem();
+			dxe = new ToolStripMenuItem();
+			dxf = new ToolStripMenuItem();
+			dxg = new ToolStripMenuItem();
+			dxh = new ToolStripDropDownButton();
+			dxi = new ToolStripMenuItem();
+			dxj = new ToolStripMenuItem();
+			dxk = new ToolStripButton();
+			dxl = new ToolStripButton();
+			dxm = new ToolStripMenuItem();
+			dxn = new ToolStripMenuItem();
+			dxo = new ToolStripMenuItem();
+			dxp = new ToolStripMenuItem();
+			dxq = new ToolStripMenuItem();
+			dvu.Dock = DockStyle.Fill;
+			dvp.Items.AddRange(new ToolStripItem[] { dvq, dvr, dvs, dvt, dvv, dwa, dwb, dwc, dwd, dwe, dwh, dwv, dwy, dxh, dxk, dxl });
+			dvv.DropDownItems.AddRange(new ToolStripItem[] { dvw, dvx, dvy, dvz });
+			dwe.DropDownItems.AddRange(new ToolStripItem[] { dwf, dwg, dwi, dwj, dwk, dwl, dwm, dwn, dwo, dwp, dwq, dwr, dws, dwt, dwu });
+			dwv.DropDownItems.AddRange(new ToolStripItem[] { dww, dwx, dwz, dxa, dxb, dxc, dxd, dxe, dxf, dxg });
+			dxh.DropDownItems.AddRange(new ToolStripItem[] { dxi, dxj, dxm, dxn, dxo, dxp, dxq });
+			dug.Items.AddRange(new ToolStripItem[] { duh, dur, dus, duw, dux, duy, duz, dva, dvb, dvc, dvd, dve, dvf, dvo });
+			duh.DropDownItems.AddRange(new ToolStripItem[] { dui, duj, duk, dul, dum, dun, duo, dup, duq });
+			dus.DropDownItems.AddRange(new ToolStripItem[] { dut, duu });
+			dvf.DropDownItems.AddRange(new ToolStripItem[] { dvg, dvh, dvi, dvj, dvk, dvl, dvm, dvn });
+			this.Controls.AddRange(new Control[] { dvu, dvp, dug });
+			this.ClientSize = new System.Drawing.Size(300, 200);
+		}
+
+		private void dyb()
+		{
+			ResumeLayout(false);
+			PerformLayout();
+		}
 	}
 }

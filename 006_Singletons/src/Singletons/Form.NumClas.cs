@@ -49,5 +49,27 @@ namespace Singletons
 			}
 			base.Dispose(disposing);
 		}
+
+		private void hpo()
+		{
+			button1 = new Button();
+			sourceComboBox = new ComboBox();
+			targetComboBox = new ComboBox();
+			button2 = new Button();
+			label1 = new Label();
+			label2 = new Label();
+			pathTextBox = new TextBox();
+			button3 = new Button();
+			label1.SetBounds(8, 8, 100, 20);
+			sourceComboBox.SetBounds(114, 8, 150, 21);
+			label2.SetBounds(270, 8, 100, 20);
+			targetComboBox.SetBounds(8, 35, 150, 21);
+			pathTextBox.SetBounds(164, 35, 150, 20);
+			button3.SetBounds(320, 35, 75, 23);
+			button1.SetBounds(401, 35, 75, 23);
+			button2.SetBounds(8, 64, 75, 23);
+			this.Controls.AddRange(new Control[] { label1, sourceComboBox, label2, targetComboBox, pathTextBox, button3, button1, button2 });
+			this.ClientSize = new System.Drawing.Size(490, 200);
+		}
 	}
 }

@@ -173,6 +173,144 @@ public sealed partial class MainForm : Form
     // This runs whether or not components were released.
     InstanceHolder146.mub(this, disposing);
   }
+
+  private void fso()
+  {
+    SuspendLayout();
+    splitContainer1 = new SplitContainer();
+    editorToolbar = new EditorToolbar();
+    button1 = new Button();
+    menuStrip = new MenuStrip();
+    menuItem1 = new ToolStripMenuItem();
+    menuItem2 = new ToolStripMenuItem();
+    menuItem3 = new ToolStripMenuItem();
+    menuItem4 = new ToolStripMenuItem();
+    toolStripContainer = new ToolStripContainer();
+    toolStrip1 = new ToolStrip();
+    toolStripButton1 = new ToolStripButton();
+    toolStrip2 = new ToolStrip();
+    toolStripButton2 = new ToolStripButton();
+    toolStripButton3 = new ToolStripButton();
+    toolStripButton4 = new ToolStripButton();
+    toolStripButton5 = new ToolStripButton();
+    toolStripButton6 = new ToolStripButton();
+    toolStripButton7 = new ToolStripButton();
+    toolStripButton8 = new ToolStripButton();
+    toolStripButton9 = new ToolStripButton();
+    menuItem5 = new ToolStripMenuItem();
+    separator1 = new ToolStripSeparator();
+    menuItem6 = new ToolStripMenuItem();
+    menuItem7 = new ToolStripMenuItem();
+    separator2 = new ToolStripSeparator();
+    menuItem8 = new ToolStripMenuItem();
+    menuItem9 = new ToolStripMenuItem();
+    menuItem10 = new ToolStripMenuItem();
+    menuItem11 = new ToolStripMenuItem();
+    separator3 = new ToolStripSeparator();
+    menuItem12 = new ToolStripMenuItem();
+    menuItem13 = new ToolStripMenuItem();
+    menuItem14 = new ToolStripMenuItem();
+    menuItem15 = new ToolStripMenuItem();
+    menuItem16 = new ToolStripMenuItem();
+    separator4 = new ToolStripSeparator();
+    menuItem17 = new ToolStripMenuItem();
+    toolStripButton10 = new ToolStripButton();
+    toolStripButton11 = new ToolStripButton();
+    separator5 = new ToolStripSeparator();
+    toolStripButton12 = new ToolStripButton();
+    toolStripButton13 = new ToolStripButton();
+    separator6 = new ToolStripSeparator();
+    toolStripButton14 = new ToolStripButton();
+    toolStripButton15 = new ToolStripButton();
+    separator7 = new ToolStripSeparator();
+    toolStripButton16 = new ToolStripButton();
+    toolStripButton17 = new ToolStripButton();
+    separator8 = new ToolStripSeparator();
+    toolStripButton18 = new ToolStripButton();
+    toolStripButton19 = new ToolStripButton();
+    comboBox1 = new ToolStripComboBox();
+    label1 = new ToolStripLabel();
+    toolStripButton20 = new ToolStripButton();
+    toolStripButton21 = new ToolStripButton();
+    menuItem18 = new ToolStripMenuItem();
+    printDialog = new PrintDialog();
+    pageSetupDialog = new PageSetupDialog();
+    menuItem19 = new ToolStripMenuItem();
+    menuItem20 = new ToolStripMenuItem();
+    menuItem21 = new ToolStripMenuItem();
+    menuItem22 = new ToolStripMenuItem();
+    comboBox2 = new ToolStripComboBox();
+    menuItem23 = new ToolStripMenuItem();
+    menuItem24 = new ToolStripMenuItem();
+    separator9 = new ToolStripSeparator();
+    splitContainer2 = new SplitContainer();
+    itemValue1 = new ItemValue();
+    itemValue2 = new ItemValue();
+    toolStrip3 = new ToolStrip();
+    label2 = new ToolStripLabel();
+    menuItem25 = new ToolStripMenuItem();
+    menuItem26 = new ToolStripMenuItem();
+    menuItem27 = new ToolStripMenuItem();
+    separator10 = new ToolStripSeparator();
+    toolStrip4 = new ToolStrip();
+    label3 = new ToolStripLabel();
+    separator11 = new ToolStripSeparator();
+    comboBox3 = new ToolStripComboBox();
+    comboBox4 = new ToolStripComboBox();
+    splitButton1 = new ToolStripSplitButton();
+    menuItem28 = new ToolStripMenuItem();
+    menuItem29 = new ToolStripMenuItem();
+    menuItem30 = new ToolStripMenuItem();
+    splitButton2 = new ToolStripSplitButton();
+    menuItem31 = new ToolStripMenuItem();
+    menuItem32 = new ToolStripMenuItem();
+    menuItem33 = new ToolStripMenuItem();
+    menuItem34 = new ToolStripMenuItem();
+    menuItem35 = new ToolStripMenuItem();
+    menuItem36 = new ToolStripMenuItem();
+    toolStripButton22 = new ToolStripButton();
+    toolStripButton23 = new ToolStripButton();
+    menuItem37 = new ToolStripMenuItem();
+    menuItem38 = new ToolStripMenuItem();
+    menuItem39 = new ToolStripMenuItem();
+    toolStripButton24 = new ToolStripButton();
+    toolStripButton25 = new ToolStripButton();
+    toolStripButton26 = new ToolStripButton();
+    toolStripButton27 = new ToolStripButton();
+    toolStripButton28 = new ToolStripButton();
+    menuItem40 = new ToolStripMenuItem();
+    toolStripContainer.Dock = DockStyle.Fill;
+    toolStrip1.Items.AddRange(new ToolStripItem[] { toolStripButton1 });
+    toolStrip2.Items.AddRange(new ToolStripItem[] { toolStripButton2, toolStripButton3, toolStripButton4, toolStripButton5, toolStripButton6, toolStripButton7, toolStripButton8, toolStripButton9, toolStripButton10, toolStripButton11, separator5, toolStripButton12, toolStripButton13, separator6, toolStripButton14, toolStripButton15, separator7, toolStripButton16, toolStripButton17, separator8, toolStripButton18, toolStripButton19, comboBox1, label1, toolStripButton20, toolStripButton21, comboBox2 });
+    toolStrip3.Items.AddRange(new ToolStripItem[] { label2, toolStripButton22, toolStripButton23, toolStripButton24, toolStripButton25, toolStripButton26, toolStripButton27, toolStripButton28 });
+    toolStrip4.Items.AddRange(new ToolStripItem[] { label3, separator11, comboBox3, comboBox4, splitButton1, splitButton2 });
+    splitButton1.DropDownItems.AddRange(new ToolStripItem[] { menuItem28, menuItem29, menuItem30 });
+    splitButton2.DropDownItems.AddRange(new ToolStripItem[] { menuItem31, menuItem32, menuItem33, menuItem34, menuItem35, menuItem36, menuItem37, menuItem38, menuItem39 });
+    toolStripContainer.TopToolStripPanel.Controls.AddRange(new Control[] { toolStrip1, toolStrip2, toolStrip3, toolStrip4 });
+    splitContainer1.Dock = DockStyle.Fill;
+    editorToolbar.SetBounds(8, 8, 300, 300);
+    splitContainer1.Panel1.Controls.Add(editorToolbar);
+    splitContainer2.Dock = DockStyle.Fill;
+    itemValue1.SetBounds(8, 8, 60, 20);
+    itemValue2.SetBounds(74, 8, 60, 20);
+    button1.SetBounds(8, 34, 75, 23);
+    splitContainer2.Panel1.Controls.AddRange(new Control[] { itemValue1, itemValue2, button1 });
+    splitContainer1.Panel2.Controls.Add(splitContainer2);
+    toolStripContainer.ContentPanel.Controls.Add(splitContainer1);
+    menuStrip.Items.AddRange(new ToolStripItem[] { menuItem1, menuItem2, menuItem3, menuItem4 });
+    menuItem1.DropDownItems.AddRange(new ToolStripItem[] { menuItem5, separator1, menuItem6, menuItem7, separator2, menuItem8, menuItem9, menuItem19, menuItem20, menuItem21, menuItem22 });
+    menuItem2.DropDownItems.AddRange(new ToolStripItem[] { menuItem10, menuItem11, separator3, menuItem12, menuItem13, menuItem14, menuItem15, menuItem16, separator4, menuItem17 });
+    menuItem3.DropDownItems.AddRange(new ToolStripItem[] { menuItem18, menuItem23, menuItem24, separator9, menuItem25, menuItem26, menuItem27, separator10 });
+    menuItem4.DropDownItems.AddRange(new ToolStripItem[] { menuItem40 });
+    this.Controls.AddRange(new Control[] { toolStripContainer, menuStrip });
+    this.ClientSize = new System.Drawing.Size(900, 600);
+  }
+
+  private void fsn()
+  {
+    ResumeLayout(false);
+    PerformLayout();
+  }
 }
 
 
@@ -674,6 +812,55 @@ public sealed partial class SignaturePadForm : Form
     InstanceHolder146.mub(this, disposing);
   }
 
+
+  private void fyx()
+  {
+    button1 = new Button();
+    button2 = new Button();
+    button3 = new Button();
+    button4 = new Button();
+    groupBox1 = new GroupBox();
+    comboBox1 = new ComboBox();
+    comboBox2 = new ComboBox();
+    button5 = new Button();
+    button6 = new Button();
+    button7 = new Button();
+    comboBox3 = new ComboBox();
+    label1 = new Label();
+    sigPlus = new SigPlusNET();
+    button8 = new Button();
+    button9 = new Button();
+    groupBox2 = new GroupBox();
+    tableLayoutPanel = new TableLayoutPanel();
+    panel1 = new Panel();
+    panel2 = new Panel();
+    sigPlus.SetBounds(8, 20, 320, 160);
+    groupBox2.Controls.Add(sigPlus);
+    groupBox2.SetBounds(8, 8, 342, 194);
+    label1.SetBounds(8, 20, 100, 20);
+    comboBox1.SetBounds(114, 20, 150, 21);
+    comboBox2.SetBounds(270, 20, 150, 21);
+    comboBox3.SetBounds(8, 47, 150, 21);
+    button5.SetBounds(164, 47, 75, 23);
+    button6.SetBounds(245, 47, 75, 23);
+    button7.SetBounds(326, 47, 75, 23);
+    groupBox1.Controls.AddRange(new Control[] { label1, comboBox1, comboBox2, comboBox3, button5, button6, button7 });
+    groupBox1.SetBounds(8, 208, 434, 84);
+    button1.SetBounds(8, 8, 75, 23);
+    button2.SetBounds(89, 8, 75, 23);
+    button3.SetBounds(170, 8, 75, 23);
+    button4.SetBounds(251, 8, 75, 23);
+    panel1.Controls.AddRange(new Control[] { button1, button2, button3, button4 });
+    panel1.SetBounds(8, 8, 340, 45);
+    button8.SetBounds(8, 8, 75, 23);
+    button9.SetBounds(89, 8, 75, 23);
+    panel2.Controls.AddRange(new Control[] { button8, button9 });
+    panel2.SetBounds(354, 8, 178, 45);
+    tableLayoutPanel.Controls.AddRange(new Control[] { panel1, panel2 });
+    tableLayoutPanel.SetBounds(8, 298, 546, 67);
+    this.Controls.AddRange(new Control[] { groupBox2, groupBox1, tableLayoutPanel });
+    this.ClientSize = new System.Drawing.Size(568, 379);
+  }
 }
 
 public sealed partial class DeviceSetupForm : Form
@@ -769,5 +956,19 @@ public sealed partial class DeviceSetupForm : Form
     Primary = 0,
     Secondary = 1,
     Tertiary = 2,
+  }
+
+  private void gab()
+  {
+    label1 = new Label();
+    button1 = new Button();
+    button2 = new Button();
+    progressBar = new ProgressBar();
+    label1.SetBounds(8, 8, 100, 20);
+    progressBar.SetBounds(114, 8, 200, 23);
+    button1.SetBounds(320, 8, 75, 23);
+    button2.SetBounds(401, 8, 75, 23);
+    this.Controls.AddRange(new Control[] { label1, progressBar, button1, button2 });
+    this.ClientSize = new System.Drawing.Size(490, 200);
   }
 }

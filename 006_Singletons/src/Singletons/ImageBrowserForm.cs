@@ -57,5 +57,22 @@ namespace Singletons
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            lstDFields = new ListBox();
+            picIconDocument = new PictureBox();
+            btnOK = new Button();
+            btnCANCEL = new Button();
+            treeViewAccessFiles = new TreeView();
+            AccessImageList = new ImageList();
+            treeViewAccessFiles.SetBounds(8, 8, 200, 150);
+            lstDFields.SetBounds(214, 8, 150, 95);
+            picIconDocument.SetBounds(370, 8, 100, 80);
+            btnOK.SetBounds(476, 8, 75, 23);
+            btnCANCEL.SetBounds(8, 164, 75, 23);
+            this.Controls.AddRange(new Control[] { treeViewAccessFiles, lstDFields, picIconDocument, btnOK, btnCANCEL });
+            this.ClientSize = new System.Drawing.Size(565, 201);
+        }
     }
 }

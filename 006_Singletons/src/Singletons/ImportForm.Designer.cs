@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+using System.Windows.Forms;
+
 namespace Singletons
 {
     public sealed partial class ImportForm : System.Windows.Forms.Form
@@ -44,6 +46,38 @@ namespace Singletons
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            dataGridView = new DataGridView();
+            button1 = new Button();
+            button2 = new Button();
+            button3 = new Button();
+            openFileDialog = new OpenFileDialog();
+            column1 = new DataGridViewTextBoxColumn();
+            column2 = new DataGridViewTextBoxColumn();
+            column3 = new DataGridViewTextBoxColumn();
+            column4 = new DataGridViewTextBoxColumn();
+            column5 = new DataGridViewTextBoxColumn();
+            column6 = new DataGridViewTextBoxColumn();
+            buttonColumn = new DataGridViewButtonColumn();
+            checkColumn1 = new DataGridViewCheckBoxColumn();
+            checkColumn2 = new DataGridViewCheckBoxColumn();
+            checkColumn3 = new DataGridViewCheckBoxColumn();
+            checkColumn4 = new DataGridViewCheckBoxColumn();
+            checkColumn5 = new DataGridViewCheckBoxColumn();
+            checkColumn6 = new DataGridViewCheckBoxColumn();
+            checkColumn7 = new DataGridViewCheckBoxColumn();
+            checkColumn8 = new DataGridViewCheckBoxColumn();
+            checkColumn9 = new DataGridViewCheckBoxColumn();
+            checkColumn10 = new DataGridViewCheckBoxColumn();
+            dataGridView.SetBounds(8, 8, 400, 200);
+            button1.SetBounds(414, 8, 75, 23);
+            button2.SetBounds(495, 8, 75, 23);
+            button3.SetBounds(576, 8, 75, 23);
+            this.Controls.AddRange(new Control[] { dataGridView, button1, button2, button3 });
+            this.ClientSize = new System.Drawing.Size(665, 222);
         }
     }
 }

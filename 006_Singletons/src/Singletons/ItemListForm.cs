@@ -37,5 +37,18 @@ namespace Singletons
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            button1 = new Button();
+            button2 = new Button();
+            listView1 = new ListView();
+            columnHeader1 = new ColumnHeader();
+            listView1.SetBounds(8, 8, 300, 150);
+            button1.SetBounds(314, 8, 75, 23);
+            button2.SetBounds(395, 8, 75, 23);
+            this.Controls.AddRange(new Control[] { listView1, button1, button2 });
+            this.ClientSize = new System.Drawing.Size(484, 200);
+        }
     }
 }

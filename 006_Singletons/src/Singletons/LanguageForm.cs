@@ -46,5 +46,56 @@ namespace Singletons {
       }
       base.Dispose(disposing);
     }
+
+    private void iox()
+    {
+      SuspendLayout();
+      comboBox1 = new ComboBox();
+      comboBox2 = new ComboBox();
+      dateTimePicker1 = new DateTimePicker();
+      dateTimePicker2 = new DateTimePicker();
+      label1 = new Label();
+      label2 = new Label();
+      label3 = new Label();
+      label4 = new Label();
+      checkBox1 = new CheckBox();
+      checkBox2 = new CheckBox();
+      checkBox3 = new CheckBox();
+      checkBox4 = new CheckBox();
+      button1 = new Button();
+      button2 = new Button();
+      textBox1 = new TextBox();
+      checkBox5 = new CheckBox();
+      label5 = new Label();
+      textBox2 = new TextBox();
+      label6 = new Label();
+      label1.SetBounds(8, 8, 100, 20);
+      comboBox1.SetBounds(114, 8, 150, 21);
+      label2.SetBounds(270, 8, 100, 20);
+      comboBox2.SetBounds(8, 35, 150, 21);
+      label3.SetBounds(164, 35, 100, 20);
+      dateTimePicker1.SetBounds(270, 35, 150, 20);
+      label4.SetBounds(8, 62, 100, 20);
+      dateTimePicker2.SetBounds(114, 62, 150, 20);
+      checkBox1.SetBounds(270, 62, 150, 24);
+      checkBox2.SetBounds(8, 92, 150, 24);
+      checkBox3.SetBounds(164, 92, 150, 24);
+      checkBox4.SetBounds(320, 92, 150, 24);
+      checkBox5.SetBounds(8, 122, 150, 24);
+      label5.SetBounds(164, 122, 100, 20);
+      textBox1.SetBounds(270, 122, 150, 20);
+      label6.SetBounds(8, 152, 100, 20);
+      textBox2.SetBounds(114, 152, 150, 20);
+      button1.SetBounds(270, 152, 75, 23);
+      button2.SetBounds(351, 152, 75, 23);
+      this.Controls.AddRange(new Control[] { label1, comboBox1, label2, comboBox2, label3, dateTimePicker1, label4, dateTimePicker2, checkBox1, checkBox2, checkBox3, checkBox4, checkBox5, label5, textBox1, label6, textBox2, button1, button2 });
+      this.ClientSize = new System.Drawing.Size(484, 200);
+    }
+
+    private void ioy()
+    {
+      ResumeLayout(false);
+      PerformLayout();
+    }
   }
 }

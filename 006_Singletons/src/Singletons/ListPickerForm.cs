@@ -31,5 +31,17 @@ namespace Singletons
             base.Dispose( disposing );
         }
 
+
+        private void InitializeComponent()
+        {
+            button1 = new Button();
+            button2 = new Button();
+            listBox1 = new ListBox();
+            listBox1.SetBounds(8, 8, 150, 95);
+            button1.SetBounds(164, 8, 75, 23);
+            button2.SetBounds(245, 8, 75, 23);
+            this.Controls.AddRange(new Control[] { listBox1, button1, button2 });
+            this.ClientSize = new System.Drawing.Size(334, 200);
+        }
     }
 }

@@ -3,6 +3,33 @@ namespace Singletons {
     using System.Windows.Forms;
 
     public sealed partial class MainForm3 : Form, IFormHost {
+        private System.ComponentModel.IContainer components = null;
+        private System.Drawing.Image pendingImage;
+        private System.Drawing.Bitmap cachedBitmap;
+        private string statusText;
+        private bool isReadOnly;
+        private int startupDelay;
+        private ResourceHandle resourceHandle;
+        private System.Action messageHook;
+
+        private void InitializeComponent() {
+            components = new System.ComponentModel.Container();
+            ClientSize = new System.Drawing.Size(800, 600);
+        }
+
+        private void ReleaseResources() {
+            if (components != null)
+                components.Dispose();
+            if (pendingImage != null)
+                pendingImage.Dispose();
+            if (cachedBitmap != null)
+                cachedBitmap.Dispose();
+        }
+
+        private void ProcessHookMessage() {
+            messageHook();
+        }
+
         public MainForm3() {
             // These fields are assigned before InitializeComponent. Anything InitializeComponent
             // triggers, such as handlers raised while controls are created, therefore sees null

@@ -26,5 +26,13 @@ namespace Singletons
 				dpd.Dispose();
 			base.Dispose(disposing);
 		}
+
+		private void dpg()
+		{
+			reportViewer = new ReportViewer();
+			reportViewer.Dock = DockStyle.Fill;
+			this.Controls.Add(reportViewer);
+			this.ClientSize = new System.Drawing.Size(640, 480);
+		}
     }
 }

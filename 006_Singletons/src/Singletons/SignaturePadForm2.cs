@@ -67,5 +67,51 @@ namespace Singletons
                 Size = result;
             }
         }
+
+        private void InitializeComponent()
+        {
+            stPadControl = new STPadLibControl();
+            btnOK = new Button();
+            btnClear = new Button();
+            btnCancel = new Button();
+            stPadControl.SetBounds(8, 8, 320, 160);
+            btnOK.SetBounds(8, 176, 75, 23);
+            btnClear.SetBounds(89, 176, 75, 23);
+            btnCancel.SetBounds(170, 176, 75, 23);
+            btnOK.Text = "OK";
+            btnClear.Text = "Clear";
+            btnCancel.Text = "Cancel";
+            btnOK.Click += btnOK_Click;
+            btnClear.Click += btnClear_Click;
+            btnCancel.Click += btnCancel_Click;
+            Controls.AddRange(new Control[] { stPadControl, btnOK, btnClear, btnCancel });
+            AcceptButton = btnOK;
+            CancelButton = btnCancel;
+            ClientSize = new Size(336, 207);
+        }
+
+        /// <summary>
+        /// Confirms the capture and keeps the image the way the station does on the pad's own
+        /// confirm button: 300 dpi, pen width 4, black.
+        /// </summary>
+        private void btnOK_Click(object sender, System.EventArgs e)
+        {
+            stPad.SignatureConfirm();
+            Signature = stPad.SignatureSaveAsStreamEx(300, 0, 0, 4, Color.Black, (SignatureImageFlag)0);
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnClear_Click(object sender, System.EventArgs e)
+        {
+            stPad.SignatureRetry();
+        }
+
+        private void btnCancel_Click(object sender, System.EventArgs e)
+        {
+            if (stPad.SignatureState)
+                stPad.SignatureCancel();
+            Signature = null;
+            DialogResult = DialogResult.Cancel;
+        }
     }
 }

@@ -53,5 +53,35 @@ namespace Singletons
 				dni.Dispose();
 			base.Dispose(disposing);
         }
+
+		private void dny()
+		{
+			dnj = new Button();
+			dnk = new Button();
+			dnl = new Label();
+			dnm = new Button();
+			dnn = new Button();
+			dno = new Button();
+			dnp = new ComboBox();
+			dnq = new ComboBox();
+			dnr = new Label();
+			dns = new TextBox();
+			dnt = new Label();
+			dnu = new Button();
+			dnl.SetBounds(8, 8, 100, 20);
+			dnp.SetBounds(114, 8, 150, 21);
+			dnm.SetBounds(270, 8, 75, 23);
+			dnn.SetBounds(351, 8, 75, 23);
+			dno.SetBounds(432, 8, 75, 23);
+			dnr.SetBounds(8, 37, 100, 20);
+			dnq.SetBounds(114, 37, 150, 21);
+			dnt.SetBounds(270, 37, 100, 20);
+			dns.SetBounds(8, 64, 150, 20);
+			dnu.SetBounds(164, 64, 75, 23);
+			dnj.SetBounds(245, 64, 75, 23);
+			dnk.SetBounds(326, 64, 75, 23);
+			this.Controls.AddRange(new Control[] { dnl, dnp, dnm, dnn, dno, dnr, dnq, dnt, dns, dnu, dnj, dnk });
+			this.ClientSize = new System.Drawing.Size(521, 200);
+		}
     }
 }

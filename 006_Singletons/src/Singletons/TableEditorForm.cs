@@ -30,5 +30,23 @@ namespace Singletons
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            dgvItems = new DataGridView();
+            btnOK = new Button();
+            btnCancel = new Button();
+            lblTitle = new Label();
+            colName = new DataGridViewTextBoxColumn();
+            colValue = new DataGridViewTextBoxColumn();
+            colEdit = new DataGridViewButtonColumn();
+            dataSet = new DataSet();
+            lblTitle.SetBounds(8, 8, 100, 20);
+            dgvItems.SetBounds(114, 8, 400, 200);
+            btnOK.SetBounds(520, 8, 75, 23);
+            btnCancel.SetBounds(8, 214, 75, 23);
+            this.Controls.AddRange(new Control[] { lblTitle, dgvItems, btnOK, btnCancel });
+            this.ClientSize = new System.Drawing.Size(609, 251);
+        }
     }
 }

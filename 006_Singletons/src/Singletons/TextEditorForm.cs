@@ -77,5 +77,33 @@ namespace Singletons
             // Any int, including 0 or a negative, is written as plain text.
             toolStripfonte.Text = value.ToString();
         }
+
+        private void InitializeComponent()
+        {
+            EditorBox = new RichTextBox();
+            toolStripContainer1 = new ToolStripContainer();
+            toolStrip1 = new ToolStrip();
+            toolStripfonte = new ToolStripComboBox();
+            toolStripfonts = new ToolStripComboBox();
+            toolStripButton1 = new ToolStripButton();
+            toolStripButton2 = new ToolStripButton();
+            toolStripButton3 = new ToolStripButton();
+            toolStripButton4 = new ToolStripButton();
+            colorDialog1 = new ColorDialog();
+            toolStripButton5 = new ToolStripButton();
+            toolStripButton6 = new ToolStripButton();
+            toolStripButton7 = new ToolStripButton();
+            toolStrip2 = new ToolStrip();
+            toolStripButton8 = new ToolStripButton();
+            toolStripButton9 = new ToolStripButton();
+            toolStripContainer1.Dock = DockStyle.Fill;
+            toolStrip1.Items.AddRange(new ToolStripItem[] { toolStripfonts, toolStripfonte, toolStripButton1, toolStripButton2, toolStripButton3, toolStripButton4, toolStripButton5, toolStripButton6, toolStripButton7 });
+            toolStrip2.Items.AddRange(new ToolStripItem[] { toolStripButton8, toolStripButton9 });
+            toolStripContainer1.TopToolStripPanel.Controls.AddRange(new Control[] { toolStrip1, toolStrip2 });
+            EditorBox.Dock = DockStyle.Fill;
+            toolStripContainer1.ContentPanel.Controls.Add(EditorBox);
+            this.Controls.Add(toolStripContainer1);
+            this.ClientSize = new System.Drawing.Size(500, 350);
+        }
     }//end class
 }

@@ -31,6 +31,16 @@ namespace Singletons
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            txtMessage = new TextBox();
+            btnOK = new Button();
+            txtMessage.SetBounds(8, 8, 150, 20);
+            btnOK.SetBounds(164, 8, 75, 23);
+            this.Controls.AddRange(new Control[] { txtMessage, btnOK });
+            this.ClientSize = new System.Drawing.Size(300, 200);
+        }
     }
 
 }

@@ -42,5 +42,31 @@ namespace Singletons
 				ebe.Dispose();
 			base.Dispose(disposing);
 		}
+
+		private void ebq()
+		{
+			valueTextBox = new TextBox();
+			firstComboBox = new ComboBox();
+			secondComboBox = new ComboBox();
+			ebf = new Label();
+			ebg = new Label();
+			ebh = new Button();
+			ebm = new Button();
+			ebn = new Label();
+			ebo = new TextBox();
+			ebp = new Button();
+			ebf.SetBounds(8, 8, 100, 20);
+			firstComboBox.SetBounds(114, 8, 150, 21);
+			ebg.SetBounds(270, 8, 100, 20);
+			secondComboBox.SetBounds(8, 35, 150, 21);
+			ebn.SetBounds(164, 35, 100, 20);
+			valueTextBox.SetBounds(270, 35, 150, 20);
+			ebo.SetBounds(8, 62, 150, 20);
+			ebh.SetBounds(164, 62, 75, 23);
+			ebm.SetBounds(245, 62, 75, 23);
+			ebp.SetBounds(326, 62, 75, 23);
+			this.Controls.AddRange(new Control[] { ebf, firstComboBox, ebg, secondComboBox, ebn, valueTextBox, ebo, ebh, ebm, ebp });
+			this.ClientSize = new System.Drawing.Size(434, 200);
+		}
     }
 }
