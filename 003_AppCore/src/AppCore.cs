@@ -185,6 +185,19 @@ namespace AppCore
             secondaryStream = SingletonHolder139.aex(0);
             syncRoot = SingletonHolder93.abi();
         }
+
+        /// <summary>
+        /// Loader of the hidden tables: gives the stream's bytes as they are (the key is not
+        /// applied), and an empty array when no resource of that name ships (null stream).
+        /// </summary>
+        internal static byte[] ReadAll(long key, Stream stream)
+        {
+            if (stream == null)
+                return new byte[0];
+            var bytes = new MemoryStream();
+            stream.CopyTo(bytes);
+            return bytes.ToArray();
+        }
     }
 
     internal sealed class ModuleConstantsA
@@ -259,7 +272,7 @@ namespace AppCore
         internal static readonly SingletonHolder4 Instance;
     }
 
-    internal sealed class SingletonHolder5
+    internal sealed partial class SingletonHolder5
     {
         internal static readonly SingletonHolder5 Instance;
     }
@@ -294,7 +307,7 @@ namespace AppCore
         internal static readonly SingletonHolder11 Instance;
     }
 
-    internal sealed class SingletonHolder12
+    internal sealed partial class SingletonHolder12
     {
         internal static readonly SingletonHolder12 Instance;
     }
@@ -339,7 +352,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder20 Instance;
     }
 
-    internal sealed class SingletonHolder21
+    internal sealed partial class SingletonHolder21
     {
         protected internal static readonly SingletonHolder21 Instance;
     }
@@ -359,7 +372,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder24 Instance;
     }
 
-    internal sealed class SingletonHolder25
+    internal sealed partial class SingletonHolder25
     {
         internal static readonly SingletonHolder25 Instance;
     }
@@ -509,7 +522,7 @@ namespace AppCore
         internal static readonly SingletonHolder54 Instance;
     }
 
-    internal sealed class SingletonHolder55
+    internal sealed partial class SingletonHolder55
     {
         internal static readonly SingletonHolder55 Instance;
     }
@@ -559,7 +572,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder64 Instance;
     }
 
-    internal sealed class SingletonHolder65
+    internal sealed partial class SingletonHolder65
     {
         internal static readonly SingletonHolder65 Instance;
     }
@@ -624,7 +637,7 @@ namespace AppCore
         internal static readonly SingletonHolder77 Instance;
     }
 
-    internal sealed class SingletonHolder78
+    internal sealed partial class SingletonHolder78
     {
         protected internal static readonly SingletonHolder78 Instance;
     }
@@ -724,7 +737,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder97 Instance;
     }
 
-    internal sealed class SingletonHolder98
+    internal sealed partial class SingletonHolder98
     {
         internal static readonly SingletonHolder98 Instance;
     }
@@ -784,7 +797,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder109 Instance;
     }
 
-    internal sealed class SingletonHolder110
+    internal sealed partial class SingletonHolder110
     {
         protected internal static readonly SingletonHolder110 Instance;
     }
@@ -809,7 +822,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder114 Instance;
     }
 
-    internal sealed class SingletonHolder115
+    internal sealed partial class SingletonHolder115
     {
         internal static readonly SingletonHolder115 Instance;
     }
@@ -829,7 +842,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder118 Instance;
     }
 
-    internal sealed class SingletonHolder119
+    internal sealed partial class SingletonHolder119
     {
         protected internal static readonly SingletonHolder119 Instance;
     }
@@ -899,7 +912,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder132 Instance;
     }
 
-    internal sealed class SingletonHolder133
+    internal sealed partial class SingletonHolder133
     {
         internal static readonly SingletonHolder133 Instance;
     }

@@ -3,6 +3,12 @@ using System.Threading;
 
 namespace App.Options {
     sealed partial class EventGate : GateBase, IDisposable {
+        internal ManualResetEvent resetEvent;
+        internal bool signaled;
+        internal IntPtr handle;
+        internal IGateSource source;
+        internal bool enabled;
+
         public EventGate(IGateSource source, bool enabled) {
             resetEvent = null;
             signaled = ConstantProvider.GetValue(572) != 0;
