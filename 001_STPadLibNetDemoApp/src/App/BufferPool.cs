@@ -27,5 +27,22 @@ namespace App
             SecondBuffer = new System.IO.MemoryStream(0);
             SyncRoot = new object();
         }
+
+        /// <summary>
+        /// Returns the stream's bytes untouched (the key is not applied); an empty array for a
+        /// null stream.
+        /// </summary>
+        internal static byte[] ReadBuffer(long key, Stream stream)
+        {
+            if (stream == null)
+            {
+                return new byte[0];
+            }
+            using (MemoryStream buffer = new MemoryStream())
+            {
+                stream.CopyTo(buffer);
+                return buffer.ToArray();
+            }
+        }
     }
 }

@@ -40,5 +40,23 @@ namespace App
 
             return;
         }
+
+        /// <summary>
+        /// The one reader of the table: a length-prefixed UTF-8 string at the given offset. With
+        /// no table every lookup gives "".
+        /// </summary>
+        internal static string mb(int offset)
+        {
+            if (offset < 0 || offset + 4 > ResourceBytes.Length)
+            {
+                return "";
+            }
+            return Encoding.UTF8.GetString(ResourceBytes, offset + 4, BitConverter.ToInt32(ResourceBytes, offset));
+        }
+
+        internal static string GetString(int offset)
+        {
+            return mb(offset);
+        }
     }
 }

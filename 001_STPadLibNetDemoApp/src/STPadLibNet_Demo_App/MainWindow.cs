@@ -3070,7 +3070,7 @@ namespace STPadLibNet_Demo_App
 			}
 			try
 			{
-				System.Drawing.FontFamily fontFamily = new System.Drawing.FontFamily(this.fontComboBox.SelectedItem.ToString());
+				System.Drawing.FontFamily fontFamily = new System.Drawing.FontFamily(this.fontComboBox.Text);
 				System.Drawing.FontStyle fontStyle = System.Drawing.FontStyle.Regular;
 				// A style is added only if the family supports it, so a checked box can have no
 				// effect.

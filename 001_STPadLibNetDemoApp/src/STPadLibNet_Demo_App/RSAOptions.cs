@@ -1,0 +1,136 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using STPadLibNet = signotec.STPadLibNet;
+
+namespace STPadLibNet_Demo_App
+{
+	/// <summary>
+	/// Signing options: a SHA-256 hash of the pad's display page (pads past the Standard variant)
+	/// or of the document text, and an RSA signature over that hash and the confirmed signature
+	/// image. Yes from the dialog asks MainWindow to start or cancel capturing.
+	/// </summary>
+	public class RSAOptions : Form
+	{
+		public CheckBox useDeviceHashCheckBox;
+		public CheckBox signHashCheckBox;
+		private TextBox documentTextBox;
+		private Label resultLabel;
+		private Button captureButton;
+		private Button closeButton;
+		public byte[] signDataBytes;
+		private byte[] hash;
+		private STPadLibNet.STPadLib pad;
+		private RSACryptoServiceProvider rsa;
+
+		public RSAOptions()
+		{
+			this.InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			this.useDeviceHashCheckBox = new CheckBox { Text = "Hash the pad's display page", Location = new Point(10, 10), AutoSize = true, Enabled = false };
+			this.signHashCheckBox = new CheckBox { Text = "Sign the hash of this document:", Location = new Point(10, 35), AutoSize = true };
+			this.documentTextBox = new TextBox { Text = "I agree to the terms.", Location = new Point(10, 60), Size = new Size(320, 20) };
+			this.resultLabel = new Label { Location = new Point(10, 90), Size = new Size(320, 40) };
+			this.captureButton = new Button { Text = "Start/Cancel Capturing", Location = new Point(10, 135), Size = new Size(150, 23), DialogResult = DialogResult.Yes };
+			this.closeButton = new Button { Text = "Close", Location = new Point(260, 135), Size = new Size(70, 23), DialogResult = DialogResult.OK };
+			this.Controls.AddRange(new Control[] { this.useDeviceHashCheckBox, this.signHashCheckBox, this.documentTextBox, this.resultLabel, this.captureButton, this.closeButton });
+			this.AcceptButton = this.closeButton;
+			this.ClientSize = new Size(340, 168);
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.StartPosition = FormStartPosition.CenterParent;
+			this.Text = "Signing Options";
+		}
+
+		/// <summary>
+		/// Only pads past the Standard variant can hash their display page.
+		/// </summary>
+		internal void UpdateForDeviceState(MainWindow.SignatureVariant variant)
+		{
+			this.useDeviceHashCheckBox.Enabled = variant != MainWindow.SignatureVariant.Standard;
+			if (!this.useDeviceHashCheckBox.Enabled)
+			{
+				this.useDeviceHashCheckBox.Checked = false;
+			}
+		}
+
+		public DialogResult ShowDialog(IWin32Window owner, STPadLibNet.STPadLib stPad)
+		{
+			this.pad = stPad;
+			this.resultLabel.Text = this.signDataBytes == null ? "" : "Signature data: " + Convert.ToBase64String(this.signDataBytes).Substring(0, 32) + "...";
+			return this.ShowDialog(owner);
+		}
+
+		/// <summary>
+		/// Shows the given page on the pad's display and hashes what the display then shows.
+		/// </summary>
+		public bool CreateDisplayHash(STPadLibNet.DisplayTarget target)
+		{
+			try
+			{
+				this.pad.DisplaySetImageFromStore(target);
+				using (Bitmap screen = this.pad.DisplaySaveImageAsStream((STPadLibNet.DisplayImageFlag)0))
+				using (MemoryStream stream = new MemoryStream())
+				using (SHA256 sha = SHA256.Create())
+				{
+					screen.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+					this.hash = sha.ComputeHash(stream.ToArray());
+				}
+				return true;
+			}
+			catch (STPadLibNet.STPadException ex)
+			{
+				MessageBox.Show(ex.Message);
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Hashes the document text; an empty document is refused.
+		/// </summary>
+		public bool TrySetHash()
+		{
+			if (this.documentTextBox.Text == "")
+			{
+				MessageBox.Show("There is no document to sign.");
+				return false;
+			}
+			using (SHA256 sha = SHA256.Create())
+			{
+				this.hash = sha.ComputeHash(Encoding.UTF8.GetBytes(this.documentTextBox.Text));
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Signs the hash from the selected source together with the confirmed signature image.
+		/// </summary>
+		public void SignFromSelectedSource()
+		{
+			try
+			{
+				using (MemoryStream stream = new MemoryStream())
+				{
+					stream.Write(this.hash, 0, this.hash.Length);
+					using (Bitmap signature = this.pad.SignatureSaveAsStreamEx(300, 0, 0, 0, Color.Black, (STPadLibNet.SignatureImageFlag)0))
+					{
+						signature.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+					}
+					this.rsa = this.rsa ?? new RSACryptoServiceProvider(2048);
+					this.signDataBytes = this.rsa.SignData(stream.ToArray(), CryptoConfig.MapNameToOID("SHA256"));
+				}
+			}
+			catch (STPadLibNet.STPadException ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+	}
+}
