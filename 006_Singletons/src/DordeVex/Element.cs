@@ -331,8 +331,24 @@ namespace DordeVex
             ApplyScale(x, y, handle);
         }
 
+        /// <summary>
+        /// Moves the edges the handle names by (x, y) from where they stood at the last
+        /// RefreshPoints, so x and y are the whole offset of the drag. "Pan" moves the box.
+        /// </summary>
         public virtual void ApplyScale(int x, int y, string handle)
         {
+            switch (handle)
+            {
+                case "Resize_TL": X = startX + x; Y = startY + y; break;
+                case "Resize_Top": Y = startY + y; break;
+                case "Resize_TR": X1 = startX1 + x; Y = startY + y; break;
+                case "Resize_Right": X1 = startX1 + x; break;
+                case "Resize_BR": X1 = startX1 + x; Y1 = startY1 + y; break;
+                case "Resize_Bottom": Y1 = startY1 + y; break;
+                case "Resize_BL": X = startX + x; Y1 = startY1 + y; break;
+                case "Resize_Left": X = startX + x; break;
+                case "Pan": X = startX + x; X1 = startX1 + x; Y = startY + y; Y1 = startY1 + y; break;
+            }
         }
 
         // Start state for a drag: RefreshPoints -> ResetPoints.
@@ -349,13 +365,24 @@ namespace DordeVex
             startY1 = Y1;
         }
 
+        /// <summary>Inside the outline AddToPath gives, or within a few units of its line.</summary>
         public virtual bool HitTest(int x, int y)
         {
-            return false;
+            using (GraphicsPath path = new GraphicsPath())
+            using (Pen pen = new Pen(Color.Black, 6))
+            {
+                AddToPath(path, 0, 0, 1f);
+                return path.IsVisible(x, y) || path.IsOutlineVisible(x, y, pen);
+            }
         }
 
+        /// <summary>Puts the corners on the grid, truncating toward zero.</summary>
         public virtual void SnapToGrid(int grid)
         {
+            X = grid * (X / grid);
+            Y = grid * (Y / grid);
+            X1 = grid * (X1 / grid);
+            Y1 = grid * (Y1 / grid);
         }
 
         public virtual void ResetSelection()

@@ -125,7 +125,7 @@ namespace DordeVex
 
             foreach (PointWr pt in points)
             {
-                int i = _curvedPoints.Add(new Point(pt.X + this.X, pt.Y + this.Y));
+                int i = _curvedPoints.Add(new PointWr(pt.X + this.X, pt.Y + this.Y));
             }
             return _curvedPoints;
         }

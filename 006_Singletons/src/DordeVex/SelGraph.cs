@@ -119,7 +119,7 @@ namespace DordeVex
         /// <returns></returns>
         public ArrayList GetPointHandles()
         {
-            // Indexes of the selected PointHandles. The list is empty, never null, when none are
+            // Points of the selected PointHandles. The list is empty, never null, when none are
             // selected or handles is null.
             ArrayList lst = new ArrayList();
             if (handles == null) return lst;
@@ -127,7 +127,7 @@ namespace DordeVex
             {
                 if (h is PointHandle)
                 {
-                    if (h.IsSelected) lst.Add(((PointHandle)h).Index);
+                    if (h.IsSelected) lst.Add(((PointHandle)h).Point);
                 }
             }
             return lst;

@@ -119,7 +119,7 @@ namespace DordeVex
             /// <returns></returns>
             public System.Collections.ArrayList GetPointHandles()
             {
-                // Indexes of the selected PointHandles in list order. The list is empty, never
+                // Points of the selected PointHandles in list order. The list is empty, never
                 // null, when nothing is selected or handles is null.
                 System.Collections.ArrayList lst = new System.Collections.ArrayList();
                 if (handles == null) return lst;
@@ -127,7 +127,7 @@ namespace DordeVex
                 {
                     if (h is PointHandle)
                     {
-                        if (h.IsSelected) lst.Add(((PointHandle)h).Index);
+                        if (h.IsSelected) lst.Add(((PointHandle)h).Point);
                     }
                 }
                 return lst;
