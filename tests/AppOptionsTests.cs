@@ -17,7 +17,7 @@ namespace Tests
             Assert.True(waiter.Result);
             var resetEvent = gate.resetEvent;
             gate.Dispose();
-            Assert.Throws<System.ObjectDisposedException>(() => resetEvent.WaitOne(0));
+            Assert.Throws<System.ObjectDisposedException>(() => { resetEvent.WaitOne(0); });
         }
 
         [Fact]
