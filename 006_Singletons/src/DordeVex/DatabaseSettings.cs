@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using ADODB;
 using System.Security.Cryptography;
 using Singletons;
 

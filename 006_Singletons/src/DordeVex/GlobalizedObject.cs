@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Drawing.Printing;
 using System.Printing;
-using WIA;
 using DordeVex;
-using DPFP;
-using DPFP.Capture;
 using System.Management;
 using Neodynamic.SDK.Barcode;
 

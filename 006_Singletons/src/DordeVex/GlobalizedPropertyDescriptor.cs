@@ -57,10 +57,10 @@ namespace DordeVex {
         string varCategory = "";
         foreach (Attribute attr in basePropertyDescriptor.Attributes) {
           // This is an exact type match, so subclasses of the attribute are ignored. If several
-          // match, the last one wins. Its Name is the resource key and its Category is the table.
+          // match, the last one wins. Its Name is the resource key and its Table is the table.
           if ( attr.GetType() == typeof(GlobalizedPropertyAttribute))  {
             varCategory = ((GlobalizedPropertyAttribute)attr).Name;
-            attributeName = ((GlobalizedPropertyAttribute)attr).Category;
+            attributeName = ((GlobalizedPropertyAttribute)attr).Table;
           }
         }
         if (attributeName.Length == 0) { 
@@ -69,7 +69,7 @@ namespace DordeVex {
           // Either choice is overwritten below whenever fixTableName is non-empty.
           globalAttrs = (GlobalizedObjectAttribute[])(basePropertyDescriptor.ComponentType.GetCustomAttributes ( typeof(GlobalizedObjectAttribute), true));
           if (globalAttrs.Length > 0) {
-            attributeName = globalAttrs[0].Name;
+            attributeName = globalAttrs[0].Table;
           }
         }
         if (fixTableName == "") {
@@ -96,14 +96,14 @@ namespace DordeVex {
       foreach (Attribute attr in basePropertyDescriptor.Attributes) {
         if ( attr.GetType() == typeof(GlobalizedPropertyAttribute))  {
           varCategory = ((GlobalizedPropertyAttribute)attr).Description;
-          attributeDescription = ((GlobalizedPropertyAttribute)attr).Category;
+          attributeDescription = ((GlobalizedPropertyAttribute)attr).Table;
         }
       }
       if (attributeDescription.Length == 0) { 
         GlobalizedObjectAttribute[] globalAttrs;
         globalAttrs = (GlobalizedObjectAttribute[]) (basePropertyDescriptor.ComponentType.GetCustomAttributes(typeof(GlobalizedObjectAttribute), true));
         if (globalAttrs.Length > 0) {
-          attributeDescription = globalAttrs[0].Name;
+          attributeDescription = globalAttrs[0].Table;
         }
       }
       if ( fixTableName == "") {

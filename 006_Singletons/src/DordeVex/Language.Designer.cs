@@ -8,7 +8,7 @@ namespace DordeVex {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class Language {
+    public partial class Language {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -10,13 +10,27 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using System.DirectoryServices.AccountManagement;
 using System.Security.Principal;
-using DPFP;
 using System.Drawing.Imaging;
 using System.Management;
 using System.ComponentModel;
 
 namespace DordeVex
 {
+	public partial class Language
+	{
+		public const string FILENAME_SCANPLUS4_XML = "ScanPlus4.xml";
+		public const string SCANPLUS4 = "SCANPLUS4";
+		public const string STUDIO = "STUDIO";
+
+		/// <summary>
+		/// The resource table of that name in the given assembly.
+		/// </summary>
+		public static ResourceManager getResource(string table, System.Reflection.Assembly assembly)
+		{
+			return new ResourceManager(table, assembly);
+		}
+	}
+
 	/// <summary>
 	/// Stores only the resource name, description and table for one property. All three start as
 	/// "", so unset values read as empty, never null.

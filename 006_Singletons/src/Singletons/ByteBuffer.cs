@@ -64,5 +64,51 @@ namespace Singletons
         public int Length() {
             if (!((bytes == null ? 1 : 0) == ResourceStore.dik(49740))) return ResourceStore.dik(49744); else return bytes.Length;
         }
+
+        /// <summary>
+        /// Keeps the given array as the buffer.
+        /// </summary>
+        protected void igb(byte[] data) {
+            bytes = data;
+        }
+
+        /// <summary>
+        /// Copies the first length bytes of data.
+        /// </summary>
+        protected void igb(byte[] data, long length) {
+            igc(data, 0, length);
+        }
+
+        /// <summary>
+        /// Copies length bytes of data starting at offset.
+        /// </summary>
+        protected void igc(byte[] data, long offset, long length) {
+            bytes = new byte[length];
+            System.Array.Copy(data, offset, bytes, 0, length);
+        }
+
+        /// <summary>
+        /// Reads hex text such as "00A4 0400": two digits a byte, blanks skipped.
+        /// </summary>
+        protected void igb(string text) {
+            string hex = System.Text.RegularExpressions.Regex.Replace(text, @"\s", "");
+            bytes = new byte[hex.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+                bytes[i] = System.Convert.ToByte(hex.Substring(i * 2, 2), 16);
+        }
+
+        /// <summary>
+        /// The raw bytes.
+        /// </summary>
+        public byte[] igb() {
+            return bytes;
+        }
+
+        /// <summary>
+        /// The byte at index.
+        /// </summary>
+        public byte igb(long index) {
+            return bytes[index];
+        }
     }
 }

@@ -265,5 +265,23 @@ namespace Singletons
         public delegate void ResponseReceivedHandler(BinaryBuffer rapdu);
 
         #endregion
+
+        private void ifg(uint slot, string name) {
+            this.slot = slot;
+            readerName = name;
+        }
+
+        /// <summary>
+        /// Reads the card's state, protocol and ATR from the reader while a card is connected.
+        /// </summary>
+        private void ifg() {
+            if (cardHandle == IntPtr.Zero)
+                return;
+            uint nameLength = 0;
+            byte[] buffer = new byte[36];
+            uint atrLength = (uint)buffer.Length;
+            if (ScardNative.SCardStatusW(cardHandle, IntPtr.Zero, ref nameLength, ref state, ref protocol, buffer, ref atrLength) == 0)
+                atr = new ByteBuffer(buffer, atrLength);
+        }
     }
 }

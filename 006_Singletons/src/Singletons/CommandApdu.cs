@@ -245,5 +245,26 @@ namespace Singletons
                 }
             }
         }
+
+        /// <summary>
+        /// Whether the command has Lc and a data field (ISO 7816-4 cases 3 and 4).
+        /// </summary>
+        private bool igo() {
+            return bytes != null && bytes.Length > 5;
+        }
+
+        /// <summary>
+        /// Whether the command ends in Le (case 2: header and Le; case 4: header, Lc, data and Le).
+        /// </summary>
+        private bool igp() {
+            return bytes != null && (bytes.Length == 5 || (bytes.Length > 5 && bytes.Length == 6 + bytes[4]));
+        }
+
+        /// <summary>
+        /// Whether the four header bytes CLA, INS, P1 and P2 are there.
+        /// </summary>
+        private bool igq() {
+            return bytes != null && bytes.Length >= 4;
+        }
     }
 }

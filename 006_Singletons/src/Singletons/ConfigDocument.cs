@@ -7,10 +7,7 @@ using System.Xml;
 using System.IO;
 using System.Net;	// WebClient, Proxy
 using System.Text.RegularExpressions;	// Regular Expression
-using DPFP.Capture;
-using DPFP;
 
-using Microsoft.Data.ConnectionUI;
 using System.Data.Common;
 using IDstudio_lib;
 using DordeVex;

@@ -32,5 +32,23 @@ namespace Singletons
     public EmbeddedAssemblyLoader()
     {
     }
+
+    /// <summary>
+    /// The file the assembly is loaded from: the file of the given assembly.
+    /// </summary>
+    private static string ResolveAssembly(System.Reflection.Assembly assembly)
+    {
+      return assembly.Location;
+    }
+
+    private static System.Reflection.Assembly OnAssemblyResolve(object sender, ResolveEventArgs e)
+    {
+      return loadedAssembly != null && loadedAssembly.FullName == e.Name ? loadedAssembly : null;
+    }
+
+    private static System.Reflection.Assembly ResolveAssembly(object sender, ResolveEventArgs e)
+    {
+      return loadedAssembly != null && loadedAssembly.GetManifestResourceInfo(e.Name) != null ? loadedAssembly : null;
+    }
   }
 }

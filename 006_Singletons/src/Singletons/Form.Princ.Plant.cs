@@ -75,5 +75,46 @@ namespace Singletons
 		public ScalingRichTextBox()
 		{
 		}
+
+		/// <summary>
+		/// Draws the box's text into bounds on g (EM_FORMATRANGE, bounds in twips); mode 1 renders,
+		/// mode 0 only lays the text out. Where the Windows rich-edit calls are missing, the plain
+		/// text is drawn instead.
+		/// </summary>
+		public void Render(System.Drawing.Graphics g, System.Drawing.RectangleF bounds, int mode)
+		{
+			try
+			{
+				NativeLayoutInfoBox info = new NativeLayoutInfoBox();
+				info.Bounds.Left = (int)(bounds.Left * 1440 / g.DpiX);
+				info.Bounds.Top = (int)(bounds.Top * 1440 / g.DpiY);
+				info.Bounds.Right = (int)(bounds.Right * 1440 / g.DpiX);
+				info.Bounds.Bottom = (int)(bounds.Bottom * 1440 / g.DpiY);
+				info.ClientRect = info.Bounds;
+				info.Origin.X = 0;
+				info.Origin.Y = -1;
+				IntPtr hdc = g.GetHdc();
+				IntPtr data = Marshal.AllocCoTaskMem(Marshal.SizeOf(info));
+				try
+				{
+					info.SourceHandle = hdc;
+					info.TargetHandle = hdc;
+					Marshal.StructureToPtr(info, data, false);
+					SendMessage(Handle, 0x400 + 57, (IntPtr)mode, data);
+					SendMessage(Handle, 0x400 + 57, IntPtr.Zero, IntPtr.Zero);
+				}
+				finally
+				{
+					Marshal.FreeCoTaskMem(data);
+					g.ReleaseHdc(hdc);
+				}
+			}
+			catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+			{
+				if (mode != 0)
+					using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(ForeColor))
+						g.DrawString(Text, Font, brush, bounds);
+			}
+		}
 	}
 }

@@ -59,6 +59,18 @@ namespace Singletons
         }
 
         /// <summary>
+        /// Drops the buffer once; later calls do nothing. It makes no call to the dongle.
+        /// </summary>
+        private void Dispose(bool disposing)
+        {
+            if (disposed)
+                return;
+            if (disposing)
+                buffer = null;
+            disposed = true;
+        }
+
+        /// <summary>
         /// Five 16-bit words, all 0 unless set, as ImageSection does.
         /// </summary>
         public sealed class ImageHeader

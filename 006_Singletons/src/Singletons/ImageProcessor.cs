@@ -105,5 +105,23 @@ namespace Singletons {
     /// Runs once, before first use of the type. UseFastPath starts false for every instance.
     /// </summary>
     static ImageProcessor() { ImageProcessor.UseFastPath = false; }
+    /// <summary>
+    /// A processed copy of source: pixels darker than lowerLimit turn black, pixels lighter than
+    /// upperLimit turn white, the rest keep their colour.
+    /// </summary>
+    public Bitmap Process (Bitmap source) {
+      Bitmap result = new Bitmap (source);
+      for (int y = 0; y < result.Height; y++) {
+        for (int x = 0; x < result.Width; x++) {
+          Color c = result.GetPixel (x, y);
+          float level = c.GetBrightness () * 255f;
+          if (level < lowerLimit)
+            result.SetPixel (x, y, Color.FromArgb (c.A, Color.Black));
+          else if (level > upperLimit)
+            result.SetPixel (x, y, Color.FromArgb (c.A, Color.White));
+        }
+      }
+      return result;
+    }
   }
 }

@@ -44,6 +44,36 @@ namespace Singletons
             Step21 = 21,
             Step22 = 22,
             Step23 = 23,
+            Blend = 24,
+        }
+
+        /// <summary>
+        /// Tunes image in place with the shared Gamma; a Gamma of 0 (unset) leaves it as it is.
+        /// </summary>
+        public void Apply(System.Drawing.Image image)
+        {
+            if (Gamma <= 0f)
+                return;
+            using (System.Drawing.Image copy = (System.Drawing.Image)image.Clone())
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+            using (System.Drawing.Imaging.ImageAttributes attributes = new System.Drawing.Imaging.ImageAttributes())
+            {
+                attributes.SetGamma(Gamma);
+                g.DrawImage(copy, new System.Drawing.Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, System.Drawing.GraphicsUnit.Pixel, attributes);
+            }
+        }
+
+        /// <summary>
+        /// Lays the part of source at (sx, sy) over the area (x, y, width, height) of target. Blend
+        /// mixes by the source's alpha, so its transparent pixels leave target unchanged.
+        /// </summary>
+        public void Apply(System.Drawing.Image target, int x, int y, int width, int height, System.Drawing.Image source, int sx, int sy, StepKind kind)
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(target))
+            {
+                g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+                g.DrawImage(source, new System.Drawing.Rectangle(x, y, width, height), sx, sy, width, height, System.Drawing.GraphicsUnit.Pixel);
+            }
         }
     }
 }

@@ -75,6 +75,37 @@ namespace Singletons
         }
 
         /// <summary>
+        /// Makes the matrix the identity: ones on the diagonal, zeros elsewhere.
+        /// </summary>
+        private void qmg() {
+            for (int i = 0; i < elements.GetLength(0); i++)
+                for (int j = 0; j < elements.GetLength(1); j++)
+                    elements[i, j] = i == j ? 1f : 0f;
+        }
+
+        private void hwu(float[,] values) {
+            for (int i = 0; i < elements.GetLength(0); i++)
+                for (int j = 0; j < elements.GetLength(1); j++)
+                    elements[i, j] = values[i, j];
+        }
+
+        private void hwu(Matrix2 source) {
+            hwu(source.elements);
+        }
+
+        private void hwt(float[][] values) {
+            for (int i = 0; i < elements.GetLength(0); i++)
+                for (int j = 0; j < elements.GetLength(1); j++)
+                    elements[i, j] = values[i][j];
+        }
+
+        private void hwt(ColorMatrix source) {
+            for (int i = 0; i < elements.GetLength(0); i++)
+                for (int j = 0; j < elements.GetLength(1); j++)
+                    elements[i, j] = source[i, j];
+        }
+
+        /// <summary>
         /// Массив элементов матрицы
         /// </summary>
         public float[,] Grid() {

@@ -34,5 +34,49 @@ namespace Singletons
         public int Timeout() {
             return timeout;
         }
+
+        /// <summary>
+        /// Records value after the current one; records that were undone are dropped.
+        /// </summary>
+        public void hum(object value) {
+            ListNode node = new ListNode(value);
+            node.Previous = current;
+            if (current == null)
+                first = node;
+            else
+                current.Next = node;
+            current = node;
+            last = node;
+        }
+
+        /// <summary>
+        /// Steps back one record and returns it (null when there is none to undo).
+        /// </summary>
+        public object hum() {
+            if (current == null)
+                return null;
+            object value = current.Value;
+            current = current.Previous;
+            return value;
+        }
+
+        /// <summary>
+        /// Steps forward one record and returns it (null when there is none to redo).
+        /// </summary>
+        public object hun() {
+            ListNode next = current == null ? first : current.Next;
+            if (next == null)
+                return null;
+            current = next;
+            return next.Value;
+        }
+
+        public bool qmd() {
+            return current != null;
+        }
+
+        public bool qme() {
+            return (current == null ? first : current.Next) != null;
+        }
     }
 }

@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using System;
 using System.Threading;
 
 namespace Singletons
@@ -130,5 +131,26 @@ namespace Singletons
         /// <param name="ReaderState">Состояние считывателя</param>
         /// <param name="CardAtr">Ответ к сбросу карты</param>
         public delegate void ReaderEventHandler(uint ReaderState, ByteBuffer CardAtr);
+
+        /// <summary>
+        /// Asks the smart-card service for the reader's current state and ATR. Where the system has
+        /// no smart-card service (no WinScard library), the state stays as it is.
+        /// </summary>
+        private void ieo() {
+            IntPtr context = IntPtr.Zero;
+            try {
+                if (ScardNative.SCardEstablishContext(2, IntPtr.Zero, IntPtr.Zero, ref context) != 0)
+                    return;
+                ScardNative.ReaderStateInfo[] states = new ScardNative.ReaderStateInfo[1];
+                states[0].ReaderName = name;
+                states[0].Atr = new byte[36];
+                if (ScardNative.SCardGetStatusChangeW(context, 0, states, 1) == 0) {
+                    state = states[0].EventState;
+                    atr = new ByteBuffer(states[0].Atr, states[0].AtrLength);
+                }
+                ScardNative.SCardReleaseContext(context);
+            } catch (DllNotFoundException) {
+            }
+        }
     }
 }

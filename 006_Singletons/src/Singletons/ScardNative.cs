@@ -358,6 +358,112 @@ namespace Singletons
         }
 
         /// <summary>
+        /// Lists the readers the smart-card service knows; null when there is none or the system has
+        /// no smart-card service (no WinScard library).
+        /// </summary>
+        private static string[] qmp() {
+            IntPtr context = IntPtr.Zero;
+            try {
+                if (SCardEstablishContext(2, IntPtr.Zero, IntPtr.Zero, ref context) != 0)
+                    return null;
+                try {
+                    uint size = 0;
+                    if (SCardListReadersW(context, null, null, ref size) != 0)
+                        return null;
+                    // The service writes the reader names, each ended by a zero, into this buffer.
+                    string names = new string('\0', (int)size);
+                    if (SCardListReadersW(context, null, names, ref size) != 0)
+                        return null;
+                    return names.Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
+                } finally {
+                    SCardReleaseContext(context);
+                }
+            } catch (DllNotFoundException) {
+                return null;
+            }
+        }
+
+        private static readonly string[] StateNames = { "Ignore", "Changed", "Unknown", "Unavailable", "Empty", "Present", "ATR match", "Exclusive", "In use", "Mute", "Unpowered" };
+
+        /// <summary>
+        /// Names the reader state flags (SCARD_STATE_*) set in state, e.g. 0x22 gives "Changed, Present".
+        /// </summary>
+        public static string idh(uint state) {
+            string text = "";
+            for (int bit = 0; bit < StateNames.Length; bit++)
+                if ((state & (1u << bit)) != 0)
+                    text += (text.Length > 0 ? ", " : "") + StateNames[bit];
+            return text.Length > 0 ? text : "Unaware";
+        }
+
+        public static string idi(uint state) {
+            return idh(state);
+        }
+
+        /// <summary>
+        /// Describes a card's status word SW1 SW2 (ISO 7816-4).
+        /// </summary>
+        public static string idi(byte sw2, byte sw1) {
+            switch (sw1) {
+                case 0x90: if (sw2 == 0) return "Command successfully executed"; break;
+                case 0x61: return sw2 + " response bytes still available";
+                case 0x62: return "Warning: state of non-volatile memory unchanged";
+                case 0x63: return (sw2 & 0xF0) == 0xC0 ? "Verification failed, " + (sw2 & 0x0F) + " tries left" : "Warning: state of non-volatile memory changed";
+                case 0x64: return "Execution error: state of non-volatile memory unchanged";
+                case 0x65: return "Execution error: state of non-volatile memory changed";
+                case 0x67: return "Wrong length";
+                case 0x68: return "Functions in CLA not supported";
+                case 0x69:
+                    switch (sw2) {
+                        case 0x82: return "Security status not satisfied";
+                        case 0x83: return "Authentication method blocked";
+                        case 0x85: return "Conditions of use not satisfied";
+                        case 0x86: return "Command not allowed (no current EF)";
+                    }
+                    return "Command not allowed";
+                case 0x6A:
+                    switch (sw2) {
+                        case 0x80: return "Incorrect parameters in the data field";
+                        case 0x81: return "Function not supported";
+                        case 0x82: return "File or application not found";
+                        case 0x83: return "Record not found";
+                        case 0x86: return "Incorrect parameters P1-P2";
+                    }
+                    return "Wrong parameters P1-P2";
+                case 0x6B: return "Wrong parameters P1-P2";
+                case 0x6C: return "Wrong Le field; " + sw2 + " data bytes available";
+                case 0x6D: return "Instruction code not supported or invalid";
+                case 0x6E: return "Class not supported";
+                case 0x6F: return "No precise diagnosis";
+            }
+            return string.Format("Unknown status {0:X2}{1:X2}", sw1, sw2);
+        }
+
+        /// <summary>
+        /// Names an active protocol (SCARD_PROTOCOL_*).
+        /// </summary>
+        public static string idj(uint protocol) {
+            switch (protocol) {
+                case 0: return "Undefined";
+                case 1: return "T=0";
+                case 2: return "T=1";
+                case 0x10000: return "Raw";
+            }
+            return "Unknown (" + protocol + ")";
+        }
+
+        /// <summary>
+        /// Names the protocols allowed by a mask, e.g. 3 gives "T=0 | T=1".
+        /// </summary>
+        public static string idk(uint mask) {
+            string text = "";
+            foreach (uint protocol in new uint[] { 1, 2, 0x10000 })
+                if ((mask & protocol) != 0)
+                    text += (text.Length > 0 ? " | " : "") + idj(protocol);
+            return text.Length > 0 ? text : idj(0);
+        }
+
+        /// <summary>
         /// Структура описывает SCARD set-states for readers in the rgReaderStates array of the SCardGetStatusChangeW function
         /// </summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]

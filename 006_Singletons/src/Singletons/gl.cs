@@ -1,0 +1,11 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Event data of ListSelectionForm.SelectionChangedHandler.
+    /// </summary>
+    public sealed class gl : EventArgs
+    {
+    }
+}
