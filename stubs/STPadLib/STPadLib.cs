@@ -28,12 +28,14 @@ namespace signotec.STPadLibNet
 		Rectangle overlayRect, signRect;
 		Font font = new Font(FontFamily.GenericSansSerif, 20f, FontStyle.Regular, GraphicsUnit.Pixel);
 		Color fontColor = Color.Black, penColor = Color.Black;
-		int penWidth = 1;
+		int penWidth = 1, serviceMode = -1;
+		LedColorFlag led = LedColorFlag.Yellow;
+		BacklightMode backlight;
 		Bitmap standby;
 		readonly List<HotSpot> hotSpots = new List<HotSpot>();
 		readonly List<List<PenPoint>> strokes = new List<List<PenPoint>>();
 		bool capturing, penDown, disposed;
-		int generation, lastHotSpot = -1;
+		int generation, lastHotSpot = -1, unplugged;
 		DateTime captureStart;
 		SampleRate sampleRate = SampleRate.Rate250;
 		Timer sensorTimer;
@@ -48,11 +50,8 @@ namespace signotec.STPadLibNet
 		public string ControlAppName { get; set; } = "";
 		public string ControlVersion => "1.0";
 		public bool DeviceLedDefaultFlag { get; set; } = true;
-		public LedColorFlag Led { get; private set; } = LedColorFlag.Yellow;
 		public int DisplayRotation { get; set; }
 		public int DisplayScrollSpeed { get; set; } = 100;
-		public BacklightMode Backlight { get; private set; }
-		public int ServiceMode { get; private set; } = -1;
 
 		static string Env(string name, string def) { string v = Environment.GetEnvironmentVariable(name); return string.IsNullOrEmpty(v) ? def : v; }
 		static STPadException Error(int code, string text) { return new STPadException(text, code); }
@@ -60,7 +59,7 @@ namespace signotec.STPadLibNet
 		void CheckOpen() { if (openIndex < 0 || disposed) throw Error(-22, "No device is connected or opened."); }
 		void CheckIndex(int index) { if (index < 0 || index >= DeviceGetCount()) throw Error(-22, "The device " + index + " is not connected."); }
 
-		public int DeviceGetCount() { return disposed ? 0 : int.Parse(Env("STPAD_COUNT", "1"), CultureInfo.InvariantCulture); }
+		public int DeviceGetCount() { return disposed ? 0 : Math.Max(0, int.Parse(Env("STPAD_COUNT", "1"), CultureInfo.InvariantCulture) - unplugged); }
 		public void DeviceGetInfo(ref string serial, ref int type, int index)
 		{
 			CheckIndex(index);
@@ -110,7 +109,7 @@ namespace signotec.STPadLibNet
 				targets[2] = NewPage(displayH);
 				current = 0; nextStore = 3; scrollX = scrollY = 0;
 				overlayRect = signRect = Rectangle.Empty;
-				hotSpots.Clear(); strokes.Clear(); capturing = false; ServiceMode = -1;
+				hotSpots.Clear(); strokes.Clear(); capturing = false; serviceMode = -1;
 			}
 			OnChanged();
 		}
@@ -120,12 +119,12 @@ namespace signotec.STPadLibNet
 			lock (sync) { capturing = false; generation++; openIndex = -1; StopTimer(); }
 			OnChanged();
 		}
-		public void DeviceSetLed(LedColorFlag led) { CheckOpen(); Led = led; }
+		public void DeviceSetLed(LedColorFlag led) { CheckOpen(); this.led = led; }
 		public void DeviceStartService(int type)
 		{
 			CheckOpen();
 			if (type == 0 && !(model >= 31 && model <= 33)) throw Error(-3, "This device has no touch service.");
-			ServiceMode = type;
+			serviceMode = type;
 		}
 
 		Bitmap NewPage(int height)
@@ -165,7 +164,7 @@ namespace signotec.STPadLibNet
 			Draw(g => g.FillRectangle(Brushes.White, x, y, w, h));
 		}
 		public void DisplayConfigPen(int width, Color color) { CheckOpen(); if (width < 1 || width > 3) throw Error(-3, "Pen width must be 1 to 3."); penWidth = width; penColor = color; }
-		public void DisplaySetBacklight(BacklightMode mode) { CheckOpen(); Backlight = mode; }
+		public void DisplaySetBacklight(BacklightMode mode) { CheckOpen(); backlight = mode; }
 		public void DisplaySetFont(Font f) { CheckOpen(); font = new Font(f.FontFamily, f.Size, f.Style, GraphicsUnit.Pixel); }
 		public void DisplaySetFontColor(Color color) { CheckOpen(); fontColor = color; }
 		public void DisplaySetFontColor(uint oleColor) { DisplaySetFontColor(ColorTranslator.FromOle((int)oleColor)); }
@@ -214,7 +213,7 @@ namespace signotec.STPadLibNet
 					using (System.Net.WebClient web = new System.Net.WebClient())
 					using (MemoryStream ms = new MemoryStream(web.DownloadData(uri)))
 						return new Bitmap(ms);
-				return new Bitmap(path);
+				return new Bitmap(uri != null && uri.IsFile ? uri.LocalPath : path);
 			}
 			catch (Exception ex) { throw Error(-3, "The image could not be loaded: " + ex.Message); }
 		}
@@ -481,7 +480,7 @@ namespace signotec.STPadLibNet
 				if (line == "unplug")
 				{
 					int index = openIndex;
-					lock (sync) { capturing = false; generation++; openIndex = -1; }
+					lock (sync) { capturing = false; generation++; openIndex = -1; unplugged++; }
 					DeviceDisconnected?.Invoke(this, new DeviceDisconnectedEventArgs { index = index });
 					return;
 				}

@@ -2471,6 +2471,7 @@ namespace STPadLibNet_Demo_App
 					else
 					{
 						this.STPad.SensorStartTimer(int.Parse(this.timerStartTextBox.Text), int.Parse(this.timerPenUpTextBox.Text), (STPadLibNet.TimerOption)this.timerOptionComboBox.SelectedIndex);
+						this.timerButton.Text = "Stop Timer";
 					}
 				}
 			}
@@ -4429,6 +4430,45 @@ namespace STPadLibNet_Demo_App
 		}
 		private void SaveDataButton_Click(object sender, EventArgs e)
 		{
+			// The captured signature is written with the same pad call as the signature image:
+			// index 0 as TIFF, 1 in the image format of the file's extension, 2 as the Base64 text
+			// of a PNG (flag 4096).
+			int index = this.dataFormatComboBox.SelectedIndex;
+			this.saveFileDialog.FileName = "";
+			this.saveFileDialog.Filter = new string[] { ".TIF|*.tif", ".PNG|*.png|.BMP|*.bmp|.JPG|*.jpg|.GIF|*.gif", ".TXT|*.txt" }[index];
+			this.saveFileDialog.ShowDialog();
+			if (this.saveFileDialog.FileName == "")
+			{
+				return;
+			}
+			string extension = System.IO.Path.GetExtension(this.saveFileDialog.FileName).ToLowerInvariant();
+			System.Drawing.Imaging.ImageFormat format = System.Drawing.Imaging.ImageFormat.Png;
+			if (index == 0)
+			{
+				format = System.Drawing.Imaging.ImageFormat.Tiff;
+			}
+			else if (index == 1 && extension == ".bmp")
+			{
+				format = System.Drawing.Imaging.ImageFormat.Bmp;
+			}
+			else if (index == 1 && (extension == ".jpg" || extension == ".jpeg"))
+			{
+				format = System.Drawing.Imaging.ImageFormat.Jpeg;
+			}
+			else if (index == 1 && extension == ".gif")
+			{
+				format = System.Drawing.Imaging.ImageFormat.Gif;
+			}
+			this.Cursor = Cursors.WaitCursor;
+			try
+			{
+				this.STPad.SignatureSaveAsFileEx(this.saveFileDialog.FileName, 300, 0, 0, format, 0, Color.Black, (STPadLibNet.SignatureImageFlag)(index == 2 ? 4096 : 0));
+			}
+			catch (STPadLibNet.STPadException ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+			this.Cursor = Cursors.Default;
 		}
 		private void SignOptionsButton_Click(object sender, EventArgs e)
 		{
