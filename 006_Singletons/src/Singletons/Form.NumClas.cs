@@ -68,6 +68,7 @@ namespace Singletons
 			button3.SetBounds(320, 35, 75, 23);
 			button1.SetBounds(401, 35, 75, 23);
 			button2.SetBounds(8, 64, 75, 23);
+			sourceComboBox.Items.AddRange(System.Enum.GetNames(typeof(DordeVex.ImageLocation)));
 			this.Controls.AddRange(new Control[] { label1, sourceComboBox, label2, targetComboBox, pathTextBox, button3, button1, button2 });
 			this.ClientSize = new System.Drawing.Size(490, 200);
 		}

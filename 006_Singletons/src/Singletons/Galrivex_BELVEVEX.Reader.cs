@@ -171,7 +171,7 @@ public sealed partial class MainForm : Form
     if (release)
       InstanceHolder086.mph(components);
     // This runs whether or not components were released.
-    InstanceHolder146.mub(this, disposing);
+    base.Dispose(disposing);
   }
 
   private void fso()
@@ -336,7 +336,7 @@ public sealed class ToolbarRenderer : ToolStripProfessionalRenderer
       InstanceHolder423.nrf(mr.iyc(e), InstanceHolder188.mxn(), bounds);
     }
     else
-      Holder229.kgy(this, e);
+      base.OnRenderButtonBackground(e);
   }
 
   protected override void OnRenderSplitButtonBackground(ToolStripItemRenderEventArgs e)
@@ -360,7 +360,7 @@ public sealed class ToolbarRenderer : ToolStripProfessionalRenderer
       InstanceHolder423.nrf(mr.iyc(e), InstanceHolder188.mxn(), bounds);
     }
     else
-      InstanceHolder386.nog(this, e);
+      base.OnRenderMenuItemBackground(e);
   }
 }
 
@@ -809,7 +809,7 @@ public sealed partial class SignaturePadForm : Form
     bool release = disposing ? components != null : (byte)ResourceStore.dik(30828) == 0;
     if (release)
       InstanceHolder086.mph(components);
-    InstanceHolder146.mub(this, disposing);
+    base.Dispose(disposing);
   }
 
 
@@ -944,7 +944,7 @@ public sealed partial class DeviceSetupForm : Form
     bool release = disposing ? components != null : (byte)ResourceStore.dik(31376) == 0;
     if (release)
       InstanceHolder086.mph(components);
-    InstanceHolder146.mub(this, disposing);
+    base.Dispose(disposing);
   }
 
   /// <summary>

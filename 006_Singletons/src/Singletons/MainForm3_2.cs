@@ -64,7 +64,7 @@ namespace Singletons {
 
             // This runs on every path, whether or not cleanup ran, so base disposal is never
             // skipped. It comes after the form's own resources are released.
-            InstanceHolder146.DisposeBase(this, disposing);
+            base.Dispose(disposing);
         }
 
         protected override void WndProc(ref Message m) {
@@ -82,7 +82,7 @@ namespace Singletons {
                 if (!a)
                     ProcessHookMessage();
             } else
-                Holder095.DefaultWndProc(this, ref m);
+                base.WndProc(ref m);
         }
     }
 }

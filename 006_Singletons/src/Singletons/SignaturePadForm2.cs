@@ -96,8 +96,16 @@ namespace Singletons
         /// </summary>
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            stPad.SignatureConfirm();
-            Signature = stPad.SignatureSaveAsStreamEx(300, 0, 0, 4, Color.Black, (SignatureImageFlag)0);
+            try
+            {
+                stPad.SignatureConfirm();
+                Signature = stPad.SignatureSaveAsStreamEx(300, 0, 0, 4, Color.Black, (SignatureImageFlag)0);
+            }
+            catch (STPadException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             DialogResult = DialogResult.OK;
         }
 
