@@ -48,16 +48,23 @@ namespace Singletons
 		/// <summary>
 		/// Runs each time the handle is created, so msftedit.dll is loaded again and its reference
 		/// count rises each time. Extended style bit 512 is set only when the load returns a
-		/// non-zero handle. On failure the base parameters pass through as they are.
+		/// non-zero handle. On failure, or where the system has no LoadLibrary (Mono), the base
+		/// parameters pass through as they are.
 		/// </summary>
 		protected override CreateParams CreateParams
 		{
 			get
 			{
 				CreateParams createParams = base.CreateParams;
-				if (LoadLibrary("msftedit.dll") != IntPtr.Zero)
+				try
 				{
-					createParams.ExStyle |= 512;
+					if (LoadLibrary("msftedit.dll") != IntPtr.Zero)
+					{
+						createParams.ExStyle |= 512;
+					}
+				}
+				catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+				{
 				}
 				return createParams;
 			}
@@ -78,11 +85,12 @@ namespace Singletons
 
 		/// <summary>
 		/// Draws the box's text into bounds on g (EM_FORMATRANGE, bounds in twips); mode 1 renders,
-		/// mode 0 only lays the text out. Where the Windows rich-edit calls are missing, the plain
-		/// text is drawn instead.
+		/// mode 0 only lays the text out. Where the Windows rich-edit call is missing or renders
+		/// nothing (Mono), the plain text is drawn instead.
 		/// </summary>
 		public void Render(System.Drawing.Graphics g, System.Drawing.RectangleF bounds, int mode)
 		{
+			IntPtr rendered = IntPtr.Zero;
 			try
 			{
 				NativeLayoutInfoBox info = new NativeLayoutInfoBox();
@@ -100,7 +108,7 @@ namespace Singletons
 					info.SourceHandle = hdc;
 					info.TargetHandle = hdc;
 					Marshal.StructureToPtr(info, data, false);
-					SendMessage(Handle, 0x400 + 57, (IntPtr)mode, data);
+					rendered = SendMessage(Handle, 0x400 + 57, (IntPtr)mode, data);
 					SendMessage(Handle, 0x400 + 57, IntPtr.Zero, IntPtr.Zero);
 				}
 				finally
@@ -111,10 +119,10 @@ namespace Singletons
 			}
 			catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
 			{
-				if (mode != 0)
-					using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(ForeColor))
-						g.DrawString(Text, Font, brush, bounds);
 			}
+			if (rendered == IntPtr.Zero && mode != 0)
+				using (System.Drawing.Brush brush = new System.Drawing.SolidBrush(ForeColor))
+					g.DrawString(Text, Font, brush, bounds);
 		}
 	}
 }
