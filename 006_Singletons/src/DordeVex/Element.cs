@@ -105,7 +105,10 @@ namespace DordeVex
         public bool locked { get { return Locked; } set { Locked = value; } }
         public int Angle { get { return _rotation; } set { _rotation = value; } }
 
-        /// <summary>Dash pattern of the current DashStyle, in pen widths.</summary>
+        /// <summary>
+        /// Dash pattern of the current DashStyle, in pen widths. A pattern needs a gap above zero,
+        /// so a solid line is one dash longer than any card.
+        /// </summary>
         public float[] hsj
         {
             get
@@ -117,7 +120,7 @@ namespace DordeVex
                     case DashStyle.DashDot: return new float[] { 3f, 1f, 1f, 1f };
                     case DashStyle.DashDotDot: return new float[] { 3f, 1f, 1f, 1f, 1f, 1f };
                 }
-                return new float[] { 1f };
+                return new float[] { 100000f, 1f };
             }
         }
 

@@ -79,7 +79,7 @@ namespace DordeVex
             ArrayList arl = new ArrayList();
             foreach (Handle h in handles)
             {
-                if (h is NewPointHandle == false) arl.Add(h);
+                if (h is NewPointHandle) arl.Add(h);
             }
             foreach (Handle h in arl) handles.Remove(h);
             

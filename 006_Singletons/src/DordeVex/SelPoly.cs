@@ -79,7 +79,7 @@ namespace DordeVex
                 System.Collections.ArrayList lst = new System.Collections.ArrayList();
                 foreach (Handle h in handles)
                 {
-                    if (h is NewPointHandle == false) lst.Add(h);
+                    if (h is NewPointHandle) lst.Add(h);
                 }
                 foreach (Handle h in lst) handles.Remove(h);
 
