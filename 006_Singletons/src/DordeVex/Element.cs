@@ -125,8 +125,8 @@ namespace DordeVex
         }
 
         // Bounds.
-        public int Left { get { return X; } set { X1 += value - X; X = value; } }
-        public int Top { get { return Y; } set { Y1 += value - Y; Y = value; } }
+        public int Left { get { return X; } set { Move(value - X, 0); } }
+        public int Top { get { return Y; } set { Move(0, value - Y); } }
         public int Width { get { return X1 - X; } set { X1 = X + value; } }
         public int Height { get { return Y1 - Y; } set { Y1 = Y + value; } }
         public int BoundingBoxX { get { return X1 - X; } }
