@@ -316,7 +316,7 @@ namespace Singletons {
     }
 
     static class LayoutSource {
-        internal static Color opj(DordeVex.Properties.Settings s) { return s.GridBackColor; }
+        internal static Color opj(DordeVex.Properties.Settings s) { return s.DesignBackColor; }
     }
 
     static class TextResources {
