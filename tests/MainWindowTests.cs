@@ -132,11 +132,12 @@ namespace Tests
 			Answer(f =>
 			{
 				((SearchConfig)f).allItemsCheck.Checked = true;
+				((SearchConfig)f).rowOneEnable.Checked = true;
 				typeof(SearchConfig).GetMethod("btnOk_Click", All).Invoke(f, new object[] { f, EventArgs.Empty });
 			});
 			Call("ConfigButton_Click");
-			Assert.Contains("> Read configuration eeprom...", Ctl<Label>("configLabel").Text);
-			Assert.Equal(1, window.STPad.DeviceGetComPort(0));
+			Assert.Equal("Extended Configuration Summary\n> Read configuration eeprom...\n> Write configuration to eeprom...\n", Ctl<Label>("configLabel").Text);
+			Assert.Equal(2, window.STPad.DeviceGetComPort(0));
 			Assert.Empty(messages);
 		}
 
@@ -164,8 +165,9 @@ namespace Tests
 			Assert.Equal(180, window.STPad.DisplayRotation);
 			Assert.Equal(BacklightMode.Off, Get<BacklightMode>(window.STPad, "backlight"));
 			Assert.Equal(1, Get<int>(window.STPad, "penWidth"));
+			Assert.NotEqual(Color.White.ToArgb(), Screen().GetPixel(100, 50).ToArgb());
 			Call("EraseButton_Click");
-			Assert.Equal(0, Dark(Screen(), new Rectangle(0, 0, 640, 480)));
+			Assert.Equal(Color.White.ToArgb(), Screen().GetPixel(100, 50).ToArgb());
 		}
 
 		[Fact]
@@ -265,6 +267,19 @@ namespace Tests
 			Pump(() => messages.Count > 0);
 			Assert.Equal("Capturing not started within 0 milliseconds", messages[0]);
 			Assert.Equal("Start Timer", Ctl<Button>("timerButton").Text);
+		}
+
+		[Fact]
+		public void ScrollAreaPressedOnThePadScrollsTheDisplay()
+		{
+			Start("1", null, Touch(50, 440, 300));
+			Ctl<ComboBox>("hotspotTypeComboBox").SelectedIndex = 1;
+			Ctl<MaskedTextBox>("hotspotTopTextBox").Text = "400";
+			Ctl<MaskedTextBox>("hotspotWidthTextBox").Text = "100";
+			Ctl<MaskedTextBox>("hotspotHeightTextBox").Text = "80";
+			Call("HotspotButton_Click");
+			Pump(() => Ctl<Label>("scrollPosLabel").Text == "Scroll Pos X/Y\n(0/10)");
+			Assert.Equal("10", Ctl<MaskedTextBox>("scrollYTextBox").Text);
 		}
 
 		[Fact]
