@@ -286,6 +286,7 @@ public sealed partial class MainForm : Form
     toolStrip4.Items.AddRange(new ToolStripItem[] { label3, separator11, comboBox3, comboBox4, splitButton1, splitButton2 });
     splitButton1.DropDownItems.AddRange(new ToolStripItem[] { menuItem28, menuItem29, menuItem30 });
     splitButton2.DropDownItems.AddRange(new ToolStripItem[] { menuItem31, menuItem32, menuItem33, menuItem34, menuItem35, menuItem36, menuItem37, menuItem38, menuItem39 });
+    comboBox2.Items.AddRange(new object[] { "50%", "100%", "200%" });
     toolStripContainer.TopToolStripPanel.Controls.AddRange(new Control[] { toolStrip1, toolStrip2, toolStrip3, toolStrip4 });
     splitContainer1.Dock = DockStyle.Fill;
     editorToolbar.SetBounds(8, 8, 300, 300);

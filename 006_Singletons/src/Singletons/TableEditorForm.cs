@@ -22,6 +22,11 @@ namespace Singletons
         private DataSet dataSet;
         private string[] originalItems;
 
+        public TableEditorForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
