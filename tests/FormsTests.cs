@@ -178,6 +178,24 @@ namespace Tests
             Assert.IsType<EditorDialog>(host.Shown);
         }
 
+        // Error path: the text editor opens its own dialog; closed without an edit, the value stays.
+        [Fact]
+        public void TextEditorClosedUnmodifiedKeepsTheValue()
+        {
+            EditorHost host = new EditorHost();
+            TextEditorForm opened = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    opened = opened ?? form as TextEditorForm;
+                if (opened != null) { timer.Stop(); opened.Close(); }
+            };
+            timer.Start();
+            Assert.Equal("OLD", new TextEditor().EditValue(host, host, "OLD"));
+            Assert.Equal("OLD", opened.EditorBox.Text);
+        }
+
         static string PenFile(params string[] lines)
         {
             string path = Path.GetTempFileName();
