@@ -119,6 +119,20 @@ namespace Tests
             }
         }
 
+        // Job: SmartCardSettingsForm lists the card types of the settings and selects the first.
+        [Fact]
+        public void SmartCardSettingsFormListsTheCardTypes()
+        {
+            TorreLin_LocalSettings settings = new TorreLin_LocalSettings();
+            settings.SmartCardTypes = new[] { new SmartCardType { Name = "MIFARE" }, new SmartCardType { Name = "DESFire" } };
+            using (SmartCardSettingsForm form = new SmartCardSettingsForm(settings))
+            {
+                ComboBox types = Field<ComboBox>(form, "dnp");
+                Assert.Equal(new object[] { "MIFARE", "DESFire" }, new List<object>(System.Linq.Enumerable.Cast<object>(types.Items)));
+                Assert.Equal(0, types.SelectedIndex);
+            }
+        }
+
         // Error path: with no card types the smart-card list stays empty and nothing is selected.
         [Fact]
         public void SmartCardSettingsFormWithoutCardTypes()
