@@ -41,7 +41,7 @@ namespace Tests
             foreach (string name in new[] { "MainForm5", "MainForm", "MainForm2", "MainForm4", "ImageSettingsForm", "EncodeSettingsForm",
                 "SmartCardSettingsForm", "DeviceListForm", "EditorDialog", "ValueEditorForm", "TextEditorForm", "TextViewerForm",
                 "TableEditorForm", "OptionsForm", "TabbedOptionsForm", "ListSelectionForm", "ListPickerForm", "ItemListForm",
-                "ImportForm", "ReportForm", "SignaturePadForm", "DeviceSetupForm" })
+                "ImportForm", "ReportForm", "SignaturePadForm", "DeviceSetupForm", "LanguageForm" })
                 yield return new object[] { name };
         }
 
@@ -69,6 +69,7 @@ namespace Tests
                 case "ItemListForm": return new ItemListForm(new System.Collections.ArrayList { new ListItemSource { name = "one" } });
                 case "ImportForm": return new ImportForm(new ResourceHandle());
                 case "ReportForm": return new ReportForm();
+                case "LanguageForm": return new LanguageForm(new LanguageInfo());
                 case "SignaturePadForm": return new SignaturePadForm(0);
                 // With encoders listed, its loops step by a hidden number (0 without the table) and never end.
                 default: return new DeviceSetupForm(new TorreLin_LocalSettings { EncodeDevices = new EncodeDevice[0], SmartCardTypes = new SmartCardType[0] }, new TorreLin_Settings(), "", null, DeviceSetupForm.SourceKind.Primary);
@@ -88,6 +89,13 @@ namespace Tests
                 Assert.NotEmpty(form.Controls);
                 form.Close();
             }
+        }
+
+        // Error path: the image browser's service client needs its endpoint in the program's configuration.
+        [Fact]
+        public void ImageBrowserFormWithoutServiceEndpointDoesNotOpen()
+        {
+            Assert.Throws<InvalidOperationException>(() => new ImageBrowserForm());
         }
 
         // Job: ImageSettingsForm shows the TorreLin local settings it is given.
