@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -22,9 +23,10 @@ namespace Tests
         private static int CloseMessageBoxes(Action action)
         {
             int closed = 0;
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             using (Timer timer = new Timer { Interval = 300 })
             {
-                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { closed++; f.Close(); } };
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).ToList()) { closed++; f.Close(); } };
                 timer.Start();
                 action();
             }
@@ -135,16 +137,24 @@ namespace Tests
                 g.FillRectangle(new SolidBrush(Color.FromArgb(40, 40, 40)), 0, 0, 20, 40);
                 g.FillRectangle(new SolidBrush(Color.FromArgb(200, 200, 200)), 20, 0, 20, 40);
             }
-            Shapes.LockedLayers = true;
-            Shapes.ShowLabels = true;
             ImgBox box = new ImgBox(0, 0, 40, 40, new string[0]);
             box.Picture = picture;
             Bitmap plain = new Bitmap(40, 40), adjusted = new Bitmap(40, 40);
-            using (Graphics g = Graphics.FromImage(plain))
-                box.DrawContent(g, 0, 0, 1f, false);
-            box.Highlighted = true;
-            using (Graphics g = Graphics.FromImage(adjusted))
-                box.DrawContent(g, 0, 0, 1f, false);
+            Shapes.LockedLayers = true;
+            Shapes.ShowLabels = true;
+            try
+            {
+                using (Graphics g = Graphics.FromImage(plain))
+                    box.DrawContent(g, 0, 0, 1f, false);
+                box.Highlighted = true;
+                using (Graphics g = Graphics.FromImage(adjusted))
+                    box.DrawContent(g, 0, 0, 1f, false);
+            }
+            finally
+            {
+                Shapes.LockedLayers = false;
+                Shapes.ShowLabels = false;
+            }
             Assert.Equal(40, plain.GetPixel(5, 20).R);
             Assert.Equal(200, plain.GetPixel(35, 20).R);
             Assert.Equal(0, adjusted.GetPixel(5, 20).R);
