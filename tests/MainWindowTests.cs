@@ -15,8 +15,8 @@ namespace Tests
 {
 	/// <summary>
 	/// MainWindow's jobs on the simulated pad (model 11, 640x480), driven through its own handlers.
-	/// Modal dialogs are answered from a timer: queued answers first, any other dialog is closed and
-	/// its text recorded in Messages.
+	/// Modal dialogs of the test's thread are answered from a timer: queued answers first, any other
+	/// dialog is closed and its text recorded in messages.
 	/// </summary>
 	[Collection("MainWindow")]
 	public class MainWindowTests : IDisposable
@@ -33,7 +33,7 @@ namespace Tests
 			Directory.CreateDirectory(dir);
 			dialogs.Tick += delegate
 			{
-				Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+				Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired);
 				if (form == null) return;
 				object text = form.GetType().GetField("msgbox_text", All)?.GetValue(form);
 				if (answers.Count > 0) answers.Dequeue()(form);
@@ -47,6 +47,8 @@ namespace Tests
 			dialogs.Dispose();
 			if (window != null)
 			{
+				window.STPad.Dispose();
+				for (DateTime end = DateTime.Now.AddMilliseconds(100); DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
 				Get<Form>(window, "captureWindow")?.Dispose();
 				window.Dispose();
 			}

@@ -296,13 +296,15 @@ namespace signotec.STPadLibNet
 		internal void DrawStrokes(Graphics g, Pen pen, float scale, float dx, float dy, bool pressure)
 		{
 			g.SmoothingMode = SmoothingMode.AntiAlias;
+			float width = pen.Width;
 			lock (sync)
+			using (Brush dot = new SolidBrush(pen.Color))
 				foreach (List<PenPoint> stroke in strokes)
 					for (int i = 0; i < stroke.Count; i++)
 					{
 						PenPoint a = stroke[Math.Max(0, i - 1)], b = stroke[i];
-						if (pressure) pen.Width = Math.Max(1f, pen.Width * b.Pressure / 1024f);
-						if (i == 0) g.FillEllipse(new SolidBrush(pen.Color), b.X * scale + dx - pen.Width / 2, b.Y * scale + dy - pen.Width / 2, pen.Width, pen.Width);
+						if (pressure) pen.Width = Math.Max(1f, width * b.Pressure / 1024f);
+						if (i == 0) g.FillEllipse(dot, b.X * scale + dx - pen.Width / 2, b.Y * scale + dy - pen.Width / 2, pen.Width, pen.Width);
 						else g.DrawLine(pen, a.X * scale + dx, a.Y * scale + dy, b.X * scale + dx, b.Y * scale + dy);
 					}
 		}
