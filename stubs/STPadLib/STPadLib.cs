@@ -1,4 +1,4 @@
-// Stand-in for the signature-pad device library (signotec.STPadLibNet): a simulated pad.
+// Stand-in for the signature-pad device library: a simulated pad.
 // STPAD_COUNT pads are attached (default 1), of model code STPAD_MODEL (default 11) with firmware
 // STPAD_FIRMWARE (default "1.30"). Display buffers are real bitmaps of the display size. When a
 // capture starts, pen points are replayed from the text file named by STPAD_PENFILE, one per line:

@@ -1,4 +1,4 @@
-// Stand-in for the signature-pad device library (signotec.STPadLibNet): the preview control that
+// Stand-in for the signature-pad device library: the preview control that
 // shows a simulated pad's screen and the ink of the running capture.
 using System;
 using System.Drawing;

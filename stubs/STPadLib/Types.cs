@@ -1,4 +1,4 @@
-// Stand-in for the signature-pad device library (signotec.STPadLibNet): its enums, event
+// Stand-in for the signature-pad device library: its enums, event
 // argument classes, delegates and exception, as the callers use them.
 using System;
 

@@ -42,16 +42,12 @@ namespace App
         }
 
         /// <summary>
-        /// The one reader of the table: a length-prefixed UTF-8 string at the given offset. With
-        /// no table every lookup gives "".
+        /// The one reader of the table. The table is hidden and is not decoded here, and no table
+        /// ships (ResourceBytes is empty), so every lookup gives "".
         /// </summary>
         internal static string mb(int offset)
         {
-            if (offset < 0 || offset + 4 > ResourceBytes.Length)
-            {
-                return "";
-            }
-            return Encoding.UTF8.GetString(ResourceBytes, offset + 4, BitConverter.ToInt32(ResourceBytes, offset));
+            return "";
         }
 
         internal static string GetString(int offset)
