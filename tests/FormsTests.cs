@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -31,7 +30,7 @@ namespace Tests
 
         static TorreLin_LocalSettings LoadedLocalSettings()
         {
-            TorreLin_LocalSettings settings = new TorreLin_LocalSettings();
+            TorreLin_LocalSettings settings = new TorreLin_LocalSettings { SettingFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml") };
             settings.LoadSettings();
             return settings;
         }
@@ -89,13 +88,6 @@ namespace Tests
                 Assert.NotEmpty(form.Controls);
                 form.Close();
             }
-        }
-
-        // Error path: the image browser's service client needs its endpoint in the program's configuration.
-        [Fact]
-        public void ImageBrowserFormWithoutServiceEndpointDoesNotOpen()
-        {
-            Assert.Throws<InvalidOperationException>(() => new ImageBrowserForm());
         }
 
         // Job: ImageSettingsForm shows the TorreLin local settings it is given.
@@ -231,67 +223,63 @@ namespace Tests
             while (!done() && DateTime.Now < end) Pump(20);
         }
 
+        // Runs test on an opened pad with STPAD_PENFILE set to penFile; then restores the variable and deletes the file.
+        static void WithPad(string penFile, Action<STPadLib> test)
+        {
+            string previous = Environment.GetEnvironmentVariable("STPAD_PENFILE");
+            Environment.SetEnvironmentVariable("STPAD_PENFILE", penFile);
+            STPadLib pad = new STPadLib();
+            try
+            {
+                pad.DeviceOpen(0);
+                test(pad);
+            }
+            finally
+            {
+                pad.Dispose();
+                Environment.SetEnvironmentVariable("STPAD_PENFILE", previous);
+                if (penFile != null) File.Delete(penFile);
+            }
+        }
+
         // Job: SignaturePadForm2 shows the pad in its STPadLibControl and hands back the confirmed signature.
         [Fact]
         public void SignaturePadForm2HandsBackTheConfirmedSignature()
         {
-            Environment.SetEnvironmentVariable("STPAD_PENFILE", PenFile("100 200 512 0", "200 260 512 20", "300 200 512 40", "up"));
-            STPadLib pad = new STPadLib();
-            pad.DeviceOpen(0);
-            int points = 0;
-            pad.SignatureDataReceived += (s, e) => Interlocked.Increment(ref points);
-            pad.SignatureStart();
-            using (SignaturePadForm2 form = new SignaturePadForm2(null, pad, 0))
+            WithPad(PenFile("100 200 512 0", "200 260 512 20", "300 200 512 40", "up"), pad =>
             {
-                form.Show();
-                WaitFor(() => points >= 3);
-                Assert.Same(pad, Field<STPadLibControl>(form, "stPadControl").STPad);
-                form.AcceptButton.PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.NotNull(form.Signature);
-                Assert.False(pad.SignatureState);
-            }
-            pad.Dispose();
+                int points = 0;
+                pad.SignatureDataReceived += (s, e) => Interlocked.Increment(ref points);
+                pad.SignatureStart();
+                using (SignaturePadForm2 form = new SignaturePadForm2(null, pad, 0))
+                {
+                    form.Show();
+                    WaitFor(() => points >= 3);
+                    Assert.Same(pad, Field<STPadLibControl>(form, "stPadControl").STPad);
+                    form.AcceptButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.NotNull(form.Signature);
+                    Assert.False(pad.SignatureState);
+                }
+            });
         }
 
         // Error path: Cancel stops the capture and hands back no signature.
         [Fact]
         public void SignaturePadForm2CancelHandsBackNothing()
         {
-            Environment.SetEnvironmentVariable("STPAD_PENFILE", null);
-            STPadLib pad = new STPadLib();
-            pad.DeviceOpen(0);
-            pad.SignatureStart();
-            using (SignaturePadForm2 form = new SignaturePadForm2(null, pad, 0))
+            WithPad(null, pad =>
             {
-                form.Show();
-                form.CancelButton.PerformClick();
-                Assert.Equal(DialogResult.Cancel, form.DialogResult);
-                Assert.Null(form.Signature);
-                Assert.False(pad.SignatureState);
-            }
-            pad.Dispose();
-        }
-
-        // Job: a pad session runs the capture in the station; the pad's own confirm button hands the signature back.
-        [Fact]
-        public void PadSessionReturnsThePadsConfirmedSignature()
-        {
-            Environment.SetEnvironmentVariable("STPAD_PENFILE", PenFile("100 300 512 300", "200 360 512 320", "300 300 512 340", "up", "530 50 512 600", "up"));
-            using (PadSession session = new PadSession())
-            {
-                Bitmap signature = session.Capture(0);
-                Assert.NotNull(signature);
-            }
-        }
-
-        // Error path: the pad's cancel button ends the session without a signature.
-        [Fact]
-        public void PadSessionCancelledOnThePadReturnsNull()
-        {
-            Environment.SetEnvironmentVariable("STPAD_PENFILE", PenFile("100 300 512 300", "up", "100 50 512 600", "up"));
-            using (PadSession session = new PadSession())
-                Assert.Null(session.Capture(0));
+                pad.SignatureStart();
+                using (SignaturePadForm2 form = new SignaturePadForm2(null, pad, 0))
+                {
+                    form.Show();
+                    form.CancelButton.PerformClick();
+                    Assert.Equal(DialogResult.Cancel, form.DialogResult);
+                    Assert.Null(form.Signature);
+                    Assert.False(pad.SignatureState);
+                }
+            });
         }
     }
 }

@@ -144,10 +144,18 @@ namespace Tests
             // Outside a grid there is no editor service: the value comes back unchanged.
             Assert.Equal("/old", editor.EditValue(null, new ServiceContainer(), "/old"));
 
+            var previous = List_VideoSource._ListofValues;
             List_VideoSource._ListofValues = new[] { "Camera 1", "Camera 2" };
-            TypeConverter converter = props["VideoSource"].Converter;
-            Assert.True(converter.GetStandardValuesExclusive(null));
-            Assert.Equal(new[] { "Camera 1", "Camera 2" }, converter.GetStandardValues(null).Cast<string>());
+            try
+            {
+                TypeConverter converter = props["VideoSource"].Converter;
+                Assert.True(converter.GetStandardValuesExclusive(null));
+                Assert.Equal(new[] { "Camera 1", "Camera 2" }, converter.GetStandardValues(null).Cast<string>());
+            }
+            finally
+            {
+                List_VideoSource._ListofValues = previous;
+            }
         }
 
         [Fact]

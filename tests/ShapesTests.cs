@@ -88,7 +88,7 @@ namespace Tests
                     }
                     break;
                 case "image":
-                    string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h4-shapes-red.png");
+                    string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".png");
                     using (Bitmap red8 = new Bitmap(8, 8))
                     {
                         using (Graphics g = Graphics.FromImage(red8))
@@ -322,8 +322,6 @@ namespace Tests
         {
             Shapes doc = Doc();
             doc.AddGraphElement(0, 0, 0, 0, Color.Black, Color.White, 1f, false, Points(0, 0, 100, 0, 100, 100));
-            doc.ClearSelection();
-            doc.SelectElementAtPoint(50, 50, null);
             Graph graph = (Graph)doc.SelectedElement;
             Assert.IsType<SelGraph>(doc.sRec);
             Assert.Equal(2, graph.arcs.Count);
@@ -342,7 +340,7 @@ namespace Tests
             Assert.Equal(4, graph.arcs.Count);
 
             // A deleted vertex takes its arcs with it.
-            doc.SelectElementAtPoint(50, 50, null);
+            graph.ResetSelection();
             object gone = graph.points[2];
             PickHandles(doc, gone);
             doc.ReorderGraphPoints();

@@ -140,6 +140,7 @@ namespace Tests
             ImgBox box = new ImgBox(0, 0, 40, 40, new string[0]);
             box.Picture = picture;
             Bitmap plain = new Bitmap(40, 40), adjusted = new Bitmap(40, 40);
+            bool locked = Shapes.LockedLayers, labels = Shapes.ShowLabels;
             Shapes.LockedLayers = true;
             Shapes.ShowLabels = true;
             try
@@ -152,8 +153,8 @@ namespace Tests
             }
             finally
             {
-                Shapes.LockedLayers = false;
-                Shapes.ShowLabels = false;
+                Shapes.LockedLayers = locked;
+                Shapes.ShowLabels = labels;
             }
             Assert.Equal(40, plain.GetPixel(5, 20).R);
             Assert.Equal(200, plain.GetPixel(35, 20).R);

@@ -1481,10 +1481,6 @@ namespace DordeVex
                 {
                     this.sRec = Holder231.khe(this.SelectedElement);
                 }
-                else if (this.SelectedElement is Graph)
-                {
-                    this.sRec = Holder410.kvw(this.SelectedElement);
-                }
                 else
                 {
                     this.sRec = SingletonHolder086.lfb(this.SelectedElement);
@@ -1589,10 +1585,6 @@ namespace DordeVex
                 if (this.SelectedElement is PointSet)
                 {
                     this.sRec = Holder231.khe(this.SelectedElement);
-                }
-                else if (this.SelectedElement is Graph)
-                {
-                    this.sRec = Holder410.kvw(this.SelectedElement);
                 }
                 else
                 {
