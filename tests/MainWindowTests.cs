@@ -27,6 +27,8 @@ namespace Tests
 		readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 		readonly List<string> messages = new List<string>();
 		readonly Timer dialogs = new Timer { Interval = 30 };
+		static readonly string[] padVars = { "STPAD_COUNT", "STPAD_MODEL", "STPAD_PENFILE" };
+		readonly string[] savedVars = Array.ConvertAll(padVars, Environment.GetEnvironmentVariable);
 
 		public MainWindowTests()
 		{
@@ -53,6 +55,7 @@ namespace Tests
 				window.Dispose();
 			}
 			Directory.Delete(dir, true);
+			for (int i = 0; i < padVars.Length; i++) Environment.SetEnvironmentVariable(padVars[i], savedVars[i]);
 		}
 
 		/// <summary>Starts the program's window; pen points, if given, are replayed from the capture
