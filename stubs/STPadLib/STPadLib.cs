@@ -288,25 +288,39 @@ namespace signotec.STPadLibNet
 					if (!whole) g.DrawImage(fg, ox, oy, fg.Width, fg.Height);
 					if (!overlayRect.IsEmpty && (flags & DisplayImageFlag.EraseOverlay) == 0)
 						g.DrawImage(targets[2], new Rectangle(overlayRect.X + (whole ? scrollX : 0), overlayRect.Y + (whole ? scrollY : 0), overlayRect.Width, overlayRect.Height), overlayRect, GraphicsUnit.Pixel);
+					g.SmoothingMode = SmoothingMode.AntiAlias;
 					if (ink) using (Pen pen = new Pen(penColor, penWidth)) DrawStrokes(g, pen, 1f, whole ? scrollX : 0, whole ? scrollY : 0, false);
 				}
 				return screen;
 			}
 		}
+		/// <summary>Draws each stroke as one line (so a dash pattern runs along it), or segment by
+		/// segment with the width following the pressure.</summary>
 		internal void DrawStrokes(Graphics g, Pen pen, float scale, float dx, float dy, bool pressure)
 		{
-			g.SmoothingMode = SmoothingMode.AntiAlias;
 			float width = pen.Width;
 			lock (sync)
-			using (Brush dot = new SolidBrush(pen.Color))
-				foreach (List<PenPoint> stroke in strokes)
-					for (int i = 0; i < stroke.Count; i++)
+			{
+				using (Brush dot = new SolidBrush(pen.Color))
+				{
+					foreach (List<PenPoint> stroke in strokes)
 					{
-						PenPoint a = stroke[Math.Max(0, i - 1)], b = stroke[i];
-						if (pressure) pen.Width = Math.Max(1f, width * b.Pressure / 1024f);
-						if (i == 0) g.FillEllipse(dot, b.X * scale + dx - pen.Width / 2, b.Y * scale + dy - pen.Width / 2, pen.Width, pen.Width);
-						else g.DrawLine(pen, a.X * scale + dx, a.Y * scale + dy, b.X * scale + dx, b.Y * scale + dy);
+						PointF[] points = stroke.ConvertAll(p => new PointF(p.X * scale + dx, p.Y * scale + dy)).ToArray();
+						float first = pressure ? Math.Max(1f, width * stroke[0].Pressure / 1024f) : width;
+						g.FillEllipse(dot, points[0].X - first / 2, points[0].Y - first / 2, first, first);
+						if (!pressure && points.Length > 1)
+						{
+							g.DrawLines(pen, points);
+							continue;
+						}
+						for (int i = 1; i < points.Length; i++)
+						{
+							pen.Width = Math.Max(1f, width * stroke[i].Pressure / 1024f);
+							g.DrawLine(pen, points[i - 1], points[i]);
+						}
 					}
+				}
+			}
 		}
 		internal Rectangle SignRectOnDisplay { get { lock (sync) return signRect; } }
 		internal bool IsOpen => openIndex >= 0 && !disposed;
@@ -352,7 +366,7 @@ namespace signotec.STPadLibNet
 			if ((int)mode < 0 || (int)mode > 3) throw Error(-3, "Unknown sample rate.");
 			sampleRate = mode;
 		}
-		int SamplesPerSecond => sampleRate == SampleRate.Rate125 ? 125 : sampleRate == SampleRate.Rate500 ? 500 : sampleRate == SampleRate.Rate280 ? 280 : 250;
+		int SamplesPerSecond => sampleRate == SampleRate.Rate125 ? 125 : sampleRate == SampleRate.Rate500 ? 500 : 250;
 
 		/// <summary>Raises SensorTimeoutOccured when no pen point came within waitBeforeCapture ms
 		/// of the start, or once signing began, when the pen stayed up for penUpTime ms.</summary>
@@ -448,13 +462,34 @@ namespace signotec.STPadLibNet
 				g.Clear(Color.White);
 				float s = scale * fit, ox = dx - src.X * s, oy = dy - src.Y * s;
 				if ((flags & SignatureImageFlag.DisplayImage) != 0)
-					using (Bitmap screen = RenderDisplay(DisplayImageFlag.None, false)) g.DrawImage(screen, ox, oy, displayW * s, displayH * s);
+				{
+					DisplayImageFlag overlay = (flags & SignatureImageFlag.NoOverlay) != 0 ? DisplayImageFlag.EraseOverlay : DisplayImageFlag.None;
+					using (Bitmap screen = RenderDisplay(overlay, false))
+					{
+						g.DrawImage(screen, ox, oy, displayW * s, displayH * s);
+					}
+				}
+				if ((flags & (SignatureImageFlag.EraseHotSpots | SignatureImageFlag.NoHotSpots)) != 0)
+				{
+					lock (sync)
+					{
+						foreach (HotSpot spot in hotSpots)
+						{
+							g.FillRectangle(Brushes.White, ox + spot.Rect.X * s, oy + spot.Rect.Y * s, spot.Rect.Width * s, spot.Rect.Height * s);
+						}
+					}
+				}
+				g.SmoothingMode = (flags & SignatureImageFlag.NoSmoothing) != 0 ? SmoothingMode.None : SmoothingMode.AntiAlias;
 				using (Pen pen = new Pen(penColor, pw * fit) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round })
 				{
 					DrawStrokes(g, pen, s, ox, oy, penWidth < 0 || (flags & SignatureImageFlag.PressureInk) != 0);
 				}
 				if ((flags & SignatureImageFlag.Timestamp) != 0)
-					g.DrawString(captureStart.ToString(CultureInfo.CurrentCulture), SystemFonts.DefaultFont, Brushes.Gray, 2, h - 14);
+				{
+					// The relative timestamp is the signing time from the first to the last point.
+					string stamp = (flags & SignatureImageFlag.TimestampRelative) != 0 ? "+" + TimeSpan.FromMilliseconds(SigningTime()) : captureStart.ToString(CultureInfo.CurrentCulture);
+					g.DrawString(stamp, SystemFonts.DefaultFont, Brushes.Gray, 2, h - 14);
+				}
 			}
 			return image;
 		}

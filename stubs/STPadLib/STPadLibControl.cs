@@ -13,6 +13,7 @@ namespace signotec.STPadLibNet
 		Color backColor = Color.White, rectColor = Color.Orange, penColor = Color.Blue;
 		int penWidth;
 		MirrorMode mirror;
+		static readonly float[][] dashes = { new float[] { 1, 2 }, new float[] { 4, 2 }, new float[] { 8, 3 }, new float[] { 4, 2, 1, 2 }, new float[] { 8, 3, 1, 3 }, new float[] { 4, 2, 1, 2, 1, 2 }, new float[] { 8, 3, 1, 3, 1, 3 } };
 
 		public STPadLibControl() { DoubleBuffered = true; }
 
@@ -23,7 +24,8 @@ namespace signotec.STPadLibNet
 		public Color ControlBackColor { get => backColor; set { backColor = value; Invalidate(); } }
 		public Color ControlRectColor { get => rectColor; set { rectColor = value; Invalidate(); } }
 		public Color ControlPenColor { get => penColor; set { penColor = value; Invalidate(); } }
-		/// <summary>1-5 draw with that width, 0 a hairline, -1 to -5 dotted and dashed lines.</summary>
+		/// <summary>0 point, 1 thin, 2 thick, 3 calligraphic (width by pressure); 4 dotted, 5 dashed,
+		/// -1 long dashed, -2 dash dotted, -3 long dash dotted, -4 dash dot dotted, -5 long dash dot dotted.</summary>
 		public int ControlPenWidth { get => penWidth; set { penWidth = value; Invalidate(); } }
 		public MirrorMode ControlMirrorDisplay { get => mirror; set { mirror = value; Invalidate(); } }
 
@@ -61,16 +63,21 @@ namespace signotec.STPadLibNet
 				float w = screen.Width * scale, h = screen.Height * scale;
 				float left = mirror == MirrorMode.StickBottomRight ? ClientSize.Width - w : (ClientSize.Width - w) / 2;
 				float top = mirror == MirrorMode.StickBottomRight ? ClientSize.Height - h : (ClientSize.Height - h) / 2;
+				// Mode 4 is the rotation by 180 degrees: both axes turned.
+				bool flipX = mirror == MirrorMode.MirrorX || mirror == MirrorMode.MirrorXY || (int)mirror == 4;
+				bool flipY = mirror == MirrorMode.MirrorY || mirror == MirrorMode.MirrorXY || (int)mirror == 4;
 				GraphicsState state = g.Save();
-				g.TranslateTransform(left + (mirror == MirrorMode.MirrorX || mirror == MirrorMode.MirrorXY ? w : 0), top + (mirror == MirrorMode.MirrorY || mirror == MirrorMode.MirrorXY ? h : 0));
-				g.ScaleTransform(mirror == MirrorMode.MirrorX || mirror == MirrorMode.MirrorXY ? -scale : scale, mirror == MirrorMode.MirrorY || mirror == MirrorMode.MirrorXY ? -scale : scale);
+				g.TranslateTransform(left + (flipX ? w : 0), top + (flipY ? h : 0));
+				g.ScaleTransform(flipX ? -scale : scale, flipY ? -scale : scale);
 				g.DrawImage(screen, 0, 0, screen.Width, screen.Height);
 				Rectangle sign = pad.SignRectOnDisplay;
 				if (!sign.IsEmpty) using (Pen rect = new Pen(rectColor, 1f / scale)) g.DrawRectangle(rect, sign);
-				using (Pen pen = new Pen(penColor, penWidth > 0 ? penWidth / scale : 1f / scale))
+				float width = penWidth == 1 ? 2 : penWidth == 2 || penWidth == 3 ? 4 : 1;
+				using (Pen pen = new Pen(penColor, width / scale))
 				{
-					if (penWidth < 0) pen.DashStyle = (DashStyle)Math.Min(4, -penWidth);
-					pad.DrawStrokes(g, pen, 1f, 0, 0, false);
+					if (penWidth >= 4 || penWidth < 0) pen.DashPattern = dashes[penWidth >= 4 ? penWidth - 4 : 1 - penWidth];
+					g.SmoothingMode = SmoothingMode.AntiAlias;
+					pad.DrawStrokes(g, pen, 1f, 0, 0, penWidth == 3);
 				}
 				g.Restore(state);
 			}
