@@ -81,12 +81,12 @@ namespace Tests
 			for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
 			Assert.True(done());
 		}
-		static int Dark(Bitmap image, Rectangle area)
+		static int Dark(Bitmap image, Rectangle area, Func<Color, bool> ink = null)
 		{
 			int n = 0;
 			for (int x = area.Left; x < area.Right; x++)
 				for (int y = area.Top; y < area.Bottom; y++)
-					if (image.GetPixel(x, y).GetBrightness() < 0.5f) n++;
+					if ((ink ?? (c => c.GetBrightness() < 0.5f))(image.GetPixel(x, y))) n++;
 			return n;
 		}
 		Bitmap Screen() => window.STPad.DisplaySaveImageAsStream(0);
@@ -304,10 +304,9 @@ namespace Tests
 		public void CaptureRetryAndConfirmThroughTheButtons()
 		{
 			Start("1", null, Stroke().Concat(Stroke(1000, 300)).ToArray());
-			Pump(() => PointCount() == 40);
+			Pump(() => Ctl<Label>("infoLabel").Text.EndsWith("Timestamp=195"));
 			Call("RetryButton_Click");
-			Assert.Equal(0, PointCount());
-			Pump(() => PointCount() == 40);
+			Pump(() => Ctl<Label>("infoLabel").Text.EndsWith("Timestamp=1195"));
 			Call("ConfirmButton_Click");
 			Assert.False(window.STPad.SignatureState);
 			Assert.Equal("Signing time = 195 ms\nMin X/Y = 400/1200\nMax X/Y = 1180/1344", Ctl<Label>("infoLabel").Text);
@@ -330,21 +329,34 @@ namespace Tests
 			Assert.Equal(0, window.STPad.DeviceGetCount());
 		}
 
+		/// <summary>The stroke lies in the display's left half; mirrored on X its ink is drawn in the
+		/// preview's right half, thick with more green than dash-dotted. Widened, the preview shows
+		/// its background beside the display.</summary>
 		[Fact]
 		public void PreviewWindowTakesColoursPenWidthAndMirror()
 		{
-			Start();
+			Start("1", null, Stroke());
+			Pump(() => Ctl<Label>("infoLabel").Text.EndsWith("Timestamp=195"));
 			STPadLibControl preview = Get<STPadLibControl>(Ctl<CaptureWindow>("captureWindow"), "capturesig");
 			Ctl<Button>("previewBackColorButton").BackColor = Color.Yellow;
 			Call("PreviewBackColorButton_Click");
 			Ctl<Button>("previewPenColorButton").BackColor = Color.Green;
 			Call("PreviewPenColorButton_Click");
-			Ctl<ComboBox>("previewPenWidthComboBox").SelectedIndex = 8;
 			Ctl<ComboBox>("previewMirrorComboBox").SelectedIndex = 1;
-			Assert.Equal(Color.Yellow, preview.ControlBackColor);
-			Assert.Equal(Color.Green, preview.ControlPenColor);
-			Assert.Equal(-3, preview.ControlPenWidth);
-			Assert.Equal(MirrorMode.MirrorX, preview.ControlMirrorDisplay);
+			preview.Width += 100;
+			Func<int, Bitmap> drawn = index =>
+			{
+				Ctl<ComboBox>("previewPenWidthComboBox").SelectedIndex = index;
+				Bitmap image = new Bitmap(preview.Width, preview.Height);
+				preview.DrawToBitmap(image, new Rectangle(Point.Empty, image.Size));
+				return image;
+			};
+			Func<Color, bool> green = c => c.G > c.R + 40 && c.G > c.B + 40;
+			Bitmap thick = drawn(2), dashed = drawn(8);
+			Rectangle left = new Rectangle(0, 0, thick.Width / 2, thick.Height), right = new Rectangle(thick.Width / 2, 0, thick.Width / 2, thick.Height);
+			Assert.Equal(Color.Yellow.ToArgb(), thick.GetPixel(1, 1).ToArgb());
+			Assert.Equal(0, Dark(thick, left, green));
+			Assert.True(Dark(dashed, right, green) * 2 < Dark(thick, right, green));
 		}
 
 		[Fact]
@@ -355,17 +367,50 @@ namespace Tests
 			Ctl<ComboBox>("displayFormatComboBox").SelectedIndex = 1;
 			SaveAs(file);
 			Call("SaveDisplayImageButton_Click");
-			using (Bitmap saved = new Bitmap(file)) Assert.Equal(new Size(640, 480), saved.Size);
-			Size shown = Size.Empty;
-			Answer(f => { shown = f.BackgroundImage.Size; f.Close(); });
+			using (Bitmap saved = new Bitmap(file))
+			{
+				Assert.Equal(new Size(640, 480), saved.Size);
+				Assert.Equal(Screen().GetPixel(100, 50), saved.GetPixel(100, 50));
+				Assert.NotEqual(Color.White.ToArgb(), saved.GetPixel(100, 50).ToArgb());
+			}
+			Bitmap shown = null;
+			Answer(f => { shown = new Bitmap(f.BackgroundImage); f.Close(); });
 			Call("ShowDisplayImageButton_Click");
-			Assert.Equal(new Size(640, 480), shown);
+			Assert.Equal(new Size(640, 480), shown.Size);
+			Assert.NotEqual(Color.White.ToArgb(), shown.GetPixel(100, 50).ToArgb());
+		}
+
+		[Fact]
+		public void FontSizeReachesThePadsText()
+		{
+			Start();
+			Ctl<TextBox>("overlayTextBox").Text = "Sign here";
+			Func<string, int, int> sent = (size, top) =>
+			{
+				Ctl<MaskedTextBox>("fontSizeTextBox").Text = size;
+				Call("FontSizeTextBox_Leave");
+				Ctl<MaskedTextBox>("overlayTopTextBox").Text = top.ToString();
+				Call("SendButton_Click");
+				return Dark(Screen(), new Rectangle(0, top, 640, 100));
+			};
+			int small = sent("10", 150), large = sent("40", 300);
+			Assert.True(large > 4 * small);
+			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void PenPointAboveTheSignRectIsDropped()
+		{
+			Start("1", null, Touch(200, 80, 0).Concat(Stroke(100)).ToArray());
+			Pump(() => Ctl<Label>("infoLabel").Text.EndsWith("Timestamp=295"));
+			Call("ConfirmButton_Click");
+			Assert.Equal("Signing time = 195 ms\nMin X/Y = 400/800\nMax X/Y = 1180/944", Ctl<Label>("infoLabel").Text);
 		}
 
 		void SignAndConfirm()
 		{
 			Start("1", null, Stroke());
-			Pump(() => PointCount() == 40);
+			Pump(() => Ctl<Label>("infoLabel").Text.EndsWith("Timestamp=195"));
 			Call("ConfirmButton_Click");
 		}
 
