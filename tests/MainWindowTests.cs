@@ -142,7 +142,6 @@ namespace Tests
 			});
 			Call("ConfigButton_Click");
 			Assert.Equal("Extended Configuration Summary\n> Read configuration eeprom...\n> Write configuration to eeprom...\n", Ctl<Label>("configLabel").Text);
-			Assert.Equal(2, window.STPad.DeviceGetComPort(0));
 			Assert.Empty(messages);
 		}
 

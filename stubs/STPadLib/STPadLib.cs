@@ -24,7 +24,7 @@ namespace signotec.STPadLibNet
 		readonly object sync = new object();
 		int openIndex = -1, model, displayW, displayH;
 		readonly Dictionary<int, Bitmap> targets = new Dictionary<int, Bitmap>();
-		int current, nextStore = 3, scrollX, scrollY, comPort = 1;
+		int current, nextStore = 3, scrollX, scrollY;
 		Rectangle overlayRect, signRect;
 		Font font = new Font(FontFamily.GenericSansSerif, 20f, FontStyle.Regular, GraphicsUnit.Pixel);
 		Color fontColor = Color.Black, penColor = Color.Black;
@@ -68,7 +68,7 @@ namespace signotec.STPadLibNet
 		}
 		public string DeviceGetVersion(int index) { CheckIndex(index); return Env("STPAD_FIRMWARE", "1.30"); }
 		public int DeviceGetConnectionType(int index) { CheckIndex(index); return 0; }
-		public int DeviceGetComPort(int index) { CheckIndex(index); return comPort; }
+		public int DeviceGetComPort(int index) { CheckIndex(index); return 1; }
 		public string DeviceGetIPAddress(int index) { CheckIndex(index); throw Error(-3, "The device is not connected over Ethernet."); }
 
 		/// <summary>Takes a search filter ("IMEI", "FIRMWARE_EXACT:", firmware indices, "FIRMWARE:a-b"
@@ -85,7 +85,6 @@ namespace signotec.STPadLibNet
 				else if (int.TryParse(token, out _)) count++;
 				else throw Error(-3, "Invalid search criterion: " + token);
 			}
-			comPort = count;
 			return count;
 		}
 

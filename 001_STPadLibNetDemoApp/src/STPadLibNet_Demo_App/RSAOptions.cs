@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 using System.Security.Cryptography;
@@ -18,7 +17,6 @@ namespace STPadLibNet_Demo_App
 		public CheckBox useDeviceHashCheckBox;
 		public CheckBox signHashCheckBox;
 		private TextBox documentTextBox;
-		private Label resultLabel;
 		private Button captureButton;
 		private Button closeButton;
 		public byte[] signDataBytes;
@@ -36,12 +34,11 @@ namespace STPadLibNet_Demo_App
 			this.useDeviceHashCheckBox = new CheckBox { Text = "Hash the pad's display page", Location = new Point(10, 10), AutoSize = true, Enabled = false };
 			this.signHashCheckBox = new CheckBox { Text = "Sign the hash of this document:", Location = new Point(10, 35), AutoSize = true };
 			this.documentTextBox = new TextBox { Text = "I agree to the terms.", Location = new Point(10, 60), Size = new Size(320, 20) };
-			this.resultLabel = new Label { Location = new Point(10, 90), Size = new Size(320, 40) };
-			this.captureButton = new Button { Text = "Start/Cancel Capturing", Location = new Point(10, 135), Size = new Size(150, 23), DialogResult = DialogResult.Yes };
-			this.closeButton = new Button { Text = "Close", Location = new Point(260, 135), Size = new Size(70, 23), DialogResult = DialogResult.OK };
-			this.Controls.AddRange(new Control[] { this.useDeviceHashCheckBox, this.signHashCheckBox, this.documentTextBox, this.resultLabel, this.captureButton, this.closeButton });
+			this.captureButton = new Button { Text = "Start/Cancel Capturing", Location = new Point(10, 90), Size = new Size(150, 23), DialogResult = DialogResult.Yes };
+			this.closeButton = new Button { Text = "Close", Location = new Point(260, 90), Size = new Size(70, 23), DialogResult = DialogResult.OK };
+			this.Controls.AddRange(new Control[] { this.useDeviceHashCheckBox, this.signHashCheckBox, this.documentTextBox, this.captureButton, this.closeButton });
 			this.AcceptButton = this.closeButton;
-			this.ClientSize = new Size(340, 168);
+			this.ClientSize = new Size(340, 123);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -64,7 +61,6 @@ namespace STPadLibNet_Demo_App
 		public DialogResult ShowDialog(IWin32Window owner, STPadLibNet.STPadLib stPad)
 		{
 			this.pad = stPad;
-			this.resultLabel.Text = this.signDataBytes == null ? "" : "Signature data: " + Convert.ToBase64String(this.signDataBytes).Substring(0, 32) + "...";
 			return this.ShowDialog(owner);
 		}
 
