@@ -380,14 +380,14 @@ namespace STPadLibNet_Demo_App
 			this.showSignatureImageButton.Name = "showSignatureImageButton";
 			this.showSignatureImageButton.Size = new Size(59, 21);
 			this.showSignatureImageButton.TabIndex = 38;
-			this.showSignatureImageButton.Text = "To File...";
+			this.showSignatureImageButton.Text = "Show...";
 			this.showSignatureImageButton.UseVisualStyleBackColor = true;
 			this.showSignatureImageButton.Click += new EventHandler(this.ShowSignatureImageButton_Click);
 			this.saveSignatureImageButton.Location = new Point(6, 74);
 			this.saveSignatureImageButton.Name = "saveSignatureImageButton";
 			this.saveSignatureImageButton.Size = new Size(59, 21);
 			this.saveSignatureImageButton.TabIndex = 37;
-			this.saveSignatureImageButton.Text = "Show...";
+			this.saveSignatureImageButton.Text = "To File...";
 			this.saveSignatureImageButton.UseVisualStyleBackColor = true;
 			this.saveSignatureImageButton.Click += new EventHandler(this.SaveSignatureImageButton_Click);
 			this.signatureFormatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -435,7 +435,7 @@ namespace STPadLibNet_Demo_App
 			this.showDisplayImageButton.Name = "showDisplayImageButton";
 			this.showDisplayImageButton.Size = new Size(59, 22);
 			this.showDisplayImageButton.TabIndex = 38;
-			this.showDisplayImageButton.Text = "To File...";
+			this.showDisplayImageButton.Text = "Show...";
 			this.showDisplayImageButton.UseVisualStyleBackColor = true;
 			this.showDisplayImageButton.Click += new EventHandler(this.ShowDisplayImageButton_Click);
 			this.displayFormatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -456,7 +456,7 @@ namespace STPadLibNet_Demo_App
 			this.saveDisplayImageButton.Name = "saveDisplayImageButton";
 			this.saveDisplayImageButton.Size = new Size(59, 22);
 			this.saveDisplayImageButton.TabIndex = 37;
-			this.saveDisplayImageButton.Text = "Show...";
+			this.saveDisplayImageButton.Text = "To File...";
 			this.saveDisplayImageButton.UseVisualStyleBackColor = true;
 			this.saveDisplayImageButton.Click += new EventHandler(this.SaveDisplayImageButton_Click);
 			this.sensorGroupBox.Controls.Add(this.hotspotGroupBox);
@@ -1360,7 +1360,7 @@ namespace STPadLibNet_Demo_App
 			this.previewRectLabel.Name = "previewRectLabel";
 			this.previewRectLabel.Size = new Size(60, 13);
 			this.previewRectLabel.TabIndex = 28;
-			this.previewRectLabel.Text = "Background";
+			this.previewRectLabel.Text = "Rectangle";
 			this.previewPenWidthComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.previewPenWidthComboBox.FormattingEnabled = true;
 			this.previewPenWidthComboBox.Items.AddRange(new object[]
@@ -1387,7 +1387,7 @@ namespace STPadLibNet_Demo_App
 			this.previewBackLabel.Name = "previewBackLabel";
 			this.previewBackLabel.Size = new Size(62, 13);
 			this.previewBackLabel.TabIndex = 25;
-			this.previewBackLabel.Text = "Rectangle";
+			this.previewBackLabel.Text = "Background";
 			this.previewPenLabel.AutoSize = true;
 			this.previewPenLabel.Location = new Point(168, 21);
 			this.previewPenLabel.Name = "previewPenLabel";
