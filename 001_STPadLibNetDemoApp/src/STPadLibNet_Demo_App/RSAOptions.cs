@@ -31,14 +31,36 @@ namespace STPadLibNet_Demo_App
 
 		private void InitializeComponent()
 		{
-			this.useDeviceHashCheckBox = new CheckBox { Text = "Hash the pad's display page", Location = new Point(10, 10), AutoSize = true, Enabled = false };
-			this.signHashCheckBox = new CheckBox { Text = "Sign the hash of this document:", Location = new Point(10, 35), AutoSize = true };
-			this.documentTextBox = new TextBox { Text = "I agree to the terms.", Location = new Point(10, 60), Size = new Size(320, 20) };
-			this.captureButton = new Button { Text = "Start/Cancel Capturing", Location = new Point(10, 90), Size = new Size(150, 23), DialogResult = DialogResult.Yes };
-			this.closeButton = new Button { Text = "Close", Location = new Point(260, 90), Size = new Size(70, 23), DialogResult = DialogResult.OK };
-			this.Controls.AddRange(new Control[] { this.useDeviceHashCheckBox, this.signHashCheckBox, this.documentTextBox, this.captureButton, this.closeButton });
+			this.useDeviceHashCheckBox = new CheckBox();
+			this.signHashCheckBox = new CheckBox();
+			this.documentTextBox = new TextBox();
+			this.captureButton = new Button();
+			this.closeButton = new Button();
+			this.useDeviceHashCheckBox.AutoSize = true;
+			this.useDeviceHashCheckBox.Enabled = false;
+			this.useDeviceHashCheckBox.Location = new Point(10, 10);
+			this.useDeviceHashCheckBox.Text = "Hash the pad's display page";
+			this.signHashCheckBox.AutoSize = true;
+			this.signHashCheckBox.Location = new Point(10, 35);
+			this.signHashCheckBox.Text = "Sign the hash of this document:";
+			this.documentTextBox.Location = new Point(10, 60);
+			this.documentTextBox.Size = new Size(320, 20);
+			this.documentTextBox.Text = "I agree to the terms.";
+			this.captureButton.DialogResult = DialogResult.Yes;
+			this.captureButton.Location = new Point(10, 90);
+			this.captureButton.Size = new Size(150, 23);
+			this.captureButton.Text = "Start/Cancel Capturing";
+			this.closeButton.DialogResult = DialogResult.OK;
+			this.closeButton.Location = new Point(260, 90);
+			this.closeButton.Size = new Size(70, 23);
+			this.closeButton.Text = "Close";
 			this.AcceptButton = this.closeButton;
 			this.ClientSize = new Size(340, 123);
+			this.Controls.Add(this.useDeviceHashCheckBox);
+			this.Controls.Add(this.signHashCheckBox);
+			this.Controls.Add(this.documentTextBox);
+			this.Controls.Add(this.captureButton);
+			this.Controls.Add(this.closeButton);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
