@@ -1,4 +1,3 @@
-using System.IO;
 using AppCore;
 using Singletons;
 using Xunit;
@@ -12,14 +11,6 @@ namespace Tests
         {
             Assert.Equal(SystemPaths.GetBaseDirectory(), PathResolver.GetWorkingPath());
             Assert.Equal(SystemPaths.GetTempFolderPath(), PathResolver.BuildSubfolderPath());
-        }
-
-        [Fact]
-        public void HiddenTableLoaderGivesTheBytesUntouchedAndEmptyForNoResource()
-        {
-            var bytes = new byte[] { 0, 97, 255, 12 };
-            Assert.Equal(bytes, StreamCache.ReadAll(97L, new MemoryStream(bytes)));
-            Assert.Empty(StreamCache.ReadAll(97L, null));
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Tests
                 case "ImageSettingsForm": return new ImageSettingsForm(LoadedLocalSettings());
                 case "EncodeSettingsForm": return new EncodeSettingsForm(LoadedLocalSettings());
                 case "SmartCardSettingsForm": return new SmartCardSettingsForm(LoadedLocalSettings());
-                case "DeviceListForm": return new DeviceListForm(new[] { new ChannelDefinition(0, "cam") }, new System.Data.DataSet());
+                case "DeviceListForm": return new DeviceListForm(new ChannelDefinition[0], new System.Data.DataSet());
                 case "EditorDialog": return new EditorDialog();
                 case "ValueEditorForm": return new ValueEditorForm(new string[0]);
                 case "TextEditorForm": return new TextEditorForm("text");

@@ -167,7 +167,7 @@ namespace Tests
 			Ctl<ComboBox>("penComboBox").SelectedIndex = 0;
 			Assert.Equal(250, window.STPad.DisplayScrollSpeed);
 			Assert.Equal(180, window.STPad.DisplayRotation);
-			Assert.Equal(BacklightMode.Off, Get<BacklightMode>(window.STPad, "backlight"));
+			Assert.Equal((BacklightMode)2, Get<BacklightMode>(window.STPad, "backlight"));
 			Assert.Equal(1, Get<int>(window.STPad, "penWidth"));
 			Assert.NotEqual(Color.White.ToArgb(), Screen().GetPixel(100, 50).ToArgb());
 			Call("EraseButton_Click");
@@ -264,7 +264,7 @@ namespace Tests
 			Assert.Equal(SampleRate.Rate500, window.STPad.SensorGetSampleRateMode());
 			Ctl<CheckBox>("ledGreenCheckBox").Checked = true;
 			Call("LedGreenCheckBox_Click");
-			Assert.Equal(LedColorFlag.Yellow | LedColorFlag.Green, Get<LedColorFlag>(window.STPad, "led"));
+			Assert.Equal((LedColorFlag)3, Get<LedColorFlag>(window.STPad, "led"));
 			Ctl<MaskedTextBox>("timerStartTextBox").Text = "100";
 			Call("TimerButton_Click");
 			Assert.Equal("Stop Timer", Ctl<Button>("timerButton").Text);

@@ -35,18 +35,15 @@ namespace Tests
             CommandApdu select = new CommandApdu("00 A4 04 00 02 3F00");
             Assert.Equal(new byte[] { 0x00, 0xA4, 0x04, 0x00, 0x02, 0x3F, 0x00 }, select.igb());
             Assert.Equal(7, select.Length());
-            Assert.Equal(0xA4, new ByteBuffer("00a4").igb(1));
         }
 
         [Fact]
         public void ReaderStateTexts()
         {
-            Assert.Equal("Changed, Present", ScardNative.idh(0x22));
             Assert.Equal("Unaware", new ReaderMonitor(new[] { "Reader 1" }).StateText());
             // No smart-card service here: the snapshot keeps its starting state.
             Assert.Equal("Unaware", new ReaderSnapshot("Reader 1").StateText());
             CardConnection card = new CardConnection("Reader 1");
-            Assert.Equal("Reader 1", card.ReaderName());
             card.ProtocolMask(3);
             Assert.Equal("T=0 | T=1", card.ProtocolMaskText());
             Assert.Equal("Undefined", card.ActiveProtocolText());

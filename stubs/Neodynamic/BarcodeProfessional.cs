@@ -10,7 +10,7 @@ namespace Neodynamic.SDK
 
     public enum BarcodeUnit { Inch = 0, Millimeter, Centimeter, Pixel }
 
-    public enum QRCodeEncoding { Auto = 0, Numeric, AlphaNumeric, Byte }
+    public enum QRCodeEncoding { }
 
     public enum Rotate { None = 0, Degree90, Degree180, Degree270 }
 
@@ -75,10 +75,4 @@ namespace Neodynamic.SDK
             }
         }
     }
-}
-
-namespace Neodynamic.SDK.Barcode
-{
-    /// <summary>Second namespace of the library, named in using lines; holds the bar-to-text ratio units.</summary>
-    public enum BarRatioUnit { Ratio = 0 }
 }

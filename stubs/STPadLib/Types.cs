@@ -38,14 +38,12 @@ namespace signotec.STPadLibNet
 
 	public enum BacklightMode
 	{
-		Off = 2
 	}
 
 	[Flags]
 	public enum LedColorFlag
 	{
-		Yellow = 1,
-		Green = 2
+		Yellow = 1
 	}
 
 	public enum TimerOption

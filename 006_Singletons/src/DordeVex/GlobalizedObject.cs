@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Printing;
 using DordeVex;
 using System.Management;
-using Neodynamic.SDK.Barcode;
 
 namespace DordeVex
 {

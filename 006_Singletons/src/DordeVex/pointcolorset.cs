@@ -61,7 +61,7 @@ public override void Draw(Graphics  bufGraph,int panning_x,int panning_y,float z
      (Y+panning_y+(Y1-Y)/2)*zoomFactor));
   path.Transform(myMatrix);
 bufGraph.FillPath(pgbrush, path);
- if(Border)bufGraph.DrawPath(p , path);
+ if(Graph_border_active)bufGraph.DrawPath(p , path);
 p.Dispose();
 path.Dispose();
 if(pgbrush!=null)pgbrush.Dispose();}

@@ -8,12 +8,6 @@ namespace Singletons
         private readonly int kind;
         private readonly string path;
 
-        public ChannelDefinition(int kind, string path)
-        {
-            this.kind = kind;
-            this.path = path;
-        }
-
         public int eev() { return kind; }
 
         public string eez() { return path; }

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DordeVex;
 using System.Management;
-using Neodynamic.SDK.Barcode;
 
 namespace Singletons
 {
