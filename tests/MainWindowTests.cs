@@ -62,12 +62,16 @@ namespace Tests
 		/// the start begins. Each point is "x y pressure time".</summary>
 		void Start(string count = "1", string model = null, params string[] pen)
 		{
+			Pad(count, model, pen);
+			window = new MainWindow(null);
+		}
+		void Pad(string count, string model, string[] pen)
+		{
 			Environment.SetEnvironmentVariable("STPAD_COUNT", count);
 			Environment.SetEnvironmentVariable("STPAD_MODEL", model);
 			string file = Path.Combine(dir, "pen.txt");
 			File.WriteAllLines(file, pen);
 			Environment.SetEnvironmentVariable("STPAD_PENFILE", pen.Length > 0 ? file : null);
-			window = new MainWindow(null);
 		}
 
 		static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
@@ -248,6 +252,33 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StoredPageCopiedToTheScrolledBufferKeepsItsLowerHalf()
+		{
+			Start();
+			ComboBox target = Ctl<ComboBox>("targetComboBox");
+			target.SelectedIndex = 4;
+			Call("TargetComboBox_SelectionChangeCommitted");
+			target.SelectedIndex = 0;
+			Call("TargetComboBox_SelectionChangeCommitted");
+			Ctl<ComboBox>("contentComboBox").SelectedItem = "Stored 5";
+			Call("SendButton_Click");
+			Ctl<MaskedTextBox>("scrollYTextBox").Text = "480";
+			Assert.Equal(Color.White.ToArgb(), Screen().GetPixel(320, 240).ToArgb());
+			Assert.Empty(messages);
+		}
+
+		[Fact]
+		public void EmptiedNumberBoxesSendNothing()
+		{
+			Start("1", "31");
+			Ctl<MaskedTextBox>("scrollSpeedTextBox").Text = "";
+			Ctl<MaskedTextBox>("scrollYTextBox").Text = "";
+			Ctl<MaskedTextBox>("scrollXTextBox").Text = "";
+			Assert.Equal(100, window.STPad.DisplayScrollSpeed);
+			Assert.Empty(messages);
+		}
+
+		[Fact]
 		public void HotspotsSampleRateTimerAndLeds()
 		{
 			Start();
@@ -312,7 +343,43 @@ namespace Tests
 			Assert.True(Ctl<GroupBox>("saveGroupBox").Enabled);
 			Assert.Equal("Start capturing", Ctl<Button>("startButton").Text);
 		}
-		int PointCount() => (int)typeof(STPadLib).GetProperty("PointCount", All).GetValue(window.STPad);
+		int PointCount(STPadLib pad = null) => (int)typeof(STPadLib).GetProperty("PointCount", All).GetValue(pad ?? window.STPad);
+		void Press(string caption) => typeof(Button).GetMethod("OnClick", All).Invoke(window.Controls.OfType<Button>().Single(b => b.Text == caption), new object[] { EventArgs.Empty });
+
+		[Fact]
+		public void CaptureButtonsDoWhatTheirCaptionsSay()
+		{
+			Start("1", null, Stroke());
+			Pump(() => PointCount() == 40);
+			Press("Retry");
+			Assert.True(window.STPad.SignatureState);
+			Assert.True(PointCount() < 40);
+			Press("Confirm");
+			Assert.False(window.STPad.SignatureState);
+			Assert.Equal("Start capturing", Ctl<Button>("startButton").Text);
+			Call("StartButton_Click");
+			Pump(() => PointCount() == 40);
+			Press("Cancel");
+			Assert.False(window.STPad.SignatureState);
+			Assert.Equal("Cancel capturing", Ctl<Button>("startButton").Text);
+		}
+
+		[Fact]
+		public void RetryAndConfirmAfterStop()
+		{
+			Start("1", null, Stroke());
+			Pump(() => PointCount() == 40);
+			Call("StopButton_Click");
+			Call("RetryButton_Click");
+			Assert.True(window.STPad.SignatureState);
+			Assert.True(PointCount() < 40);
+			Pump(() => PointCount() == 40);
+			Call("StopButton_Click");
+			Call("ConfirmButton_Click");
+			Assert.Equal("Signing time = 195 ms\nMin X/Y = 400/800\nMax X/Y = 1180/944", Ctl<Label>("infoLabel").Text);
+			Assert.Equal("Start capturing", Ctl<Button>("startButton").Text);
+			Assert.Empty(messages);
+		}
 
 		[Fact]
 		public void PadAreasRetryAndCancelTheCaptureAndTellTheCaller()
@@ -452,7 +519,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SigningOptionsYesTogglesCaptureAndConfirmSignsTheHash()
+		public void SigningOptionsYesTogglesCaptureAndConfirmSignsTheHashShownInTheDialog()
 		{
 			Start();
 			RSAOptions options = Ctl<RSAOptions>("signOptions");
@@ -465,6 +532,14 @@ namespace Tests
 			Assert.True(window.STPad.SignatureState);
 			Call("ConfirmButton_Click");
 			Assert.Equal(256, options.signDataBytes.Length);
+			string shown = null;
+			Answer(f => { shown = Get<TextBox>(f, "signatureTextBox").Text; f.DialogResult = DialogResult.OK; });
+			Call("SignOptionsButton_Click");
+			Assert.Equal(Convert.ToBase64String(options.signDataBytes), shown);
+			Call("StartButton_Click");
+			Answer(f => { shown = Get<TextBox>(f, "signatureTextBox").Text; f.DialogResult = DialogResult.OK; });
+			Call("SignOptionsButton_Click");
+			Assert.Equal("", shown);
 		}
 
 		[Fact]
@@ -478,6 +553,24 @@ namespace Tests
 			Assert.True(window.Processing);
 			Assert.True(Dark(window.CurrentSignature, new Rectangle(Point.Empty, window.CurrentSignature.Size)) > 100);
 			Assert.True(Ctl<Form>("captureWindow").IsDisposed);
+		}
+
+		/// <summary>On model 31 the prompt's sign rect starts at (90, 600) and its OK area covers (658, 30, 80, 80).</summary>
+		[Fact]
+		public void IDimageStartButtonPromptsOnThePadAndItsOkAreaConfirms()
+		{
+			Pad("1", "31", Stroke(0, 700).Concat(Touch(698, 70, 400)).ToArray());
+			using (frmIDimageInterface form = new frmIDimageInterface())
+			{
+				form.Show();
+				STPadLib pad = Get<STPadLib>(form, "mPad");
+				Get<Button>(form, "btn_SigStart").PerformClick();
+				Assert.True(pad.SignatureState);
+				Pump(() => !pad.SignatureState);
+				Assert.Equal(40, PointCount(pad));
+				Assert.Empty(messages);
+				pad.Dispose();
+			}
 		}
 
 		[Fact]

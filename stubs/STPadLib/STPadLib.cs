@@ -57,6 +57,7 @@ namespace signotec.STPadLibNet
 		readonly List<HotSpot> hotSpots = new List<HotSpot>();
 		readonly List<List<PenPoint>> strokes = new List<List<PenPoint>>();
 		bool capturing;
+		bool stopped;
 		bool penDown;
 		bool disposed;
 		int generation;
@@ -223,6 +224,7 @@ namespace signotec.STPadLibNet
 				hotSpots.Clear();
 				strokes.Clear();
 				capturing = false;
+				stopped = false;
 				serviceMode = -1;
 			}
 			OnChanged();
@@ -497,6 +499,7 @@ namespace signotec.STPadLibNet
 			Draw(g =>
 			{
 				g.CompositingMode = CompositingMode.SourceCopy;
+				g.SetClip(new Rectangle(0, 0, source.Width, source.Height));
 				g.DrawImage(source, 0, 0, source.Width, source.Height);
 			});
 			return 0;
@@ -864,6 +867,7 @@ namespace signotec.STPadLibNet
 			{
 				strokes.Clear();
 				capturing = true;
+				stopped = false;
 				penDown = false;
 				lastHotSpot = -1;
 				generation++;
@@ -890,8 +894,14 @@ namespace signotec.STPadLibNet
 			}
 		}
 
+		/// <summary>On a stopped capture the points are cleared and capturing starts again.</summary>
 		public void SignatureRetry()
 		{
+			if (stopped)
+			{
+				SignatureStart();
+				return;
+			}
 			CheckCapturing();
 			lock (sync)
 			{
@@ -917,15 +927,23 @@ namespace signotec.STPadLibNet
 			lock (sync)
 			{
 				capturing = false;
+				stopped = true;
 				generation++;
 			}
 			OnChanged();
 			return SigningTime();
 		}
 
+		/// <summary>Confirms the running capture, or the points kept by a stopped one.</summary>
 		public int SignatureConfirm()
 		{
-			return SignatureStop();
+			CheckOpen();
+			if (!stopped)
+			{
+				SignatureStop();
+			}
+			stopped = false;
+			return SigningTime();
 		}
 
 		int SigningTime()

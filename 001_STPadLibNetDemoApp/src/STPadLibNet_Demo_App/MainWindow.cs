@@ -1063,7 +1063,7 @@ namespace STPadLibNet_Demo_App
 			this.confirmButton.Name = "confirmButton";
 			this.confirmButton.Size = new Size(121, 23);
 			this.confirmButton.TabIndex = 44;
-			this.confirmButton.Text = "Retry";
+			this.confirmButton.Text = "Confirm";
 			this.confirmButton.UseVisualStyleBackColor = true;
 			this.confirmButton.Click += new EventHandler(this.ConfirmButton_Click);
 			this.retryButton.Enabled = false;
@@ -1071,7 +1071,7 @@ namespace STPadLibNet_Demo_App
 			this.retryButton.Name = "retryButton";
 			this.retryButton.Size = new Size(121, 23);
 			this.retryButton.TabIndex = 43;
-			this.retryButton.Text = "Cancel";
+			this.retryButton.Text = "Retry";
 			this.retryButton.UseVisualStyleBackColor = true;
 			this.retryButton.Click += new EventHandler(this.RetryButton_Click);
 			this.deviceGroupBox.BackColor = SystemColors.Control;
@@ -1119,7 +1119,7 @@ namespace STPadLibNet_Demo_App
 			this.stopButton.Name = "stopButton";
 			this.stopButton.Size = new Size(121, 23);
 			this.stopButton.TabIndex = 62;
-			this.stopButton.Text = "Confirm";
+			this.stopButton.Text = "Cancel";
 			this.stopButton.Click += new EventHandler(this.StopButton_Click);
 			this.colorDialog.FullOpen = true;
 			this.timerGroupBox.Controls.Add(this.timerButton);
@@ -2319,7 +2319,7 @@ namespace STPadLibNet_Demo_App
 			try
 			{
 				// Empty text is skipped, and the mask limits the value to 0–9999.
-				if (this.scrollSpeedTextBox.Text != "")
+				if (this.scrollSpeedTextBox.Text.Trim() != "")
 				{
 					this.STPad.DisplayScrollSpeed = int.Parse(this.scrollSpeedTextBox.Text);
 				}
@@ -3530,7 +3530,7 @@ namespace STPadLibNet_Demo_App
 			{
 				return;
 			}
-			if (this.scrollYTextBox.Text == "")
+			if (this.scrollYTextBox.Text.Trim() == "")
 			{
 				return;
 			}
@@ -3572,7 +3572,7 @@ namespace STPadLibNet_Demo_App
 			{
 				return;
 			}
-			if (this.scrollXTextBox.Text == "")
+			if (this.scrollXTextBox.Text.Trim() == "")
 			{
 				return;
 			}

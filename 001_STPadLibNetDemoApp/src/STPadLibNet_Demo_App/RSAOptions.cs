@@ -10,7 +10,8 @@ namespace STPadLibNet_Demo_App
 	/// <summary>
 	/// Signing options: a SHA-256 hash of the pad's display page (pads past the Standard variant)
 	/// or of the document text, and an RSA signature over that hash and the confirmed signature
-	/// image. Yes from the dialog asks MainWindow to start or cancel capturing.
+	/// image, shown in Base64 when the dialog opens. Yes from the dialog asks MainWindow to start or
+	/// cancel capturing.
 	/// </summary>
 	public class RSAOptions : Form
 	{
@@ -19,6 +20,7 @@ namespace STPadLibNet_Demo_App
 		private TextBox documentTextBox;
 		private Button captureButton;
 		private Button closeButton;
+		private TextBox signatureTextBox;
 		public byte[] signDataBytes;
 		private byte[] hash;
 		private STPadLibNet.STPadLib pad;
@@ -36,6 +38,7 @@ namespace STPadLibNet_Demo_App
 			this.documentTextBox = new TextBox();
 			this.captureButton = new Button();
 			this.closeButton = new Button();
+			this.signatureTextBox = new TextBox();
 			this.useDeviceHashCheckBox.AutoSize = true;
 			this.useDeviceHashCheckBox.Enabled = false;
 			this.useDeviceHashCheckBox.Location = new Point(10, 10);
@@ -54,13 +57,17 @@ namespace STPadLibNet_Demo_App
 			this.closeButton.Location = new Point(260, 90);
 			this.closeButton.Size = new Size(70, 23);
 			this.closeButton.Text = "Close";
+			this.signatureTextBox.Location = new Point(10, 123);
+			this.signatureTextBox.ReadOnly = true;
+			this.signatureTextBox.Size = new Size(320, 20);
 			this.AcceptButton = this.closeButton;
-			this.ClientSize = new Size(340, 123);
+			this.ClientSize = new Size(340, 153);
 			this.Controls.Add(this.useDeviceHashCheckBox);
 			this.Controls.Add(this.signHashCheckBox);
 			this.Controls.Add(this.documentTextBox);
 			this.Controls.Add(this.captureButton);
 			this.Controls.Add(this.closeButton);
+			this.Controls.Add(this.signatureTextBox);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -83,6 +90,7 @@ namespace STPadLibNet_Demo_App
 		public DialogResult ShowDialog(IWin32Window owner, STPadLibNet.STPadLib stPad)
 		{
 			this.pad = stPad;
+			this.signatureTextBox.Text = this.signDataBytes == null ? "" : System.Convert.ToBase64String(this.signDataBytes);
 			return this.ShowDialog(owner);
 		}
 

@@ -64,6 +64,7 @@ namespace STPadLibNet_Demo_App
             this.btn_SigStart.TabIndex = 0;
             this.btn_SigStart.Text = ResourceLoader.GetString(23860);
             this.btn_SigStart.UseVisualStyleBackColor = true;
+            this.btn_SigStart.Click += new System.EventHandler(this.btn_SigStart_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 262);
@@ -111,6 +112,11 @@ namespace STPadLibNet_Demo_App
                     DialogResult result = MessageBox.Show(ResourceLoader.GetString(23960) + e.Message);
                 }
             }
+        }
+
+        private void btn_SigStart_Click(object sender, EventArgs evt)
+        {
+            PromptMode();
         }
 
         /// <summary>
@@ -470,6 +476,8 @@ namespace STPadLibNet_Demo_App
 
         private void mPad_SensorHotSpotPressedUI(object sender, SensorHotSpotPressedEventArgs evt)
         {
+            if (evt.hotSpotId == mOkId)
+                DoneSigning();
         }
 
         private void mPad_SensorTimeoutOccured(object obj, SensorTimeoutOccuredEventArgs e)
