@@ -376,6 +376,26 @@ namespace Tests
         }
 
         [Fact]
+        public void UndoAndRedoOfAGroupMoveTakeItsMembersAlong()
+        {
+            Shapes doc = Doc();
+            doc.AddRectElement(10, 10, 50, 50, Color.Black, Color.White, 1f, false);
+            doc.AddEllipseElement(100, 100, 150, 150, Color.Black, Color.White, 1f, false);
+            Element rect = (Element)doc.List[0], ellipse = (Element)doc.List[1];
+            doc.SelectInRegion(0, 0, 200, 200, null);
+            doc.GroupSelected();
+            Element group = doc.SelectedElement;
+            doc.RecordSelectedRemoval();
+            group.Move(10, 5);
+            doc.RecordSelectedRemoval();
+
+            doc.Undo();
+            Assert.Equal(new[] { 10, 10, 10, 100 }, new[] { group.X, group.Y, rect.X, ellipse.Y });
+            doc.Redo();
+            Assert.Equal(new[] { 20, 15, 20, 105 }, new[] { group.X, group.Y, rect.X, ellipse.Y });
+        }
+
+        [Fact]
         public void RenderToBitmapDrawsTheHighlightedElementsAndPaintTheRest()
         {
             Shapes doc = Doc();

@@ -89,7 +89,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DamagedSettingsFilesAreReportedAndGiveTheDefaults()
+        public void DamagedSettingsFilesAreReportedAndTheDefaultsSaveOverThem()
         {
             string file = TempFile("Settings.xml");
             File.WriteAllText(file, "<TorreLin_LocalSettings><GridSize>15</GridSize><EncodeDevice>");
@@ -99,6 +99,11 @@ namespace Tests
             Assert.Equal(1, CloseMessageBoxes(local.LoadSettings));
             Assert.Equal(0, local.GridSize);
             Assert.Equal(9, local.EncodeDevices.Length);
+            Assert.Equal(0, CloseMessageBoxes(() => local.SaveSettings("")));
+            TorreLin_LocalSettings reread = new TorreLin_LocalSettings();
+            reread.SettingFile = file;
+            Assert.Equal(0, CloseMessageBoxes(reread.LoadSettings));
+            Assert.Equal(9, reread.EncodeDevices.Length);
 
             file = TempFile("TorreLin.xml");
             File.WriteAllText(file, "<TorreLin_Settings><SplitPos>5");
@@ -107,6 +112,12 @@ namespace Tests
             settings.SplitPos = 77;
             Assert.Equal(1, CloseMessageBoxes(settings.LoadSettings));
             Assert.Equal(250, settings.SplitPos);
+            Assert.Equal(0, CloseMessageBoxes(() => settings.SaveSettings("")));
+            TorreLin_Settings again = new TorreLin_Settings();
+            again.SettingFile = file;
+            again.SplitPos = 77;
+            Assert.Equal(0, CloseMessageBoxes(again.LoadSettings));
+            Assert.Equal(250, again.SplitPos);
         }
 
         [Fact]
@@ -163,16 +174,31 @@ namespace Tests
         }
 
         [Fact]
-        public void ImageTuningBlendLaysTheLayerByItsAlpha()
+        public void ImgBoxSecurityTextDarkensThePictureAndKeepsItsColour()
         {
-            Bitmap target = new Bitmap(4, 4);
-            using (Graphics g = Graphics.FromImage(target))
-                g.Clear(Color.White);
-            Bitmap layer = new Bitmap(4, 4);
-            layer.SetPixel(1, 1, Color.Black);
-            new ImageTuning().Apply(target, 0, 0, 4, 4, layer, 0, 0, ImageTuning.StepKind.Blend);
-            Assert.Equal(0, target.GetPixel(1, 1).R);
-            Assert.Equal(255, target.GetPixel(2, 2).R);
+            Bitmap picture = new Bitmap(40, 40);
+            using (Graphics g = Graphics.FromImage(picture))
+                g.Clear(Color.FromArgb(200, 60, 60));
+            ImgBox box = new ImgBox(0, 0, 40, 40, new string[0]);
+            box.Picture = picture;
+            box.ApplySecurity = true;
+            box.FinalMicroText = "IDS";
+            box.ScaleImageTo = 40;
+            box.BackgroundPercentage = 50;
+            Bitmap drawn = new Bitmap(40, 40);
+            bool locked = Shapes.LockedLayers;
+            Shapes.LockedLayers = true;
+            try
+            {
+                using (Graphics g = Graphics.FromImage(drawn))
+                    box.DrawContent(g, 0, 0, 1f, false);
+            }
+            finally
+            {
+                Shapes.LockedLayers = locked;
+            }
+            Color c = drawn.GetPixel(35, 20);
+            Assert.Equal(new[] { 100, 30, 30 }, new[] { c.R, c.G, c.B }.Select(v => (int)v));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace DordeVex
 {
     /// <summary>
     /// Elements joined into one. Its bounds enclose the members; moving, drawing and hit-testing
-    /// pass to them, and GetChildren hands them back on ungroup.
+    /// pass to them, as does restoring an undo state, and GetChildren hands them back on ungroup.
     /// </summary>
     [Serializable]
     public class Group : Element
@@ -78,6 +78,13 @@ namespace DordeVex
             Group copy = new Group(copies);
             copy.CopyBaseFrom(this);
             return copy;
+        }
+
+        public override void CopyFrom(Element e)
+        {
+            CopyCommon(e, this);
+            for (int i = 0; i < members.Count; i++)
+                ((Element)members[i]).CopyFrom((Element)((Group)e).members[i]);
         }
     }
 }

@@ -730,15 +730,17 @@ namespace DordeVex
                         // cleared.
                         if (ser.CanDeserialize(Reader) == true) MySF = (TorreLin_Settings)ser.Deserialize(Reader); else MySF.SettingFile = "";
 
-                        Reader.Close();
-                        MyFile.Close();
-
                     }
                     catch (Exception e)
                     {
                         // The message names the file that failed and gives the exception text.
                         // Loading then continues, and the defaults are copied in.
                         DialogResult res = System.Windows.Forms.MessageBox.Show("An error occured trying to load the settings from file: " + Var_SettingFile + "\n\nError: " + e.Message);
+                    }
+                    finally
+                    {
+                        Reader.Close();
+                        MyFile.Close();
                     }
 
 

@@ -356,8 +356,6 @@ namespace DordeVex
                     {
                         tempLocalSettings.SettingFile = "";
                     }
-                    objXMLReader.Close();
-                    xtr.Close();
                 }
                 catch (Exception thisException)
                 {
@@ -367,6 +365,11 @@ namespace DordeVex
                     DialogResult result1 = GlobalModule.Global.TelvoRixMessageBox(GlobalModule.Global.GetResourceText("I039")
                             + "\n" + this.Var_SettingFile + ".\n" + GlobalModule.Global.GetResourceText("I041")
                             + "\n" + GlobalModule.Global.GetResourceText("I001") + thisException.Message, "");
+                }
+                finally
+                {
+                    objXMLReader.Close();
+                    xtr.Close();
                 }
 
                 // Every persisted property has to be copied here by hand. One added to the class

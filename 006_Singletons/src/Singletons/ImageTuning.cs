@@ -64,16 +64,22 @@ namespace Singletons
         }
 
         /// <summary>
-        /// Lays the part of source at (sx, sy) over the area (x, y, width, height) of target. Blend
-        /// mixes by the source's alpha, so its transparent pixels leave target unchanged.
+        /// Mixes the part of source at (sx, sy) into the area (x, y, width, height) of target pixel
+        /// by pixel. Blend multiplies, so a white source pixel leaves target unchanged, a grey one
+        /// darkens it and a black one makes it black.
         /// </summary>
         public void Apply(System.Drawing.Image target, int x, int y, int width, int height, System.Drawing.Image source, int sx, int sy, StepKind kind)
         {
-            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(target))
-            {
-                g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-                g.DrawImage(source, new System.Drawing.Rectangle(x, y, width, height), sx, sy, width, height, System.Drawing.GraphicsUnit.Pixel);
-            }
+            System.Drawing.Bitmap dst = (System.Drawing.Bitmap)target, src = (System.Drawing.Bitmap)source;
+            ColorTransform multiply = delegate (byte sR, byte sG, byte sB, ref byte dR, ref byte dG, ref byte dB) { dR = (byte)(dR * sR / 255); dG = (byte)(dG * sG / 255); dB = (byte)(dB * sB / 255); };
+            for (int j = 0; j < height; j++)
+                for (int i = 0; i < width; i++)
+                {
+                    System.Drawing.Color s = src.GetPixel(sx + i, sy + j), d = dst.GetPixel(x + i, y + j);
+                    byte r = d.R, g = d.G, b = d.B;
+                    multiply(s.R, s.G, s.B, ref r, ref g, ref b);
+                    dst.SetPixel(x + i, y + j, System.Drawing.Color.FromArgb(d.A, r, g, b));
+                }
         }
     }
 }
