@@ -90,6 +90,37 @@ namespace Tests
             }
         }
 
+        // Job 20: the grid forms show the columns they create.
+        [Fact]
+        public void TableEditorAndImportFormsShowTheirGridColumns()
+        {
+            using (TableEditorForm table = new TableEditorForm())
+            using (ImportForm import = new ImportForm(new ResourceHandle()))
+            {
+                Assert.Equal(3, Field<DataGridView>(table, "dgvItems").Columns.Count);
+                Assert.Equal(17, Field<DataGridView>(import, "dataGridView").Columns.Count);
+            }
+        }
+
+        // Job: MainForm2 lists the fields of the tables in the saved settings.
+        [Fact]
+        public void MainForm2ListsTheFieldsOfTheSavedSettings()
+        {
+            string file = TelvoRix_lib.GlobalModule.Global.GetDordeVexLocalDir() + "TorreLin_Settings.xml";
+            TorreLin_Settings saved = new TorreLin_Settings();
+            saved.DatabaseConfig.AllTables.DatabaseTable = new[] { new TableINC { Name = "Cards", AllFields = new[] { new FieldINC { Field = "Name" }, new FieldINC { Field = "Photo" } } } };
+            saved.SaveSettings(file);
+            try
+            {
+                using (MainForm2 form = new MainForm2(new[] { "0" }))
+                    Assert.Equal(new object[] { "Name", "Photo" }, System.Linq.Enumerable.Cast<object>(Field<ListBox>(form, "listBox1").Items));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // Job: ImageSettingsForm shows the TorreLin local settings it is given.
         [Fact]
         public void ImageSettingsFormShowsTheSettings()
@@ -192,6 +223,25 @@ namespace Tests
             Assert.IsType<EditorDialog>(host.Shown);
         }
 
+        // Job: the pen editor's grid lists the pen's colour, width and dash style.
+        [Fact]
+        public void PenEditorGridListsThePenSettings()
+        {
+            EditorHost host = new EditorHost();
+            List<string> labels = new List<string>();
+            host.OnShow = f =>
+            {
+                GridItem root = ((ce)f).exn.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                foreach (GridItem category in root.GridItems)
+                    foreach (GridItem item in category.GridItems)
+                        labels.Add(item.Label);
+                return DialogResult.OK;
+            };
+            new PenEditor().EditValue(host, host, new PenWR());
+            Assert.Equal(new[] { "Color", "DashStyle", "Width" }, labels);
+        }
+
         // Error path: the text editor opens its own dialog; closed without an edit, the value stays.
         [Fact]
         public void TextEditorClosedUnmodifiedKeepsTheValue()
@@ -260,6 +310,20 @@ namespace Tests
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                     Assert.NotNull(form.Signature);
                     Assert.False(pad.SignatureState);
+                }
+            });
+        }
+
+        // Error path: Clear with no capture running reports the pad's error in a message box.
+        [Fact]
+        public void SignaturePadForm2ClearWithoutCaptureReportsTheError()
+        {
+            WithPad(null, pad =>
+            {
+                using (SignaturePadForm2 form = new SignaturePadForm2(null, pad, 0))
+                {
+                    form.Show();
+                    Assert.Equal(1, TorreLinSettingsTests.CloseMessageBoxes(Field<Button>(form, "btnClear").PerformClick));
                 }
             });
         }

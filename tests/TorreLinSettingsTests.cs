@@ -20,7 +20,7 @@ namespace Tests
         }
 
         /// <summary>Runs action and closes the message boxes it shows; gives how many were closed.</summary>
-        private static int CloseMessageBoxes(Action action)
+        internal static int CloseMessageBoxes(Action action)
         {
             int closed = 0;
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();

@@ -8,8 +8,8 @@ namespace DordeVex
     [Serializable]
     public class PenWR
     {
-        public Color Color = Color.Black;
-        public float Width = 1f;
-        public DashStyle DashStyle = DashStyle.Solid;
+        public Color Color { get; set; } = Color.Black;
+        public float Width { get; set; } = 1f;
+        public DashStyle DashStyle { get; set; } = DashStyle.Solid;
     }
 }

@@ -72,6 +72,7 @@ namespace Singletons
             checkColumn8 = new DataGridViewCheckBoxColumn();
             checkColumn9 = new DataGridViewCheckBoxColumn();
             checkColumn10 = new DataGridViewCheckBoxColumn();
+            dataGridView.Columns.AddRange(column1, column2, column3, column4, column5, column6, buttonColumn, checkColumn1, checkColumn2, checkColumn3, checkColumn4, checkColumn5, checkColumn6, checkColumn7, checkColumn8, checkColumn9, checkColumn10);
             dataGridView.SetBounds(8, 8, 400, 200);
             button1.SetBounds(414, 8, 75, 23);
             button2.SetBounds(495, 8, 75, 23);

@@ -201,6 +201,8 @@ namespace Singletons
         private void InitializeOptions()
         {
             settings = new TorreLin_Settings();
+            settings.SettingFile = TelvoRix_lib.GlobalModule.Global.GetDordeVexLocalDir() + "TorreLin_Settings.xml";
+            settings.LoadSettings();
         }
 
         private void InitializeLists()

@@ -111,7 +111,14 @@ namespace Singletons
 
         private void btnClear_Click(object sender, System.EventArgs e)
         {
-            stPad.SignatureRetry();
+            try
+            {
+                stPad.SignatureRetry();
+            }
+            catch (STPadException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnCancel_Click(object sender, System.EventArgs e)

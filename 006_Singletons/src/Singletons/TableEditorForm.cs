@@ -47,6 +47,7 @@ namespace Singletons
             colEdit = new DataGridViewButtonColumn();
             dataSet = new DataSet();
             lblTitle.SetBounds(8, 8, 100, 20);
+            dgvItems.Columns.AddRange(colName, colValue, colEdit);
             dgvItems.SetBounds(114, 8, 400, 200);
             btnOK.SetBounds(520, 8, 75, 23);
             btnCancel.SetBounds(8, 214, 75, 23);
