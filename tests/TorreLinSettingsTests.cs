@@ -197,8 +197,10 @@ namespace Tests
             {
                 Shapes.LockedLayers = locked;
             }
-            Color c = drawn.GetPixel(35, 20);
-            Assert.Equal(new[] { 100, 30, 30 }, new[] { c.R, c.G, c.B }.Select(v => (int)v));
+            // The grey layer darkens the picture (200 * 128 / 255 = 100) and keeps its red: no grey is left.
+            Color[] pixels = Enumerable.Range(0, 1600).Select(i => drawn.GetPixel(i % 40, i / 40)).ToArray();
+            Assert.Contains(pixels, c => c.R == 100 && c.G == 30 && c.B == 30);
+            Assert.DoesNotContain(pixels, c => c.R > 16 && c.R == c.G && c.G == c.B);
         }
     }
 }
