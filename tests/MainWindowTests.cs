@@ -543,6 +543,19 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SigningTickedAfterTheCaptureStartedConfirmsWithoutSignature()
+		{
+			Start("1", null, Stroke());
+			Pump(() => PointCount() == 40);
+			Call("StopButton_Click");
+			Answer(f => { Get<CheckBox>(f, "signHashCheckBox").Checked = true; f.DialogResult = DialogResult.OK; });
+			Call("SignOptionsButton_Click");
+			Call("ConfirmButton_Click");
+			Assert.Null(Ctl<RSAOptions>("signOptions").signDataBytes);
+			Assert.Equal("Start capturing", Ctl<Button>("startButton").Text);
+		}
+
+		[Fact]
 		public void CallerGetsTheSignatureConfirmedOnThePad()
 		{
 			Start("1", null, Stroke().Concat(Touch(520, 50, 400)).ToArray());

@@ -136,10 +136,15 @@ namespace STPadLibNet_Demo_App
 		}
 
 		/// <summary>
-		/// Signs the hash from the selected source together with the confirmed signature image.
+		/// Signs the hash from the selected source together with the confirmed signature image;
+		/// with no hash taken it signs nothing.
 		/// </summary>
 		public void SignFromSelectedSource()
 		{
+			if (this.hash == null)
+			{
+				return;
+			}
 			try
 			{
 				using (MemoryStream stream = new MemoryStream())
