@@ -169,8 +169,8 @@ namespace DordeVex
 			double num = (double)rot * 3.141592653589793 / 180.0;
 			double cos = Math.Cos(num);
 			double sin = Math.Sin(num);
-			float x = (float)((double)p.X * sin - (double)p.Y * cos);
-			float y = (float)((double)p.Y * sin + (double)p.X * cos);
+			float x = (float)((double)p.X * cos - (double)p.Y * sin);
+			float y = (float)((double)p.Y * cos + (double)p.X * sin);
 			return new PointF(x, y);
 		}
 	}
