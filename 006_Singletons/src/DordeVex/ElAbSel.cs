@@ -467,7 +467,7 @@ namespace DordeVex
 				{
 					X1 = X + 100;
 				}
-				if (Y1 <= Y)
+				if (Y1 < Y)
 				{
 					Y1 = Y + 100;
 				}
@@ -511,7 +511,7 @@ namespace DordeVex
 			}
 			if (!sonoUnaLinea)
 			{
-				if (X1 <= X)
+				if (X1 < X)
 				{
 					X1 = X + 100;
 				}
