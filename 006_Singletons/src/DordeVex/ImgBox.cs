@@ -397,7 +397,12 @@ namespace DordeVex
                         st.Apply(Im);
                     }
                     if (v_ApplyMicroTextSecurity == true)
+                    {
+                        Bitmap src = Im;
                         Im = ApplyMicroText(Im);
+                        if (!ReferenceEquals(Im, src))
+                            src.Dispose();
+                    }
 
                     // The key colour is the source's top-left pixel, sampled before rotation. Im
                     // must be at least 2x2 pixels, or GetPixel throws.
@@ -410,6 +415,7 @@ namespace DordeVex
                     // clips the picture. For example, 300x400 gives 500x500.
                     int wd = (int)Math.Sqrt(Im.Width * Im.Width + Im.Height * Im.Height);
                     Bitmap zzz = new Bitmap(wd, wd);
+                    Bitmap canvas = zzz;
                     Graphics g = Graphics.FromImage(zzz);
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     g.SmoothingMode = SmoothingMode.HighQuality;
@@ -484,6 +490,8 @@ namespace DordeVex
                     g.Dispose();
                     
                     zzz.Dispose();
+                    if (!ReferenceEquals(canvas, zzz))
+                        canvas.Dispose();
                     Im.Dispose();
                 }
 
@@ -583,6 +591,10 @@ namespace DordeVex
                 // The text layer is blended onto the resized copy, and that copy is what is
                 // returned.
                 studio.Apply((Image)g, 0, 0, g.Width, g.Height, (Image)hippa, 0, 0, ImageTuning.StepKind.Blend);
+                gip.Dispose();
+                sldb1.Dispose();
+                sldr.Dispose();
+                hippa.Dispose();
                 return g;
             }
             catch (Exception we)
