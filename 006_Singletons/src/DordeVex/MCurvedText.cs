@@ -202,6 +202,9 @@ namespace DordeVex
                 return;
             }
             Image img = null;
+            Graphics eGraph = null;
+            Image oimg = null;
+            Graphics ge = null;
             GraphicsPath gp = null;
             try
             {
@@ -245,7 +248,7 @@ namespace DordeVex
                 // which keeps the lowest letters inside the bitmap.
                 int baseLine = (int) (newRatio + FontSizeReader.jgy(this.vFont) / ResourceStore.qis(42792));
                 img = new Bitmap(w, h);
-                Graphics eGraph = Graphics.FromImage(img);
+                eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
                 Brush CBrush = diq(x2, y2, StyleProvider.nwc(this), SecondaryColorProvider.jdp(this), ZoomLevel);
                 // The background and border go straight onto g in screen coordinates, before any
@@ -263,6 +266,7 @@ namespace DordeVex
                         CPen.Dispose();
                     }
                 }
+                gp.Reset();
                 // Each sample is stored at slot t / stepToReach. This length must cover the
                 // largest t the loop reaches; otherwise an IndexOutOfRangeException ends the draw
                 // through the catch.
@@ -324,14 +328,13 @@ namespace DordeVex
                 {
                     SingletonHolder246.lsh(eGraph, SingletonHolder365.mcb());
                 }
-                // The text follows gp in bitmap coordinates, but gp also holds the rectangle added
-                // in screen coordinates whenever the background branch ran.
+                // The text follows gp in bitmap coordinates.
                 PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(42972), (PathTextLineAlignment) ResourceStore.dik(42976), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
                 // r2 is truncated to whole pixels. At a small ZoomLevel its width or height can
                 // reach 0; new Bitmap then throws an ArgumentException into the catch.
-                Image oimg = new Bitmap(r2.Width, r2.Height);
-                Graphics ge = Graphics.FromImage(oimg);
+                oimg = new Bitmap(r2.Width, r2.Height);
+                ge = Graphics.FromImage(oimg);
                 Rectangle source = new Rectangle(ResourceStore.dik(42980), ResourceStore.dik(42984), img.Width, img.Height);
                 Rectangle target = new Rectangle(ResourceStore.dik(42988), ResourceStore.dik(42992), r2.Width, r2.Height);
                 // The threshold that follows runs on the resampled pixels at screen size. Blended
@@ -401,8 +404,20 @@ namespace DordeVex
             }
             finally
             {
-                // This runs whether the try finished or threw, and releases the offscreen bitmap
-                // and the path.
+                // This runs whether the try finished or threw, and releases the offscreen bitmaps,
+                // their graphics and the path.
+                if (ge != null)
+                {
+                    ge.Dispose();
+                }
+                if (oimg != null)
+                {
+                    oimg.Dispose();
+                }
+                if (eGraph != null)
+                {
+                    eGraph.Dispose();
+                }
                 if (img != null)
                 {
                     img.Dispose();
@@ -425,6 +440,9 @@ namespace DordeVex
                 return;
             }
             Image img = null;
+            Graphics eGraph = null;
+            Image oimg = null;
+            Graphics ge = null;
             GraphicsPath gp = null;
             try
             {
@@ -454,7 +472,7 @@ namespace DordeVex
                 StaticHolder235.puw(NameBuilder.nzx(LabelResourceStore.dim(76821), stepToReach.ToString(), LabelResourceStore.dim(6135)));
                 int baseLine = (int) (newRatio + FontSizeReader.jgy(this.vFont) / ResourceStore.qis(43192));
                 img = new Bitmap(w, h);
-                Graphics eGraph = Graphics.FromImage(img);
+                eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
                 Brush CBrush = diq(x2, y2, StyleProvider.nwc(this), SecondaryColorProvider.jdp(this), ZoomLevel);
                 if ((SingletonHolder216.lpw(this) ? 1 : 0) != ResourceStore.dik(43196))
@@ -470,6 +488,7 @@ namespace DordeVex
                         CPen.Dispose();
                     }
                 }
+                gp.Reset();
                 Point[] Points = new Point[(w / stepToReach) + ResourceStore.dik(43204)];
                 int t = ResourceStore.dik(43208);
                 while ((t > w ? 1 : 0) == ResourceStore.dik(43232))
@@ -519,8 +538,8 @@ namespace DordeVex
                 }
                 PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43372), (PathTextLineAlignment) ResourceStore.dik(43376), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
-                Image oimg = new Bitmap(r2.Width, r2.Height);
-                Graphics ge = Graphics.FromImage(oimg);
+                oimg = new Bitmap(r2.Width, r2.Height);
+                ge = Graphics.FromImage(oimg);
                 Rectangle source = new Rectangle(ResourceStore.dik(43380), ResourceStore.dik(43384), img.Width, img.Height);
                 Rectangle target = new Rectangle(ResourceStore.dik(43388), ResourceStore.dik(43392), r2.Width, r2.Height);
                 ge.DrawImage(img, target, source, (GraphicsUnit) ResourceStore.dik(43396));
@@ -572,6 +591,18 @@ namespace DordeVex
             }
             finally
             {
+                if (ge != null)
+                {
+                    ge.Dispose();
+                }
+                if (oimg != null)
+                {
+                    oimg.Dispose();
+                }
+                if (eGraph != null)
+                {
+                    eGraph.Dispose();
+                }
                 if (img != null)
                 {
                     img.Dispose();
