@@ -175,8 +175,8 @@ namespace DordeVex
             // Factor is the current width over the width at the last RefreshPoints. For example,
             // 100 at start and 150 now gives 1.5. Scaling from the start snapshot keeps repeated
             // calls during one drag from compounding.
-            float x = (float)(this.X1 - this.X) / (float)(startX1 - startX);
-            float y = (float)(this.Y1 - this.Y) / (float)(startY1 - startY);
+            float x = (startX1 - startX) != 0 ? (float)(this.X1 - this.X) / (float)(startX1 - startX) : 1f;
+            float y = (startY1 - startY) != 0 ? (float)(this.Y1 - this.Y) / (float)(startY1 - startY) : 1f;
             foreach (PointWr p in points)
             {
 
