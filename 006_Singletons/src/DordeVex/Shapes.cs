@@ -783,8 +783,10 @@ namespace DordeVex
                 this.SelectedElement.Resize(bounds.Right + ResourceStore.dik(43900) - width, bounds.Bottom + ResourceStore.dik(43904) - height, LabelResourceStore.dim(21847));
                 this.sRec.Resize(bounds.Right + ResourceStore.dik(43908) - width, bounds.Bottom + ResourceStore.dik(43912) - height, LabelResourceStore.dim(21847));
                 this.SelectedElement.RefreshPoints();
-                this.MoveUnselected(this.SelectedElement.qiw() - bounds.X, this.SelectedElement.dis() - bounds.Y);
-                this.sRec.Move(this.SelectedElement.qiw() - bounds.X, this.SelectedElement.dis() - bounds.Y);
+                int dx = this.SelectedElement.qiw() - bounds.X;
+                int dy = this.SelectedElement.dis() - bounds.Y;
+                this.MoveUnselected(dx, dy);
+                this.sRec.Move(dx, dy);
                 this.SelectedElement.RefreshPoints();
                 InstanceHolder155.mut(this.SelectedElement, ResourceStore.dik(43916) != 0);
                 StaticHolder349.qei(this.SelectedElement, ResourceStore.dik(43920) != 0);
