@@ -213,6 +213,8 @@ namespace DordeVex
             nt.CharFont = CharFont;
             nt.HStrAllin = HStrAllin;
             nt.VStrAllin = VStrAllin;
+            nt.TextAdjustment = TextAdjustment;
+            nt.DatabaseField = DatabaseField;
 
             return nt;
 		}
@@ -260,7 +262,7 @@ namespace DordeVex
         private void Drawrotleft90(Graphics g, int x, int y, float pc)
         {
             // An empty Text draws nothing at all in this mode, not even the fill or the border.
-            if (Text != "")
+            if (!String.IsNullOrEmpty(Text))
             {
                 if (!IsVisible()) return;
 
@@ -544,7 +546,7 @@ namespace DordeVex
             float imp = 10;
             
             // Blank or whitespace-only text returns the caller's font unchanged.
-            if (row.Trim().Equals(String.Empty))
+            if (row == null || row.Trim().Equals(String.Empty))
                 return f;
 
             // The Font constructor used here sizes in points, while RegionToMeasure is in scaled
