@@ -303,11 +303,11 @@ namespace DordeVex
           
 
                 // Together the indicators wrap names and values when SQL is built. For example,
-                // table Cards becomes dbo.[Cards], field Name becomes dbo.[Name], text abc becomes
+                // table Cards becomes dbo.[Cards], field Name becomes [Name], text abc becomes
                 // 'abc', and the number 5 stays 5 because both number indicators are empty.
                 Var_TableIndicatorStart = "dbo.[";        
                 Var_TableIndicatorEnd = "]";        
-                Var_FieldIndicatorStart = "dbo.[";        
+                Var_FieldIndicatorStart = "[";        
                 Var_FieldIndicatorEnd = "]";        
                 Var_TextIndicatorStart = "'";        
                 Var_TextIndicatorEnd = "'";        
