@@ -148,8 +148,8 @@ public override void ApplyScale(int x,int y,String  state)
 {
 base.ApplyScale( x, y, state);
 // Ratio of current size to the size saved by ResetPoints: start width 100, now 150 gives 1.5.
-float dx=(float)(X1-X)/(float)(startX1-startX);
-float dy=(float)(Y1-Y)/(float)(startY1-startY);
+float dx=(startX1-startX)!=0?(float)(X1-X)/(float)(startX1-startX):1;
+float dy=(startY1-startY)!=0?(float)(Y1-Y)/(float)(startY1-startY):1;
 foreach(PointWr p in this.points)p.ScaleFromStart(dx, dy);
 }
 public override bool HitTest(int x,int y)
@@ -272,8 +272,8 @@ foreach(GraphArc arc in arcs)
   PointWr p2=arc.end;
   PointWr start=null;
   PointWr end=null;
-  // Each point is cloned once and shared by every arc that uses it. Points in no arc are left out
-  // of the copy.
+  // Each point is cloned once and shared by every arc that uses it. Points in no arc are copied
+  // after the arcs.
   if(p1.id>0)
   {
    foreach(PointWr p in pointsAR)
@@ -308,6 +308,14 @@ foreach(GraphArc arc in arcs)
     GraphArc new_arc=new GraphArc(start, end);
     int ix=arcsAR.Add(new_arc);
  }
+}
+foreach(PointWr p in points)
+{
+ if(p.id==0)
+ {p.id=++id_count;
+  PointWr c=p.Clone();
+  c.id=p.id;
+  pointsAR.Add(c);}
 }
 Graph newE=new Graph(X, Y, X1, Y1,
       pointsAR, 
