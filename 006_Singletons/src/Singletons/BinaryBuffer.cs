@@ -37,7 +37,7 @@ namespace Singletons {
       byte[] result = new byte[2]; result[0] = unchecked((byte)(value / 256)); result[1] = unchecked((byte)(value % 256));
       igb(result);
     }
-    public bool IsTooShort { get { return (bytes.Length < 2) == true; } }
+    public bool IsTooShort { get { return (bytes == null || bytes.Length < 2) == true; } }
     public bool IsValid { get { if (!(bytes == null || bytes.Length < 2)) return true; return false; } }
     public ByteBuffer Data { get { if (bytes == null || bytes.Length < 2) return null; else return new ByteBuffer(bytes, bytes.Length - 2); } }
     public byte Sw2 { get { if (bytes == null || bytes.Length < 2) return 0; else return bytes[bytes.Length - 1]; } }
