@@ -222,6 +222,33 @@ namespace Tests
         }
 
         [Fact]
+        public void StraightLinesStayStraightWhenAnEndIsDragged()
+        {
+            Shapes doc = Doc();
+            doc.AddOLineElement(20, 30, 120, 30, Color.Black, 1f);
+            doc.AddVLineElement(20, 30, 20, 130, Color.Black, 1f);
+            Element across = (Element)doc.List[0], down = (Element)doc.List[1];
+            across.RefreshPoints();
+            across.Resize(30, 0, "Resize_BR");
+            down.RefreshPoints();
+            down.Resize(0, 30, "Resize_BR");
+            Assert.Equal(new[] { 150, 30, 30 }, new[] { across.X1, across.Y, across.Y1 });
+            Assert.Equal(new[] { 160, 20, 20 }, new[] { down.Y1, down.X, down.X1 });
+        }
+
+        [Fact]
+        public void RotationIsBakedIntoPolygonPointsAboutTheBoxCentre()
+        {
+            Shapes doc = Doc();
+            doc.AddPointSetElement(0, 0, 0, 0, Color.Black, Color.White, 1f, false, Points(0, 0, 100, 0, 100, 50), true);
+            PointSet poly = (PointSet)doc.List[0];
+            poly.Angle = 90;
+            poly._changeScale(1f, 1f);
+            Assert.Equal(new Point(75, 75), ((PointWr)poly.points[1]).point);
+            Assert.Equal(0, poly.Angle);
+        }
+
+        [Fact]
         public void AlignRightAndBottomMeetTheOuterEdge()
         {
             Shapes doc = Doc();
@@ -348,6 +375,17 @@ namespace Tests
             Assert.DoesNotContain(gone, graph.points.ToArray());
             foreach (GraphArc arc in graph.arcs)
                 Assert.True(arc.start != gone && arc.end != gone);
+        }
+
+        [Fact]
+        public void GraphCopyKeepsPointsThatNoArcJoins()
+        {
+            Shapes doc = Doc();
+            doc.AddGraphElement(0, 0, 0, 0, Color.Black, Color.White, 1f, false, Points(40, 30));
+            Graph graph = (Graph)doc.SelectedElement;
+            Graph copy = (Graph)graph.Clone();
+            Assert.Equal(((PointWr)graph.points[0]).point, ((PointWr)Assert.Single(copy.points)).point);
+            Assert.Equal(new[] { graph.X, graph.Y }, new[] { copy.X, copy.Y });
         }
 
         [Fact]
