@@ -22,7 +22,7 @@ namespace AppCore
     {
         public static string GetWorkingPath()
         {
-            return SingletonHolder56.ym(SingletonHolder120.adl());
+            return Path.GetDirectoryName(Application.ExecutablePath);
         }
 
         public static string BuildDataFolderPath()
@@ -30,12 +30,12 @@ namespace AppCore
             // The special folder comes from m.ql(808) and is cast to Environment.SpecialFolder.
             // The cast does not check that the number is a defined member, so any int gets through
             // to xy.
-            return SingletonHolder134.aen(o.qq(7475), SingletonHolder49.xy((Environment.SpecialFolder)m.ql(808)));
+            return Environment.GetFolderPath((Environment.SpecialFolder)m.ql(808)) + o.qq(7475);
         }
 
         public static string BuildSubfolderPath()
         {
-            return SingletonHolder134.aen(o.qq(7516), SingletonHolder79.aag(o.qq(7525)));
+            return Environment.GetEnvironmentVariable(o.qq(7525)) + o.qq(7516);
         }
 
         public static string BuildLocalDataFolderPath()
@@ -43,21 +43,21 @@ namespace AppCore
             // This is the same call as BuildDataFolderPath, with the same string key 7475. The
             // only difference is the folder number, 812 here and 808 there. Changing key 7475
             // changes both paths.
-            return SingletonHolder134.aen(o.qq(7475), SingletonHolder49.xy((Environment.SpecialFolder)m.ql(812)));
+            return Environment.GetFolderPath((Environment.SpecialFolder)m.ql(812)) + o.qq(7475);
         }
 
         public static string CombineWithLocalFolder()
         {
             // This rebuilds BuildLocalDataFolderPath on every call; nothing is cached. A change to
             // that method moves this path as well.
-            return SingletonHolder43.xm(BuildLocalDataFolderPath(), o.qq(7534));
+            return Path.Combine(BuildLocalDataFolderPath(), o.qq(7534));
         }
 
         public static string BuildPathUnderDataFolder()
         {
             // This depends on BuildDataFolderPath, so a change to that method moves this path as
             // well.
-            return SingletonHolder134.aen(o.qq(7583), BuildDataFolderPath());
+            return BuildDataFolderPath() + o.qq(7583);
         }
     }
 }
@@ -84,13 +84,13 @@ namespace CytaVex
                 // Point is a value type, so this getter hands back a copy. Changing X or Y on the
                 // result does not write back to the setting; assign a whole new Point to
                 // CropLocation instead.
-                return (Point)SingletonHolder26.we(this, o.qq(7643));
+                return (Point)this[o.qq(7643)];
             }
             set
             {
                 // The getter and setter both pass key 7643. Keep them identical, or reads and
                 // writes will go to different entries.
-                SingletonHolder111.acs(this, o.qq(7643), value);
+                this[o.qq(7643)] = value;
             }
         }
 
@@ -106,13 +106,13 @@ namespace CytaVex
             {
                 // Size is a value type, so this getter hands back a copy. Changing Width or Height
                 // on the result does not write back; assign a whole new Size to CropSize instead.
-                return (Size)SingletonHolder26.we(this, o.qq(7668));
+                return (Size)this[o.qq(7668)];
             }
             set
             {
                 // The getter and setter both pass key 7668. Keep them identical, or reads and
                 // writes will go to different entries.
-                SingletonHolder111.acs(this, o.qq(7668), value);
+                this[o.qq(7668)] = value;
             }
         }
     }
@@ -179,11 +179,11 @@ namespace AppCore
         /// </summary>
         static StreamCache()
         {
-            // The primary and secondary streams come from separate aex calls. Code that shares one
+            // The primary and secondary streams are separate streams. Code that shares one
             // stream between callers should take syncRoot.
-            primaryStream = SingletonHolder139.aex(0);
-            secondaryStream = SingletonHolder139.aex(0);
-            syncRoot = SingletonHolder93.abi();
+            primaryStream = new MemoryStream(0);
+            secondaryStream = new MemoryStream(0);
+            syncRoot = new object();
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace AppCore
         internal static readonly SingletonHolder4 Instance;
     }
 
-    internal sealed partial class SingletonHolder5
+    internal sealed class SingletonHolder5
     {
         internal static readonly SingletonHolder5 Instance;
     }
@@ -307,7 +307,7 @@ namespace AppCore
         internal static readonly SingletonHolder11 Instance;
     }
 
-    internal sealed partial class SingletonHolder12
+    internal sealed class SingletonHolder12
     {
         internal static readonly SingletonHolder12 Instance;
     }
@@ -352,7 +352,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder20 Instance;
     }
 
-    internal sealed partial class SingletonHolder21
+    internal sealed class SingletonHolder21
     {
         protected internal static readonly SingletonHolder21 Instance;
     }
@@ -372,7 +372,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder24 Instance;
     }
 
-    internal sealed partial class SingletonHolder25
+    internal sealed class SingletonHolder25
     {
         internal static readonly SingletonHolder25 Instance;
     }
@@ -522,7 +522,7 @@ namespace AppCore
         internal static readonly SingletonHolder54 Instance;
     }
 
-    internal sealed partial class SingletonHolder55
+    internal sealed class SingletonHolder55
     {
         internal static readonly SingletonHolder55 Instance;
     }
@@ -572,7 +572,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder64 Instance;
     }
 
-    internal sealed partial class SingletonHolder65
+    internal sealed class SingletonHolder65
     {
         internal static readonly SingletonHolder65 Instance;
     }
@@ -637,7 +637,7 @@ namespace AppCore
         internal static readonly SingletonHolder77 Instance;
     }
 
-    internal sealed partial class SingletonHolder78
+    internal sealed class SingletonHolder78
     {
         protected internal static readonly SingletonHolder78 Instance;
     }
@@ -737,7 +737,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder97 Instance;
     }
 
-    internal sealed partial class SingletonHolder98
+    internal sealed class SingletonHolder98
     {
         internal static readonly SingletonHolder98 Instance;
     }
@@ -797,7 +797,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder109 Instance;
     }
 
-    internal sealed partial class SingletonHolder110
+    internal sealed class SingletonHolder110
     {
         protected internal static readonly SingletonHolder110 Instance;
     }
@@ -822,7 +822,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder114 Instance;
     }
 
-    internal sealed partial class SingletonHolder115
+    internal sealed class SingletonHolder115
     {
         internal static readonly SingletonHolder115 Instance;
     }
@@ -842,7 +842,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder118 Instance;
     }
 
-    internal sealed partial class SingletonHolder119
+    internal sealed class SingletonHolder119
     {
         protected internal static readonly SingletonHolder119 Instance;
     }
@@ -912,7 +912,7 @@ namespace AppCore
         protected internal static readonly SingletonHolder132 Instance;
     }
 
-    internal sealed partial class SingletonHolder133
+    internal sealed class SingletonHolder133
     {
         internal static readonly SingletonHolder133 Instance;
     }

@@ -126,14 +126,14 @@ namespace AppCore
             // Both resolve handlers are registered before the load at 98, so that load already
             // runs with them in place. Moving the load above these lines would run it without
             // them.
-            SingletonHolder78.AddAssemblyResolve(SingletonHolder133.GetCurrentDomain(), new ResolveEventHandler(OnAssemblyResolve));
-            SingletonHolder119.AddResourceResolve(SingletonHolder133.GetCurrentDomain(), new ResolveEventHandler(OnResourceResolve));
-            var executingAssembly = SingletonHolder98.GetExecutingAssembly();
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+            AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(OnResourceResolve);
+            var executingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
             var name = GetResourceAssemblyName(executingAssembly);
             // If this load or the name lookup at 97 throws, the static constructor fails and every
             // later use of AssemblyResolver throws TypeInitializationException. Whatever 94 and 95
             // registered stays registered even then.
-            resourceAssembly = SingletonHolder55.LoadAssembly(name);
+            resourceAssembly = System.Reflection.Assembly.LoadFrom(name);
         }
     }
 
@@ -691,7 +691,7 @@ namespace AppCore
             ReleaseSession(EmbeddedKeyStore.GetInt32(372) != 0);
             // This runs only after ReleaseSession returns. If ReleaseSession throws, finalization
             // is not suppressed.
-            SingletonHolder5.SuppressFinalize(this);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>
@@ -946,14 +946,13 @@ namespace AppCore
                 // whether a missing manager gets created. There is no lock here: two threads
                 // calling this at the same time can each build a manager, and the last assignment
                 // is the one kept.
-                if (!((SingletonHolder65.AreEqual(resourceMan, null) ? 1 : 0) == EmbeddedKeyStore.GetInt32(804)))
+                if (!((ReferenceEquals(resourceMan, null) ? 1 : 0) == EmbeddedKeyStore.GetInt32(804)))
                 {
                     // The base name comes from the table at 3033, and the assembly is the one that
                     // defines LocalizedStrings. The resources must be embedded in this same
                     // assembly under that base name, or every text property below fails its
                     // lookup.
-                    var resourceManager = SingletonHolder25.CreateResourceManager(EmbeddedTableStore.GetString(3033), SingletonHolder110.GetAssembly(SingletonHolder115.GetTypeFromHandle(typeof(LocalizedStrings).TypeHandle)));
-                    resourceMan = resourceManager;
+                    resourceMan = new global::System.Resources.ResourceManager(EmbeddedTableStore.GetString(3033), typeof(LocalizedStrings).Assembly);
                 }
                 return resourceMan;
             }
@@ -982,7 +981,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3044), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3044), resourceCulture);
             }
         }
 
@@ -990,7 +989,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3055), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3055), resourceCulture);
             }
         }
 
@@ -998,7 +997,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3088), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3088), resourceCulture);
             }
         }
 
@@ -1006,7 +1005,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3107), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3107), resourceCulture);
             }
         }
 
@@ -1018,7 +1017,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3148), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3148), resourceCulture);
             }
         }
 
@@ -1026,7 +1025,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3189), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3189), resourceCulture);
             }
         }
 
@@ -1034,7 +1033,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3222), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3222), resourceCulture);
             }
         }
 
@@ -1042,7 +1041,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3259), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3259), resourceCulture);
             }
         }
 
@@ -1050,7 +1049,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3308), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3308), resourceCulture);
             }
         }
 
@@ -1058,7 +1057,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3359), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3359), resourceCulture);
             }
         }
 
@@ -1066,7 +1065,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3406), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3406), resourceCulture);
             }
         }
 
@@ -1074,7 +1073,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3453), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3453), resourceCulture);
             }
         }
 
@@ -1082,7 +1081,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3470), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3470), resourceCulture);
             }
         }
 
@@ -1090,7 +1089,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3509), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3509), resourceCulture);
             }
         }
 
@@ -1098,7 +1097,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3528), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3528), resourceCulture);
             }
         }
 
@@ -1106,7 +1105,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3547), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3547), resourceCulture);
             }
         }
 
@@ -1114,7 +1113,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3588), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3588), resourceCulture);
             }
         }
 
@@ -1122,7 +1121,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3615), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3615), resourceCulture);
             }
         }
 
@@ -1130,7 +1129,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3664), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3664), resourceCulture);
             }
         }
 
@@ -1138,7 +1137,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3681), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3681), resourceCulture);
             }
         }
 
@@ -1146,7 +1145,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3720), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3720), resourceCulture);
             }
         }
 
@@ -1154,7 +1153,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3733), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3733), resourceCulture);
             }
         }
 
@@ -1162,7 +1161,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3768), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3768), resourceCulture);
             }
         }
 
@@ -1170,7 +1169,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3785), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3785), resourceCulture);
             }
         }
 
@@ -1178,7 +1177,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3824), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3824), resourceCulture);
             }
         }
 
@@ -1186,7 +1185,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3857), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3857), resourceCulture);
             }
         }
 
@@ -1194,7 +1193,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3912), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3912), resourceCulture);
             }
         }
 
@@ -1202,7 +1201,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(3947), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(3947), resourceCulture);
             }
         }
 
@@ -1210,7 +1209,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4004), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4004), resourceCulture);
             }
         }
 
@@ -1218,7 +1217,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4023), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4023), resourceCulture);
             }
         }
 
@@ -1226,7 +1225,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4064), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4064), resourceCulture);
             }
         }
 
@@ -1234,7 +1233,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4077), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4077), resourceCulture);
             }
         }
 
@@ -1242,7 +1241,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4112), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4112), resourceCulture);
             }
         }
 
@@ -1250,7 +1249,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4139), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4139), resourceCulture);
             }
         }
 
@@ -1258,7 +1257,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4188), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4188), resourceCulture);
             }
         }
 
@@ -1266,7 +1265,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4211), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4211), resourceCulture);
             }
         }
 
@@ -1274,7 +1273,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4256), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4256), resourceCulture);
             }
         }
 
@@ -1282,7 +1281,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4283), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4283), resourceCulture);
             }
         }
 
@@ -1290,7 +1289,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4298), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4298), resourceCulture);
             }
         }
 
@@ -1298,7 +1297,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4327), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4327), resourceCulture);
             }
         }
 
@@ -1306,7 +1305,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4360), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4360), resourceCulture);
             }
         }
 
@@ -1314,7 +1313,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4377), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4377), resourceCulture);
             }
         }
 
@@ -1322,7 +1321,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4396), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4396), resourceCulture);
             }
         }
 
@@ -1330,7 +1329,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4431), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4431), resourceCulture);
             }
         }
 
@@ -1342,7 +1341,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4444), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4444), resourceCulture);
             }
         }
 
@@ -1350,7 +1349,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4463), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4463), resourceCulture);
             }
         }
 
@@ -1358,7 +1357,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4504), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4504), resourceCulture);
             }
         }
 
@@ -1366,7 +1365,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4539), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4539), resourceCulture);
             }
         }
 
@@ -1374,7 +1373,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4566), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4566), resourceCulture);
             }
         }
 
@@ -1382,7 +1381,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4615), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4615), resourceCulture);
             }
         }
 
@@ -1390,7 +1389,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4622), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4622), resourceCulture);
             }
         }
 
@@ -1398,7 +1397,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4651), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4651), resourceCulture);
             }
         }
 
@@ -1406,7 +1405,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4664), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4664), resourceCulture);
             }
         }
 
@@ -1414,7 +1413,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4699), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4699), resourceCulture);
             }
         }
 
@@ -1422,7 +1421,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4762), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4762), resourceCulture);
             }
         }
 
@@ -1430,7 +1429,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4847), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4847), resourceCulture);
             }
         }
 
@@ -1438,7 +1437,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4904), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4904), resourceCulture);
             }
         }
 
@@ -1446,7 +1445,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(4961), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(4961), resourceCulture);
             }
         }
 
@@ -1454,7 +1453,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5026), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5026), resourceCulture);
             }
         }
 
@@ -1462,7 +1461,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5089), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5089), resourceCulture);
             }
         }
 
@@ -1470,7 +1469,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5152), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5152), resourceCulture);
             }
         }
 
@@ -1478,7 +1477,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5219), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5219), resourceCulture);
             }
         }
 
@@ -1490,7 +1489,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5288), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5288), resourceCulture);
             }
         }
 
@@ -1498,7 +1497,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5357), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5357), resourceCulture);
             }
         }
 
@@ -1506,7 +1505,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5426), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5426), resourceCulture);
             }
         }
 
@@ -1514,7 +1513,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5495), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5495), resourceCulture);
             }
         }
 
@@ -1522,7 +1521,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5564), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5564), resourceCulture);
             }
         }
 
@@ -1530,7 +1529,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5633), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5633), resourceCulture);
             }
         }
 
@@ -1538,7 +1537,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5704), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5704), resourceCulture);
             }
         }
 
@@ -1546,7 +1545,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5777), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5777), resourceCulture);
             }
         }
 
@@ -1554,7 +1553,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5854), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5854), resourceCulture);
             }
         }
 
@@ -1562,7 +1561,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5925), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5925), resourceCulture);
             }
         }
 
@@ -1570,7 +1569,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(5962), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(5962), resourceCulture);
             }
         }
 
@@ -1578,7 +1577,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6041), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6041), resourceCulture);
             }
         }
 
@@ -1586,7 +1585,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6118), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6118), resourceCulture);
             }
         }
 
@@ -1594,7 +1593,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6179), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6179), resourceCulture);
             }
         }
 
@@ -1602,7 +1601,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6264), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6264), resourceCulture);
             }
         }
 
@@ -1610,7 +1609,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6327), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6327), resourceCulture);
             }
         }
 
@@ -1622,7 +1621,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6394), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6394), resourceCulture);
             }
         }
 
@@ -1630,7 +1629,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6459), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6459), resourceCulture);
             }
         }
 
@@ -1638,7 +1637,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6480), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6480), resourceCulture);
             }
         }
 
@@ -1646,7 +1645,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6523), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6523), resourceCulture);
             }
         }
 
@@ -1654,7 +1653,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6540), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6540), resourceCulture);
             }
         }
 
@@ -1662,7 +1661,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6579), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6579), resourceCulture);
             }
         }
 
@@ -1670,7 +1669,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6596), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6596), resourceCulture);
             }
         }
 
@@ -1678,7 +1677,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6635), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6635), resourceCulture);
             }
         }
 
@@ -1686,7 +1685,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6644), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6644), resourceCulture);
             }
         }
 
@@ -1694,7 +1693,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6675), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6675), resourceCulture);
             }
         }
 
@@ -1702,7 +1701,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6684), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6684), resourceCulture);
             }
         }
 
@@ -1710,7 +1709,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6715), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6715), resourceCulture);
             }
         }
 
@@ -1718,7 +1717,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6736), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6736), resourceCulture);
             }
         }
 
@@ -1726,7 +1725,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6759), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6759), resourceCulture);
             }
         }
 
@@ -1734,7 +1733,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6790), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6790), resourceCulture);
             }
         }
 
@@ -1742,7 +1741,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6813), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6813), resourceCulture);
             }
         }
 
@@ -1750,7 +1749,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6838), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6838), resourceCulture);
             }
         }
 
@@ -1758,7 +1757,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6865), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6865), resourceCulture);
             }
         }
 
@@ -1766,7 +1765,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6914), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6914), resourceCulture);
             }
         }
 
@@ -1774,7 +1773,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6935), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6935), resourceCulture);
             }
         }
 
@@ -1782,7 +1781,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6978), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6978), resourceCulture);
             }
         }
 
@@ -1790,7 +1789,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(6993), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(6993), resourceCulture);
             }
         }
 
@@ -1798,7 +1797,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7030), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7030), resourceCulture);
             }
         }
 
@@ -1806,7 +1805,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7047), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7047), resourceCulture);
             }
         }
 
@@ -1814,7 +1813,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7086), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7086), resourceCulture);
             }
         }
 
@@ -1822,7 +1821,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7103), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7103), resourceCulture);
             }
         }
 
@@ -1830,7 +1829,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7142), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7142), resourceCulture);
             }
         }
 
@@ -1842,7 +1841,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7167), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7167), resourceCulture);
             }
         }
 
@@ -1850,7 +1849,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7176), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7176), resourceCulture);
             }
         }
 
@@ -1858,7 +1857,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7207), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7207), resourceCulture);
             }
         }
 
@@ -1866,7 +1865,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7228), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7228), resourceCulture);
             }
         }
 
@@ -1874,7 +1873,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7271), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7271), resourceCulture);
             }
         }
 
@@ -1882,7 +1881,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7312), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7312), resourceCulture);
             }
         }
 
@@ -1893,7 +1892,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7375), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7375), resourceCulture);
             }
         }
 
@@ -1901,7 +1900,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7386), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7386), resourceCulture);
             }
         }
 
@@ -1909,7 +1908,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7403), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7403), resourceCulture);
             }
         }
 
@@ -1917,7 +1916,7 @@ namespace AppCore
         {
             get
             {
-                return SingletonHolder21.GetString(SingletonHolder12.GetResourceManager(), EmbeddedTableStore.GetString(7442), resourceCulture);
+                return ResourceManager.GetString(EmbeddedTableStore.GetString(7442), resourceCulture);
             }
         }
     }

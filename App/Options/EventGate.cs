@@ -24,7 +24,7 @@ namespace App.Options {
 
         public void Dispose() {
             if (resetEvent != null) {
-                NativeHandles.Close(resetEvent);
+                resetEvent.Close();
             }
 
             // Dropping the source reference detaches this gate from its signal source.

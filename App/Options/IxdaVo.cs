@@ -1041,7 +1041,7 @@ namespace App.Options
             FrameworkTitle = "";
             FrameworkRevision = "";
             FrameworkCreator = "";
-            CreationTime = DateClock.GetNow();
+            CreationTime = DateTime.Now;
             NewPermission = ConstantProvider.GetInt32(6468) != 0;
             LayoutPermission = ConstantProvider.GetInt32(6472) != 0;
             DataPermission = ConstantProvider.GetInt32(6476) != 0;
