@@ -70,20 +70,20 @@ namespace Singletons
 			dsq = channels;
 			dss = dataSet;
 			dto();
-			Holder246.kii(this, FontResolver.oql(CultureContext.ixk()));
+			this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
 			foreach (Control group in Controls)
 			{
-				if (StaticHolder259.pwz(group) == typeof(GroupBox))
+				if (group.GetType() == typeof(GroupBox))
 				{
-					Holder246.kii(group, LayoutSource.opj(CultureContext.ixk()));
+					group.BackColor = DordeVex.Properties.Settings.Default.DesignBackColor;
 					foreach (Control control in ((GroupBox)group).Controls)
 					{
-						if ((StaticHolder259.pwz(control) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10952))
-							InstanceHolder272.nen(control, TextResources.onn(CultureContext.ixk()));
+						if ((control.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10952))
+							control.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 					}
 				}
-				if ((StaticHolder259.pwz(group) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10956))
-					InstanceHolder272.nen(group, TextResources.onn(CultureContext.ixk()));
+				if ((group.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10956))
+					group.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 			}
 			// Each channel goes either to dsx, with a DeviceEntry added to dsr in the same order,
 			// or to dti, depending on how eev() compares with a stored value. Entries in dti get
@@ -102,12 +102,12 @@ namespace Singletons
 					dti.Items.Add(channel.eez());
 				}
 			}
-			// When dsx is empty nothing is selected, and Holder149.jzy is applied to dtf with a
+			// When dsx is empty nothing is selected, and dtf.Enabled is set from a
 			// stored flag instead.
 			if (dsx.Items.Count > 0)
 				dsx.SelectedIndex = 0;
 			else
-				Holder149.jzy(dtf, ResourceStore.dik(10988) != 0);
+				dtf.Enabled = ResourceStore.dik(10988) != 0;
 		}
 
 		protected override void Dispose(bool disposing)

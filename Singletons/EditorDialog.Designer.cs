@@ -18,7 +18,7 @@ namespace Singletons
         public EditorDialog()
         {
             InitializeComponent();
-            FormSetup.jng(this, ResourceStore.dik(33200) != 0);
+            this.ShowInTaskbar = ResourceStore.dik(33200) != 0;
         }
 
         protected override void Dispose(bool disposing)

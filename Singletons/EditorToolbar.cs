@@ -104,9 +104,9 @@ namespace Singletons
 		/// The parameterless constructor assigns these again. There dxt reads key 12704 instead of
 		/// 12700, so the two constructors can start with different back colours.
 		/// </summary>
-		private Color dxr = SingletonHolder043.lbm();
-		private Color dxs = SingletonHolder043.lbm();
-		private Color dxt = SingletonHolder220.lqf((KnownColor)ResourceStore.dik(12700));
+		private Color dxr = SystemColors.ControlDark;
+		private Color dxs = SystemColors.ControlDark;
+		private Color dxt = Color.FromKnownColor((KnownColor)ResourceStore.dik(12700));
 
 		public EditorToolbar(EditorContext owner)
 		{
@@ -123,9 +123,9 @@ namespace Singletons
 		public EditorToolbar()
 		{
 			duf = null;
-			dxr = SingletonHolder043.lbm();
-			dxs = SingletonHolder043.lbm();
-			dxt = SingletonHolder220.lqf((KnownColor)ResourceStore.dik(12704));
+			dxr = SystemColors.ControlDark;
+			dxs = SystemColors.ControlDark;
+			dxt = Color.FromKnownColor((KnownColor)ResourceStore.dik(12704));
 			dxu();
 			dyb();
 		}
@@ -139,7 +139,7 @@ namespace Singletons
 
 		/// <summary>
 		/// Until a setter runs, the border and grid line colours both come from
-		/// SingletonHolder043.lbm().
+		/// SystemColors.ControlDark.
 		/// </summary>
 		public Color GetBorderColor()
 		{
@@ -153,7 +153,7 @@ namespace Singletons
 		public void SetBorderColor(Color color)
 		{
 			dxr = color;
-			Holder180.kcq(dvu, dxr);
+			dvu.BackColor = dxr;
 		}
 
 		public Color GetGridLineColor()
@@ -164,7 +164,7 @@ namespace Singletons
 		public void SetGridLineColor(Color color)
 		{
 			dxs = color;
-			SingletonHolder339.lzx(dvu, dxs);
+			dvu.LineColor = dxs;
 		}
 
 		public Color GetGridBackColor()
@@ -175,7 +175,7 @@ namespace Singletons
 		public void SetGridBackColor(Color color)
 		{
 			dxt = color;
-			Holder419.kwo(dvu, dxt);
+			dvu.ViewBackColor = dxt;
 		}
 
 		private void dxu()

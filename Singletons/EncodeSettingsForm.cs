@@ -70,39 +70,39 @@ namespace Singletons
 			// dsd() must run first, because the font and layout pass below walks dqh.TabPages and
 			// Controls.
 			dsd();
-			Holder246.kii(this, FontResolver.oql(CultureContext.ixk()));
+			this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
 			foreach (TabPage page in dqh.TabPages)
 			{
-				Holder246.kii(page, LayoutSource.opj(CultureContext.ixk()));
+				page.BackColor = DordeVex.Properties.Settings.Default.DesignBackColor;
 				foreach (Control label in page.Controls)
 				{
 					// The Label test is turned into 1 or 0 and compared with a stored value. That
 					// value decides which controls get the text setting.
-					if ((StaticHolder259.pwz(label) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10564))
-						InstanceHolder272.nen(label, TextResources.onn(CultureContext.ixk()));
+					if ((label.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10564))
+						label.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 				}
 			}
 			// Only top-level controls and the direct children of a top-level GroupBox are visited.
 			// Controls nested deeper are not touched here.
 			foreach (Control label1 in Controls)
 			{
-				if (StaticHolder259.pwz(label1) == typeof(GroupBox))
+				if (label1.GetType() == typeof(GroupBox))
 				{
-					Holder246.kii(label1, LayoutSource.opj(CultureContext.ixk()));
+					label1.BackColor = DordeVex.Properties.Settings.Default.DesignBackColor;
 					foreach (Control control in ((GroupBox)label1).Controls)
 					{
-						if ((StaticHolder259.pwz(control) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10572))
-							InstanceHolder272.nen(control, TextResources.onn(CultureContext.ixk()));
+						if ((control.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10572))
+							control.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 					}
 				}
-				if ((StaticHolder259.pwz(label1) == typeof(Label) ? 1 : 0) != ResourceStore.dik(10576))
-					InstanceHolder272.nen(label1, TextResources.onn(CultureContext.ixk()));
+				if ((label1.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10576))
+					label1.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 			}
 			// dqe and dqz are filled together, so a combo index also indexes dqe.
-			foreach (EncodeDevice encodeDevice in DeviceArray.ohe(Settings))
+			foreach (EncodeDevice encodeDevice in Settings.EncodeDevices)
 			{
 				dqe.Add(encodeDevice);
-				dqz.Items.Add(Holder276.kks(encodeDevice));
+				dqz.Items.Add(encodeDevice.Name);
 			}
 			// With no devices, nothing is selected and SelectedIndex stays at -1.
 			if (dqz.Items.Count > 0)

@@ -113,16 +113,16 @@ namespace Singletons {
       // Panels 2 and 3 take panel1's initial visibility.
       panel3.Visible = panel1.Visible;
       panel2.Visible = panel1.Visible;
-      Holder246.kii (this, FontResolver.oql (CultureContext.ixk ()));
+      this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
 
       // Only direct children of each tab page are visited. Controls inside group boxes or panels
       // are not reached by the inner loop.
       foreach (System.Windows.Forms.TabPage page in tabControl.Controls) {
-        Holder246.kii (page, LayoutSource.opj (CultureContext.ixk ()));
+        page.BackColor = DordeVex.Properties.Settings.Default.DesignBackColor;
         foreach (System.Windows.Forms.Control control in page.Controls) {
           // Buttons, combo boxes and list boxes are excluded by exact type, so derived control
-          // types are still passed to nen.
-          if (!(((control.GetType () == typeof (System.Windows.Forms.Button)) || (control.GetType () == typeof (System.Windows.Forms.ComboBox)) || (control.GetType () == typeof (System.Windows.Forms.ListBox))))) InstanceHolder272.nen (control, TextResources.onn (CultureContext.ixk ()));
+          // types still get the text colour.
+          if (!(((control.GetType () == typeof (System.Windows.Forms.Button)) || (control.GetType () == typeof (System.Windows.Forms.ComboBox)) || (control.GetType () == typeof (System.Windows.Forms.ListBox))))) control.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
         }
       }
       // A null reader list leaves the reader combo box empty.
@@ -131,42 +131,42 @@ namespace Singletons {
           int ret = this.comboBoxReader.Items.Add (ScardNative.ReaderNames ()[i]);
         }
       }
-      EncodeDevice[] ret_1 = DeviceArray.ohe (p_instanceSettings);
+      EncodeDevice[] ret_1 = p_instanceSettings.EncodeDevices;
       for (int i = 0; (i < ret_1.Length); i++) {
         EncodeDevice varEncodeDevice = ret_1[i];
-        this.comboBoxEncodeDevice.Items.Add (Holder276.kks (varEncodeDevice));
+        this.comboBoxEncodeDevice.Items.Add (varEncodeDevice.Name);
       }
-      // Each card type is added to all three combo boxes, so their item order is identical. If kgk
-      // returns null, all three stay empty.
-      if (Holder223.kgk (p_instanceSettings) != null) {
-        SmartCardType[] smartTypes = Holder223.kgk (p_instanceSettings);
+      // Each card type is added to all three combo boxes, so their item order is identical. If
+      // SmartCardTypes is null, all three stay empty.
+      if (p_instanceSettings.SmartCardTypes != null) {
+        SmartCardType[] smartTypes = p_instanceSettings.SmartCardTypes;
         for (int i = 0; (i < smartTypes.Length); i++) {
           SmartCardType smartType = smartTypes[i];
-          int ret = this.comboBoxCardType1.Items.Add (Holder163.kbe (smartType));
-          ret = this.comboBoxCardType2.Items.Add (Holder163.kbe (smartType));
-          ret = this.comboBoxCardType3.Items.Add (Holder163.kbe (smartType));
+          int ret = this.comboBoxCardType1.Items.Add (smartType.Name);
+          ret = this.comboBoxCardType2.Items.Add (smartType.Name);
+          ret = this.comboBoxCardType3.Items.Add (smartType.Name);
         }
       }
       // The stored mode is used directly as an index. It must be -1 or a valid item index, or
       // setting SelectedIndex throws.
-      this.listBoxMode.SelectedIndex = ((int)(Holder372.kss (settings)));
-      this.checkBox2.Checked = EnableOptionReader.jae (settings);
-      this.checkBox1.Checked = SingletonHolder412.mgh (settings);
-      this.checkBox6.Checked = InstanceHolder267.neb (settings);
-      this.textBoxSize.Text = SizeReader.jlc (settings).ToString ();
-      this.checkBoxKeepRatio.Checked = KeepRatioReader.jbg (settings);
-      this.checkBox3.Checked = Holder253.kiw (settings);
-      this.checkBox4.Checked = Holder193.kdw (settings);
-      this.checkBox5.Checked = StaticHolder145.png (settings);
-      this.textBox1.Text = InstanceHolder097.mqf (settings).ToString ();
+      this.listBoxMode.SelectedIndex = ((int)(settings.UILanguage));
+      this.checkBox2.Checked = settings.PrintBackSide;
+      this.checkBox1.Checked = settings.ShowBackSide;
+      this.checkBox6.Checked = settings.EncodeMagBeforePrint;
+      this.textBoxSize.Text = settings.GridSize.ToString ();
+      this.checkBoxKeepRatio.Checked = settings.SnapToGrid;
+      this.checkBox3.Checked = settings.EncodeChipBeforePrint;
+      this.checkBox4.Checked = settings.OneDocumentInSpooler;
+      this.checkBox5.Checked = settings.ShowEncodeMagButton;
+      this.textBox1.Text = settings.PrintDelay.ToString ();
       // These texts are set after the items exist, so a stored name equal to an item can match it.
-      this.comboBoxEncodeDevice.Text = StaticHolder087.pik (settings);
-      this.comboBoxReader.Text = StaticHolder069.pgy (settings);
-      this.comboBoxCardType1.Text = Holder402.kvc (settings);
-      this.comboBoxCardType2.Text = InstanceHolder241.nbv (settings);
-      this.comboBoxCardType3.Text = SingletonHolder094.lft (settings);
+      this.comboBoxEncodeDevice.Text = settings.EncodeDevice;
+      this.comboBoxReader.Text = settings.EncodePrinter;
+      this.comboBoxCardType1.Text = settings.EncodeCardType;
+      this.comboBoxCardType2.Text = settings.ReEncodeCardType;
+      this.comboBoxCardType3.Text = settings.ReadCardType;
       // Any format other than the four listed is shown as JPG.
-      switch (StaticHolder114.pks (settings)) {
+      switch (settings.ImageFormat) {
         case TorreLin_LocalSettings.DordeVexFormats.JPG:
           this.radioButtonJpg.Checked = true;
           break;
@@ -183,18 +183,18 @@ namespace Singletons {
           this.radioButtonJpg.Checked = true;
           break;
       }
-      this.checkBox9.Checked = Holder428.kxg (settings);
+      this.checkBox9.Checked = settings.PrintUV;
       // Same index rule as listBoxMode: the stored value must fit the items in comboBoxList.
-      this.comboBoxList.SelectedIndex = ListValueReader.iuy (settings);
+      this.comboBoxList.SelectedIndex = settings.UVPrinter;
 
-      this.textBoxText.Text = TextValueReader.ouj (settings);
-      this.textBox4.Text = Holder133.jys (settings).ToString ();
-      this.textBox3.Text = InstanceHolder153.mup (settings).ToString ();
+      this.textBoxText.Text = settings.EvolisAvansiaFile;
+      this.textBox4.Text = settings.EvolisFileWidth.ToString ();
+      this.textBox3.Text = settings.EvolisFileHeight.ToString ();
 
-      this.textBox2.Text = StaticHolder199.pry (settings).ToString ();
-      this.textBox5.Text = Holder313.kns (settings).ToString ();
-      this.textBox6.Text = StaticHolder046.pfc (settings).ToString ();
-      this.textBox7.Text = StaticHolder153.poc (settings);
+      this.textBox2.Text = settings.UVRed.ToString ();
+      this.textBox5.Text = settings.UVGreen.ToString ();
+      this.textBox6.Text = settings.UVBlue.ToString ();
+      this.textBox7.Text = settings.PrimacySettings;
     }
 
     protected override void Dispose (bool disposing) {

@@ -69,29 +69,29 @@ namespace Singletons
             fields = new List<FieldINC>();
             arguments = a;
             InitializeComponent();
-            Holder246.kii(this, FontResolver.oql(CultureContext.ixk()));
+            this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
             foreach (Control control in this.Controls)
             {
                 if (control.GetType() == typeof(GroupBox))
                 {
-                    Holder246.kii(control, LayoutSource.opj(CultureContext.ixk()));
+                    control.BackColor = DordeVex.Properties.Settings.Default.DesignBackColor;
                     foreach (Control control2 in ((GroupBox)control).Controls)
                     {
                         if (control2.GetType() == typeof(Label))
                         {
-                            InstanceHolder272.nen(control2, TextResources.onn(CultureContext.ixk()));
+                            control2.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
                         }
                     }
                 }
                 if (control.GetType() == typeof(Label))
                 {
-                    InstanceHolder272.nen(control, TextResources.onn(CultureContext.ixk()));
+                    control.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
                 }
             }
-            SingletonHolder396.mex(this, (DialogResult)ResourceStore.dik(33004));
-            if (cen.orx(arguments[ResourceStore.dik(33008)]) == ResourceStore.dik(33012))
+            this.DialogResult = (DialogResult)ResourceStore.dik(33004);
+            if (int.Parse(arguments[ResourceStore.dik(33008)]) == ResourceStore.dik(33012))
             {
-                StaticHolder167.ppf(button8, ResourceStore.dik(33020) != 0);
+                button8.Visible = ResourceStore.dik(33020) != 0;
             }
             InitializeOptions();
             InitializeLists();

@@ -53,12 +53,12 @@ namespace Singletons {
             bool a = (disposing ? 1 : 0) == ResourceStore.GetValue(36556);
             if (!a) {
                 ReleaseResources();
-                // The null check skips ReleaseHandle when no handle was ever obtained.
+                // The null check skips Dispose when no handle was ever obtained.
                 a = resourceHandle == null;
                 if (!a) {
                     // The handle is released after ReleaseResources, so that step can still use
                     // it.
-                    InstanceHolder086.ReleaseHandle(resourceHandle);
+                    resourceHandle.Dispose();
                 }
             }
 
@@ -72,7 +72,7 @@ namespace Singletons {
             // Whether the message code matches the stored value becomes 0 or 1, and that is
             // compared with a second stored value. Messages where these differ take the hook
             // branch; the rest go to the default handler.
-            bool a = (StaticHolder309.GetMessageCode(ref m) == ResourceStore.GetValue(37112)
+            bool a = (m.Msg == ResourceStore.GetValue(37112)
                 ? 1
                 : 0) == ResourceStore.GetValue(37116);
             // A message routed into this branch never reaches DefaultWndProc, even when

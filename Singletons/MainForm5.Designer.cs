@@ -45,7 +45,7 @@ namespace Singletons
             localSettings = new DordeVex.TorreLin_LocalSettings();
             settings = new DordeVex.TorreLin_Settings();
             appState = new AppState();
-            SingletonHolder379.mdn(localSettings);
+            localSettings.LoadSettings();
             resources = new System.ComponentModel.ComponentResourceManager(typeof(DordeVex.Language));
             resourceHandle = a;
             InitializeComponent();
@@ -55,12 +55,12 @@ namespace Singletons
             bindingNavigator.Renderer = new ToolbarRenderer();
             SetupEditor();
             appState.handle = resourceHandle;
-            StaticHolder167.ppf(panel2, ResourceStore.dik(6260) != 0);
-            StaticHolder167.ppf(panel3, ResourceStore.dik(6264) != 0);
+            panel2.Visible = ResourceStore.dik(6260) != 0;
+            panel3.Visible = ResourceStore.dik(6264) != 0;
             panel2.Dock = (System.Windows.Forms.DockStyle)ResourceStore.dik(6268);
             panel3.Dock = (System.Windows.Forms.DockStyle)ResourceStore.dik(6272);
             SetupLayout();
-            padSession.efj(InstanceHolder121.msb(resources, LabelResourceStore.dim(19526)));
+            padSession.efj(resources.GetString(LabelResourceStore.dim(19526)));
         }
 
         private System.ComponentModel.IContainer components = null;

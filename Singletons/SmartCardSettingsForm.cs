@@ -33,12 +33,12 @@ namespace Singletons
 			dnx = (ResourceStore.dik(10300) != 0);
 			Settings = settings;
 			dny();
-			// Holder223.kgk(Settings) is read twice. A null result leaves both dnp and dnw empty.
-			if (Holder223.kgk(Settings) != null)
+			// Settings.SmartCardTypes is read twice. A null result leaves both dnp and dnw empty.
+			if (Settings.SmartCardTypes != null)
 			{
-				foreach (SmartCardType setType in Holder223.kgk(Settings))
+				foreach (SmartCardType setType in Settings.SmartCardTypes)
 				{
-					dnp.Items.Add(Holder163.kbe(setType));
+					dnp.Items.Add(setType.Name);
 					dnw.Add(setType);
 				}
 			}

@@ -33,7 +33,7 @@ namespace Singletons
 			ebe = null;
 			ebq();
 			ebd = values;
-			FormSetup.jng(this, ResourceStore.dik(12848) != 0);
+			this.ShowInTaskbar = ResourceStore.dik(12848) != 0;
 		}
 
 		protected override void Dispose(bool disposing)

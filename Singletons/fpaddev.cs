@@ -58,7 +58,7 @@ namespace Singletons
                 ce penDesigner = new ce();
                 // The value must be a PenWR or null; any other type throws InvalidCastException.
                 penDesigner.exk = (DordeVex.PenWR)value;
-                SingletonHolder401.mfh(penDesigner.exn, penDesigner.exk);
+                penDesigner.exn.SelectedObject = penDesigner.exk;
                 penDesigner.exl = editorService;
                 editorService.ShowDialog(penDesigner);
                 // A null pen after the dialog leaves the original value in place.
