@@ -3,6 +3,7 @@ namespace DordeVex
 {
     using System;
     using System.ComponentModel;
+    using System.Diagnostics;
     using System.Drawing;
     using System.Drawing.Design;
     using System.Drawing.Drawing2D;
@@ -41,7 +42,7 @@ namespace DordeVex
             Y1 = y1;
             Selected = ResourceStore.dik(43648) != 0;
             this.__n9d1e0e2d9459d06523ad13e2();
-            Holder170.kbt(this, ResourceStore.dik(43652) != 0);
+            this.ShowBorder = ResourceStore.dik(43652) != 0;
         }
 
         [GlobalizedCategory("GRPAppearance")]
@@ -197,7 +198,7 @@ namespace DordeVex
         /// </summary>
         public override void DrawCurvedText(Graphics g, int x2, int y2, float ZoomLevel)
         {
-            if ((StaticHolder226.puc(this.FinalMicroText, LabelResourceStore.dim(3105)) ? 1 : 0) != ResourceStore.dik(42744))
+            if (((this.FinalMicroText == LabelResourceStore.dim(3105)) ? 1 : 0) != ResourceStore.dik(42744))
             {
                 return;
             }
@@ -208,7 +209,7 @@ namespace DordeVex
             GraphicsPath gp = null;
             try
             {
-                bool keepText = StaticHolder226.puc(this.FinalMicroText, "")
+                bool keepText = (this.FinalMicroText == "")
                     ? ResourceStore.dik(42752) != 0
                     : (this.FinalMicroText == null ? 1 : 0) == ResourceStore.dik(42748);
                 if (!keepText)
@@ -229,7 +230,7 @@ namespace DordeVex
                 // newRatio is the wave amplitude. It grows with the bitmap height and shrinks as
                 // the font gets larger. Once the font term outweighs the height term it turns
                 // negative, and the wave comes out mirrored.
-                float newRatio = h / ResourceStore.qis(42760) - FontSizeReader.jgy(this.vFont) / ResourceStore.qis(42764);
+                float newRatio = h / ResourceStore.qis(42760) - this.vFont.Size / ResourceStore.qis(42764);
                 int stepToReach = ResourceStore.dik(42768);
                 if ((higherPixel > ResourceStore.qis(42772) ? 1 : 0) != ResourceStore.dik(42776))
                 {
@@ -243,25 +244,25 @@ namespace DordeVex
                     // ends in the catch.
                     stepToReach = (int) (ResourceStore.qis(42788) * stepScale);
                 }
-                StaticHolder235.puw(NameBuilder.nzx(LabelResourceStore.dim(76821), stepToReach.ToString(), LabelResourceStore.dim(6135)));
+                Debug.WriteLine(string.Concat(LabelResourceStore.dim(76821), stepToReach.ToString(), LabelResourceStore.dim(6135)));
                 // The baseline sits the amplitude plus a font-size share below the bitmap top,
                 // which keeps the lowest letters inside the bitmap.
-                int baseLine = (int) (newRatio + FontSizeReader.jgy(this.vFont) / ResourceStore.qis(42792));
+                int baseLine = (int) (newRatio + this.vFont.Size / ResourceStore.qis(42792));
                 img = new Bitmap(w, h);
                 eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
-                Brush CBrush = diq(x2, y2, StyleProvider.nwc(this), SecondaryColorProvider.jdp(this), ZoomLevel);
+                Brush CBrush = diq(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
                 // The background and border go straight onto g in screen coordinates, before any
                 // offscreen work. They stay painted even if a later step throws.
-                if ((SingletonHolder216.lpw(this) ? 1 : 0) != ResourceStore.dik(42796))
+                if ((this.Filled ? 1 : 0) != ResourceStore.dik(42796))
                 {
                     gp.AddRectangle(new RectangleF((X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel));
-                    Brush CBack = InstanceHolder210.mzh(dix(TransformProvider.jnl(this), PenWidthProvider.izz(this)));
+                    Brush CBack = new SolidBrush(dix(this.FillColor, this.Transparency));
                     g.FillPath(CBack, gp);
-                    if ((SingletonHolder039.lbd(this) ? 1 : 0) != ResourceStore.dik(42800))
+                    if ((this.ShowBorder ? 1 : 0) != ResourceStore.dik(42800))
                     {
-                        Pen CPen = new Pen(StyleProvider.nwc(this), diq(ZoomLevel));
-                        InstanceHolder254.ncx(CPen, Holder124.jxz(this));
+                        Pen CPen = new Pen(this.LineColor, diq(ZoomLevel));
+                        CPen.DashStyle = this.DashStyle;
                         g.DrawPath(CPen, gp);
                         CPen.Dispose();
                     }
@@ -277,16 +278,16 @@ namespace DordeVex
                     // t / w runs across the bitmap width and the argument is proportional to
                     // Frequency. Doubling Frequency therefore doubles the number of wave periods
                     // across the box.
-                    float ty = newRatio * (float) CosineHelper.ivc((float) t / (float) w * ResourceStore.qit(42812) * this.vFrequency * ResourceStore.qit(42820));
+                    float ty = newRatio * (float) Math.Cos((float) t / (float) w * ResourceStore.qit(42812) * this.vFrequency * ResourceStore.qit(42820));
                     Points[t / stepToReach] = new Point(t, (int) ty + baseLine);
                     t += ResourceStore.dik(42828);
                 }
-                StaticHolder277.pym(gp, Points);
+                gp.AddCurve(Points);
                 // The guide line is drawn on the offscreen bitmap. It is scaled, thresholded and
                 // colour-matrixed together with the text.
                 if ((this.vDrawLine ? 1 : 0) != ResourceStore.dik(42836))
                 {
-                    eGraph.DrawPath(new Pen(StyleProvider.nwc(this)), gp);
+                    eGraph.DrawPath(new Pen(this.LineColor), gp);
                 }
                 ImageAttributes attributes = new ImageAttributes();
                 int translateRed = ResourceStore.dik(42840);
@@ -320,13 +321,13 @@ namespace DordeVex
                 // and the threshold pass work on the unmatrixed colours.
                 attributes.SetColorMatrix(cm, (ColorMatrixFlag) ResourceStore.dik(42956), (ColorAdjustType) ResourceStore.dik(42960));
                 bool skipGuide = Shapes.ShowLabels
-                    ? (StaticHolder338.qdk(this) ? 1 : 0) == ResourceStore.dik(42964)
+                    ? (this.Highlighted ? 1 : 0) == ResourceStore.dik(42964)
                     : ResourceStore.dik(42968) != 0;
                 // The guide is painted before the text, so the letters cover it wherever they
                 // overlap.
                 if (!skipGuide)
                 {
-                    SingletonHolder246.lsh(eGraph, SingletonHolder365.mcb());
+                    eGraph.Clear(Color.White);
                 }
                 // The text follows gp in bitmap coordinates.
                 PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(42972), (PathTextLineAlignment) ResourceStore.dik(42976), this.vLetterSpace, (float) this.vLetterAngle, gp);
@@ -341,7 +342,7 @@ namespace DordeVex
                 // edge pixels from this stretch are therefore forced to one of the fixed colours.
                 ge.DrawImage(img, target, source, (GraphicsUnit) ResourceStore.dik(42996));
                 bool skipThreshold = (Shapes.ShowLabels || Shapes.AllowRotation)
-                    ? (StaticHolder338.qdk(this) ? 1 : 0) == ResourceStore.dik(43000)
+                    ? (this.Highlighted ? 1 : 0) == ResourceStore.dik(43000)
                     : ResourceStore.dik(43004) != 0;
                 if (!skipThreshold)
                 {
@@ -390,11 +391,11 @@ namespace DordeVex
                 // The final image reaches g only when one of these two layer tests matches.
                 // Otherwise all the offscreen work is done and nothing beyond the background is
                 // shown.
-                if ((Shapes.LockedLayers == ShapeTypeMatcher.nwt(StyleProvider.nwc(this), InstanceHolder189.mxp()) ? 1 : 0) != ResourceStore.dik(43112))
+                if ((Shapes.LockedLayers == (this.LineColor == Color.Black) ? 1 : 0) != ResourceStore.dik(43112))
                 {
                     g.DrawImage(oimg, r2, ResourceStore.dik(43116), ResourceStore.dik(43120), oimg.Width, oimg.Height, (GraphicsUnit) ResourceStore.dik(43124), attributes);
                 }
-                else if ((Shapes.DebugOverlay == SingletonHolder047.lbu(StyleProvider.nwc(this), InstanceHolder189.mxp()) ? 1 : 0) != ResourceStore.dik(43128))
+                else if ((Shapes.DebugOverlay == (this.LineColor != Color.Black) ? 1 : 0) != ResourceStore.dik(43128))
                 {
                     g.DrawImage(oimg, r2, ResourceStore.dik(43132), ResourceStore.dik(43136), oimg.Width, oimg.Height, (GraphicsUnit) ResourceStore.dik(43140), attributes);
                 }
@@ -435,7 +436,7 @@ namespace DordeVex
         /// </summary>
         public void DrawOutlinedWave(Graphics g, int x2, int y2, float ZoomLevel)
         {
-            if ((StaticHolder226.puc(this.FinalMicroText, LabelResourceStore.dim(3105)) ? 1 : 0) != ResourceStore.dik(43144))
+            if (((this.FinalMicroText == LabelResourceStore.dim(3105)) ? 1 : 0) != ResourceStore.dik(43144))
             {
                 return;
             }
@@ -446,7 +447,7 @@ namespace DordeVex
             GraphicsPath gp = null;
             try
             {
-                bool keepText = StaticHolder226.puc(this.FinalMicroText, "")
+                bool keepText = (this.FinalMicroText == "")
                     ? ResourceStore.dik(43152) != 0
                     : (this.FinalMicroText == null ? 1 : 0) == ResourceStore.dik(43148);
                 if (!keepText)
@@ -458,7 +459,7 @@ namespace DordeVex
                 float higherPixel = r.Width / ResourceStore.qis(43156);
                 int w = (int) (this.vScaleImageTo * higherPixel);
                 int h = (int) (w / ratio);
-                float newRatio = h / ResourceStore.qis(43160) - FontSizeReader.jgy(this.vFont) / ResourceStore.qis(43164);
+                float newRatio = h / ResourceStore.qis(43160) - this.vFont.Size / ResourceStore.qis(43164);
                 int stepToReach = ResourceStore.dik(43168);
                 if ((higherPixel > ResourceStore.qis(43172) ? 1 : 0) != ResourceStore.dik(43176))
                 {
@@ -469,21 +470,21 @@ namespace DordeVex
                     float stepScale = higherPixel / ResourceStore.qis(43184);
                     stepToReach = (int) (ResourceStore.qis(43188) * stepScale);
                 }
-                StaticHolder235.puw(NameBuilder.nzx(LabelResourceStore.dim(76821), stepToReach.ToString(), LabelResourceStore.dim(6135)));
-                int baseLine = (int) (newRatio + FontSizeReader.jgy(this.vFont) / ResourceStore.qis(43192));
+                Debug.WriteLine(string.Concat(LabelResourceStore.dim(76821), stepToReach.ToString(), LabelResourceStore.dim(6135)));
+                int baseLine = (int) (newRatio + this.vFont.Size / ResourceStore.qis(43192));
                 img = new Bitmap(w, h);
                 eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
-                Brush CBrush = diq(x2, y2, StyleProvider.nwc(this), SecondaryColorProvider.jdp(this), ZoomLevel);
-                if ((SingletonHolder216.lpw(this) ? 1 : 0) != ResourceStore.dik(43196))
+                Brush CBrush = diq(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
+                if ((this.Filled ? 1 : 0) != ResourceStore.dik(43196))
                 {
                     gp.AddRectangle(new RectangleF((X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel));
-                    Brush CBack = InstanceHolder210.mzh(dix(TransformProvider.jnl(this), PenWidthProvider.izz(this)));
+                    Brush CBack = new SolidBrush(dix(this.FillColor, this.Transparency));
                     g.FillPath(CBack, gp);
-                    if ((SingletonHolder039.lbd(this) ? 1 : 0) != ResourceStore.dik(43200))
+                    if ((this.ShowBorder ? 1 : 0) != ResourceStore.dik(43200))
                     {
-                        Pen CPen = new Pen(StyleProvider.nwc(this), diq(ZoomLevel));
-                        InstanceHolder254.ncx(CPen, Holder124.jxz(this));
+                        Pen CPen = new Pen(this.LineColor, diq(ZoomLevel));
+                        CPen.DashStyle = this.DashStyle;
                         g.DrawPath(CPen, gp);
                         CPen.Dispose();
                     }
@@ -493,14 +494,14 @@ namespace DordeVex
                 int t = ResourceStore.dik(43208);
                 while ((t > w ? 1 : 0) == ResourceStore.dik(43232))
                 {
-                    float ty = newRatio * (float) CosineHelper.ivc((float) t / (float) w * ResourceStore.qit(43212) * this.vFrequency * ResourceStore.qit(43220));
+                    float ty = newRatio * (float) Math.Cos((float) t / (float) w * ResourceStore.qit(43212) * this.vFrequency * ResourceStore.qit(43220));
                     Points[t / stepToReach] = new Point(t, (int) ty + baseLine);
                     t += ResourceStore.dik(43228);
                 }
-                StaticHolder277.pym(gp, Points);
+                gp.AddCurve(Points);
                 if ((this.vDrawLine ? 1 : 0) != ResourceStore.dik(43236))
                 {
-                    eGraph.DrawPath(new Pen(StyleProvider.nwc(this)), gp);
+                    eGraph.DrawPath(new Pen(this.LineColor), gp);
                 }
                 ImageAttributes attributes = new ImageAttributes();
                 int translateRed = ResourceStore.dik(43240);
@@ -530,11 +531,11 @@ namespace DordeVex
                 ColorMatrix cm = new ColorMatrix(ptsArray);
                 attributes.SetColorMatrix(cm, (ColorMatrixFlag) ResourceStore.dik(43356), (ColorAdjustType) ResourceStore.dik(43360));
                 bool skipGuide = Shapes.ShowLabels
-                    ? (StaticHolder338.qdk(this) ? 1 : 0) == ResourceStore.dik(43364)
+                    ? (this.Highlighted ? 1 : 0) == ResourceStore.dik(43364)
                     : ResourceStore.dik(43368) != 0;
                 if (!skipGuide)
                 {
-                    SingletonHolder246.lsh(eGraph, SingletonHolder365.mcb());
+                    eGraph.Clear(Color.White);
                 }
                 PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43372), (PathTextLineAlignment) ResourceStore.dik(43376), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
@@ -544,7 +545,7 @@ namespace DordeVex
                 Rectangle target = new Rectangle(ResourceStore.dik(43388), ResourceStore.dik(43392), r2.Width, r2.Height);
                 ge.DrawImage(img, target, source, (GraphicsUnit) ResourceStore.dik(43396));
                 bool skipThreshold = (Shapes.ShowLabels || Shapes.AllowRotation)
-                    ? (StaticHolder338.qdk(this) ? 1 : 0) == ResourceStore.dik(43400)
+                    ? (this.Highlighted ? 1 : 0) == ResourceStore.dik(43400)
                     : ResourceStore.dik(43404) != 0;
                 if (!skipThreshold)
                 {
@@ -620,7 +621,7 @@ namespace DordeVex
         /// </summary>
         public void DrawPlainWave(Graphics g, int x2, int y2, float ZoomLevel)
         {
-            if ((StaticHolder226.puc(this.FinalMicroText, LabelResourceStore.dim(3105)) ? 1 : 0) != ResourceStore.dik(43524))
+            if (((this.FinalMicroText == LabelResourceStore.dim(3105)) ? 1 : 0) != ResourceStore.dik(43524))
             {
                 return;
             }
@@ -628,7 +629,7 @@ namespace DordeVex
             GraphicsPath gp = null;
             try
             {
-                bool keepText = StaticHolder226.puc(this.FinalMicroText, "")
+                bool keepText = (this.FinalMicroText == "")
                     ? ResourceStore.dik(43532) != 0
                     : (this.FinalMicroText == null ? 1 : 0) == ResourceStore.dik(43528);
                 if (!keepText)
@@ -640,24 +641,24 @@ namespace DordeVex
                 float higherPixel = r.Width / ResourceStore.qis(43536);
                 int w = (int) (this.vScaleImageTo * higherPixel);
                 int h = (int) (w / ratio);
-                float newRatio = h / ResourceStore.qis(43540) - FontSizeReader.jgy(this.vFont) / ResourceStore.qis(43544);
+                float newRatio = h / ResourceStore.qis(43540) - this.vFont.Size / ResourceStore.qis(43544);
                 // The step is fixed here rather than scaled by higherPixel as in the other two
                 // methods.
                 int stepToReach = ResourceStore.dik(43548);
-                int baseLine = (int) (newRatio + FontSizeReader.jgy(this.vFont) / ResourceStore.qis(43552));
+                int baseLine = (int) (newRatio + this.vFont.Size / ResourceStore.qis(43552));
                 img = new Bitmap(w, h);
                 Graphics eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
-                Brush CBrush = diq(x2, y2, StyleProvider.nwc(this), SecondaryColorProvider.jdp(this), ZoomLevel);
-                if ((SingletonHolder216.lpw(this) ? 1 : 0) != ResourceStore.dik(43556))
+                Brush CBrush = diq(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
+                if ((this.Filled ? 1 : 0) != ResourceStore.dik(43556))
                 {
                     gp.AddRectangle(new RectangleF((X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel));
-                    Brush CBack = InstanceHolder210.mzh(dix(TransformProvider.jnl(this), PenWidthProvider.izz(this)));
+                    Brush CBack = new SolidBrush(dix(this.FillColor, this.Transparency));
                     g.FillPath(CBack, gp);
-                    if ((SingletonHolder039.lbd(this) ? 1 : 0) != ResourceStore.dik(43560))
+                    if ((this.ShowBorder ? 1 : 0) != ResourceStore.dik(43560))
                     {
-                        Pen CPen = new Pen(StyleProvider.nwc(this), diq(ZoomLevel));
-                        InstanceHolder254.ncx(CPen, Holder124.jxz(this));
+                        Pen CPen = new Pen(this.LineColor, diq(ZoomLevel));
+                        CPen.DashStyle = this.DashStyle;
                         g.DrawPath(CPen, gp);
                         CPen.Dispose();
                     }
@@ -666,16 +667,16 @@ namespace DordeVex
                 int t = ResourceStore.dik(43568);
                 while ((t > w ? 1 : 0) == ResourceStore.dik(43592))
                 {
-                    float ty = newRatio * (float) CosineHelper.ivc((float) t / (float) w * ResourceStore.qit(43572) * this.vFrequency * ResourceStore.qit(43580));
+                    float ty = newRatio * (float) Math.Cos((float) t / (float) w * ResourceStore.qit(43572) * this.vFrequency * ResourceStore.qit(43580));
                     Points[t / stepToReach] = new Point(t, (int) ty + baseLine);
                     t += ResourceStore.dik(43588);
                 }
                 // The text path comes from a rectangle in bitmap coordinates, so here the letters
                 // follow that shape inside the bitmap.
-                SingletonHolder281.lvf(gp, new Rectangle(ResourceStore.dik(43596), ResourceStore.dik(43600), w, h));
+                gp.AddRectangle(new Rectangle(ResourceStore.dik(43596), ResourceStore.dik(43600), w, h));
                 if ((this.vDrawLine ? 1 : 0) != ResourceStore.dik(43604))
                 {
-                    eGraph.DrawPath(new Pen(StyleProvider.nwc(this)), gp);
+                    eGraph.DrawPath(new Pen(this.LineColor), gp);
                 }
                 PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43608), (PathTextLineAlignment) ResourceStore.dik(43612), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 // The bitmap is stretched with g's current smoothing settings, which this method
@@ -701,24 +702,24 @@ namespace DordeVex
         public override Element Clone()
         {
             MCurvedText d = new MCurvedText(X, Y, X1, Y1, this.FieldsToSelect);
-            InstanceHolder248.nck(d, StyleProvider.nwc(this));
-            ColorCopier.iyf(d, StaticHolder197.prt(this));
-            Holder230.khb(d, TransformProvider.jnl(this));
-            Holder409.kvt(d, SingletonHolder216.lpw(this));
+            d.LineColor = this.LineColor;
+            d.PenWidth = this.PenWidth;
+            d.FillColor = this.FillColor;
+            d.Filled = this.Filled;
             d.sonoUnaLinea = this.sonoUnaLinea;
-            WidthCopier.oss(d, PenWidthProvider.izz(this));
-            Holder184.kcz(d, Holder124.jxz(this));
-            Holder170.kbt(d, SingletonHolder039.lbd(this));
-            InstanceHolder322.niu(d, InstanceHolder381.nnv(this));
-            SingletonHolder106.lgr(d, Holder065.jtf(this));
-            SizeCopier.oys(d, SizeProvider.pad(this));
-            FlagCopier.oxg(d, FlagProvider.pax(this));
-            SingletonHolder116.lhl(d, ExtraFlagProvider.ove(this));
-            StaticHolder254.pwm(d, StaticHolder279.pys(this));
-            StaticHolder229.puk(d, StaticHolder291.pzq(this));
-            StaticHolder248.pwa(d, StaticHolder288.pzk(this));
-            StaticHolder246.pvu(d, StaticHolder257.pwu(this));
-            StaticHolder227.pue(d, ExtraValueProvider.oww(this));
+            d.Transparency = this.Transparency;
+            d.DashStyle = this.DashStyle;
+            d.ShowBorder = this.ShowBorder;
+            d.Locked = this.Locked;
+            d.Printable = this.Printable;
+            d.ElementSize = this.ElementSize;
+            d.Highlighted = this.Highlighted;
+            d.Shading = this.Shading;
+            d.ShadowColor = this.ShadowColor;
+            d.ShadingAngle = this.ShadingAngle;
+            d.Opacity = this.Opacity;
+            d.Layer = this.Layer;
+            d.GroupId = this.GroupId;
             // Called last, after all the copied values are in place on d.
             d.diq((Element) this);
             return d;
