@@ -131,7 +131,7 @@ namespace Singletons
         /// Depends only on whether cardHandle equals IntPtr.Zero; the card itself is not queried.
         /// </summary>
         public bool IsConnected() {
-            if (!((InstanceHolder115.mrp(cardHandle, IntPtr.Zero) ? 1 : 0) == ResourceStore.dik(49020))) return ResourceStore.dik(49024) != 0; else return ResourceStore.dik(49028) != 0;
+            if (!(((cardHandle == IntPtr.Zero) ? 1 : 0) == ResourceStore.dik(49020))) return ResourceStore.dik(49024) != 0; else return ResourceStore.dik(49028) != 0;
         }
 
         public uint ActiveProtocol() {
@@ -155,29 +155,29 @@ namespace Singletons
         /// protocolMask.
         /// </summary>
         public void ParseShareMode(string text) {
-            text = StringNormalizer.olp(text);
-            bool matched = (StringMatcher.oyg(text, LabelResourceStore.dim(82544)) ? 1 : 0) == ResourceStore.dik(49032);
+            text = text.ToUpper();
+            bool matched = ((text == LabelResourceStore.dim(82544)) ? 1 : 0) == ResourceStore.dik(49032);
             if (!matched) {
                 shareMode = (uint)ResourceStore.dik(49036);
             } else {
-                matched = (StringMatcher.oyg(text, LabelResourceStore.dim(82551)) ? 1 : 0) == ResourceStore.dik(49040);
+                matched = ((text == LabelResourceStore.dim(82551)) ? 1 : 0) == ResourceStore.dik(49040);
                 if (!matched) {
                     shareMode = (uint)ResourceStore.dik(49044);
                 } else {
                     int anyOf;
                     // The first two labels give anyOf directly. Only when neither matches is the
                     // third label tested.
-                    if (!StringMatcher.oyg(text, LabelResourceStore.dim(89667)) && !StringMatcher.oyg(text, LabelResourceStore.dim(89670))) anyOf = (StringMatcher.oyg(text, LabelResourceStore.dim(89679)) ? 1 : 0) == ResourceStore.dik(49048) ? 1 : 0; else anyOf = ResourceStore.dik(49052);
+                    if (!(text == LabelResourceStore.dim(89667)) && !(text == LabelResourceStore.dim(89670))) anyOf = ((text == LabelResourceStore.dim(89679)) ? 1 : 0) == ResourceStore.dik(49048) ? 1 : 0; else anyOf = ResourceStore.dik(49052);
                     matched = (byte)anyOf != 0;
                     if (!matched) {
                         shareMode = (uint)ResourceStore.dik(49056);
                     } else {
-                        matched = (StringMatcher.oyg(text, LabelResourceStore.dim(52573)) ? 1 : 0) == ResourceStore.dik(49060);
+                        matched = ((text == LabelResourceStore.dim(52573)) ? 1 : 0) == ResourceStore.dik(49060);
                         if (!matched) {
                             shareMode = (uint)ResourceStore.dik(49064);
                         } else {
                             int fallback;
-                            if (!StringMatcher.oyg(text, "") && !StringMatcher.oyg(text, LabelResourceStore.dim(89694))) fallback = (StringMatcher.oyg(text, LabelResourceStore.dim(82592)) ? 1 : 0) == ResourceStore.dik(49068) ? 1 : 0; else fallback = ResourceStore.dik(49072);
+                            if (!(text == "") && !(text == LabelResourceStore.dim(89694))) fallback = ((text == LabelResourceStore.dim(82592)) ? 1 : 0) == ResourceStore.dik(49068) ? 1 : 0; else fallback = ResourceStore.dik(49072);
                             matched = (byte)fallback != 0;
                             if (!matched) {
                                 shareMode = (uint)ResourceStore.dik(49076);
@@ -206,17 +206,17 @@ namespace Singletons
         /// protocolMask, so parsing a protocol can change the share mode.
         /// </summary>
         public void ParseProtocolMask(string text) {
-            text = StringNormalizer.olp(text);
-            bool matched = (StringMatcher.oyg(text, LabelResourceStore.dim(82573)) ? 1 : 0) == ResourceStore.dik(49084);
+            text = text.ToUpper();
+            bool matched = ((text == LabelResourceStore.dim(82573)) ? 1 : 0) == ResourceStore.dik(49084);
             if (!matched) {
                 protocolMask = (uint)ResourceStore.dik(49088);
             } else {
-                matched = (StringMatcher.oyg(text, LabelResourceStore.dim(62162)) ? 1 : 0) == ResourceStore.dik(49092);
+                matched = ((text == LabelResourceStore.dim(62162)) ? 1 : 0) == ResourceStore.dik(49092);
                 if (!matched) {
                     protocolMask = (uint)ResourceStore.dik(49096);
                 } else {
                     // This label is also tested in the last group of ParseShareMode.
-                    matched = (StringMatcher.oyg(text, LabelResourceStore.dim(82592)) ? 1 : 0) == ResourceStore.dik(49100);
+                    matched = ((text == LabelResourceStore.dim(82592)) ? 1 : 0) == ResourceStore.dik(49100);
                     if (!matched) {
                         shareMode = (uint)ResourceStore.dik(49104);
                         protocolMask = (uint)ResourceStore.dik(49108);

@@ -26,13 +26,13 @@ namespace Singletons
             XDocument XDoc = null;	// 클래스 멤버상수 소속문제 자유롭게하기 위해 로컬 변수로 선언
 
             XmlFilePath = string.IsNullOrEmpty(DB_Path)
-                ? Path.Combine(StaticHolder283.pza(), Language.FILENAME_SCANPLUS4_XML)
-                : StaticHolder225.pua(Path.Combine(DB_Path, Language.FILENAME_SCANPLUS4_XML));
+                ? Path.Combine(Application.StartupPath, Language.FILENAME_SCANPLUS4_XML)
+                : Path.GetFullPath(Path.Combine(DB_Path, Language.FILENAME_SCANPLUS4_XML));
 
             // 기존에 Idstudio.xml 파일이 만들어져 있으면 이를 사용하고, 없으면 XDocument 객체를 생성하고 <STUDIO> xml 요소 생성함
-            if (!string.IsNullOrEmpty(XmlFilePath) && Holder281.klc(XmlFilePath))
+            if (!string.IsNullOrEmpty(XmlFilePath) && File.Exists(XmlFilePath))
             {
-                XDoc = StaticHolder373.qgg(XmlFilePath);
+                XDoc = XDocument.Load(XmlFilePath);
             }
             else
             {
@@ -43,7 +43,7 @@ namespace Singletons
                 XDoc.Element(Language.SCANPLUS4).Add(new XElement(Language.STUDIO));
             }
 
-            StaticHolder275.pyi(this, StaticHolder252.pwi(XDoc));
+            this.RootElement = XDoc.Root;
         }
 
         /// <summary>

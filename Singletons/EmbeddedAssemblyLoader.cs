@@ -17,16 +17,16 @@ namespace Singletons
     static EmbeddedAssemblyLoader()
     {
       ResolveEventHandler resolveHandler = new ResolveEventHandler(OnAssemblyResolve);
-      AppDomain currentDomain = rg.jho();
-      cee.orf(currentDomain, resolveHandler);
+      AppDomain currentDomain = AppDomain.CurrentDomain;
+      currentDomain.AssemblyResolve += resolveHandler;
 
-      jt.iru(rg.jho(), new ResolveEventHandler(ResolveAssembly));
+      AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(ResolveAssembly);
 
       System.Reflection.Assembly thisAssembly;
-      thisAssembly = InstanceHolder369.nmu();
+      thisAssembly = System.Reflection.Assembly.GetExecutingAssembly();
       string dllFilePath = ResolveAssembly(thisAssembly);
 
-      loadedAssembly = qu.jgk(dllFilePath);
+      loadedAssembly = System.Reflection.Assembly.LoadFrom(dllFilePath);
     }
 
     public EmbeddedAssemblyLoader()

@@ -137,7 +137,7 @@ public sealed partial class MainForm : Form
     fso();
     // Set the custom renderer before the colour and font calls that follow, which also work on
     // toolStrip2.
-    SingletonHolder260.ltl(toolStrip2, new ToolbarRenderer());
+    toolStrip2.Renderer = new ToolbarRenderer();
     fsn();
     // Language resources are looked up through DordeVex.Language, not through MainForm's own
     // resources.
@@ -145,22 +145,29 @@ public sealed partial class MainForm : Form
     itemValue1.fey = ResourceStore.dik(30804);
     itemValue2.fey = ResourceStore.dik(30808);
     itemValue1.fhl();
-    SingletonHolder169.lmb(comboBox2, ResourceStore.dik(30812));
-    cdb.oox(toolStrip2, cch.onj(CultureContext.ixk()));
-    Holder246.kii(editorToolbar, cch.onj(CultureContext.ixk()));
-    cdb.oox(toolStrip1, cch.onj(CultureContext.ixk()));
-    itemValue1.qgw = ccd.omz(CultureContext.ixk());
-    itemValue2.qgw = ccd.omz(CultureContext.ixk());
-    cdb.oox(menuStrip, FontResolver.oql(CultureContext.ixk()));
-    cdb.oox(toolStrip3, cch.onj(CultureContext.ixk()));
-    cdb.oox(toolStrip4, cch.onj(CultureContext.ixk()));
-    Holder246.kii(this, FontResolver.oql(CultureContext.ixk()));
-    editorToolbar.SetBorderColor(cdd.opb(CultureContext.ixk()));
-    editorToolbar.SetGridLineColor(FontResolver.oql(CultureContext.ixk()));
-    editorToolbar.SetGridBackColor(FontResolver.oql(CultureContext.ixk()));
-    Holder351.kqy(label3, TextResources.onn(CultureContext.ixk()));
-    Holder351.kqy(label2, TextResources.onn(CultureContext.ixk()));
-    ck.ezw(cdx.oqp(menuStrip), FontResolver.oql(CultureContext.ixk()), TextResources.onn(CultureContext.ixk()));
+    comboBox2.SelectedIndex = ResourceStore.dik(30812);
+    toolStrip2.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
+    editorToolbar.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
+    toolStrip1.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
+    itemValue1.qgw = DordeVex.Properties.Settings.Default.GridCellsColor;
+    itemValue2.qgw = DordeVex.Properties.Settings.Default.GridCellsColor;
+    menuStrip.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
+    toolStrip3.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
+    toolStrip4.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
+    this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
+    editorToolbar.SetBorderColor(DordeVex.Properties.Settings.Default.BorderColor);
+    editorToolbar.SetGridLineColor(DordeVex.Properties.Settings.Default.BoxBackColor);
+    editorToolbar.SetGridBackColor(DordeVex.Properties.Settings.Default.BoxBackColor);
+    label3.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
+    label2.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
+    ToolStripItemCollection items = menuStrip.Items;
+    Color back = DordeVex.Properties.Settings.Default.BoxBackColor;
+    Color fore = DordeVex.Properties.Settings.Default.FieldTextColor;
+    foreach (ToolStripItem item in items)
+    {
+      item.BackColor = back;
+      item.ForeColor = fore;
+    }
   }
 
   protected override void Dispose(bool disposing)
@@ -169,7 +176,7 @@ public sealed partial class MainForm : Form
     // the choice comes from a stored byte compared with zero.
     bool release = disposing ? components != null : (byte)ResourceStore.dik(29832) == 0;
     if (release)
-      InstanceHolder086.mph(components);
+      components.Dispose();
     // This runs whether or not components were released.
     base.Dispose(disposing);
   }
@@ -327,14 +334,14 @@ public sealed class ToolbarRenderer : ToolStripProfessionalRenderer
 
   protected override void OnRenderButtonBackground(ToolStripItemRenderEventArgs e)
   {
-    ToolStripItem item = Holder348.kqs(e);
+    ToolStripItem item = e.Item;
     Rectangle bounds = default;
     if (item != null)
     {
       // The rectangle starts at 0,0 because the event's Graphics is in the item's own coordinates;
       // using the item's position on the strip would shift the fill.
-      StaticHolder018.pcw(ref bounds, Point.Empty, InstanceHolder247.nch(Holder348.kqs(e)));
-      InstanceHolder423.nrf(mr.iyc(e), InstanceHolder188.mxn(), bounds);
+      bounds = new Rectangle(Point.Empty, e.Item.Size);
+      e.Graphics.FillRectangle(Brushes.Transparent, bounds);
     }
     else
       base.OnRenderButtonBackground(e);
@@ -342,23 +349,23 @@ public sealed class ToolbarRenderer : ToolStripProfessionalRenderer
 
   protected override void OnRenderSplitButtonBackground(ToolStripItemRenderEventArgs e)
   {
-    ToolStripSplitButton button = (object)Holder348.kqs(e) as ToolStripSplitButton;
-    GraphicsPath path = InstanceHolder387.noi();
-    SingletonHolder326.lyx(path, Holder070.jtq(button));
+    ToolStripSplitButton button = (object)e.Item as ToolStripSplitButton;
+    GraphicsPath path = new GraphicsPath();
+    path.AddRectangle(button.DropDownButtonBounds);
     // The background is filled first so that the arrow drawn next sits on top of it.
-    StaticHolder021.pdc(mr.iyc(e), InstanceHolder327.nje(), path);
+    e.Graphics.FillPath(Brushes.Transparent, path);
     // The arrow direction is a stored number cast to ArrowDirection.
-    InstanceHolder009.mix(this, SingletonHolder111.lhb(mr.iyc(e), button, Holder070.jtq(button), InstanceHolder012.mjd(), (ArrowDirection)ResourceStore.dik(30816)));
+    this.DrawArrow(new ToolStripArrowRenderEventArgs(e.Graphics, button, button.DropDownButtonBounds, SystemColors.ControlText, (ArrowDirection)ResourceStore.dik(30816)));
   }
 
   protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
   {
-    ToolStripItem item = Holder348.kqs(e);
+    ToolStripItem item = e.Item;
     Rectangle bounds = default;
     if (item != null)
     {
-      StaticHolder018.pcw(ref bounds, Point.Empty, InstanceHolder247.nch(Holder348.kqs(e)));
-      InstanceHolder423.nrf(mr.iyc(e), InstanceHolder188.mxn(), bounds);
+      bounds = new Rectangle(Point.Empty, e.Item.Size);
+      e.Graphics.FillRectangle(Brushes.Transparent, bounds);
     }
     else
       base.OnRenderMenuItemBackground(e);
@@ -791,13 +798,13 @@ public sealed partial class SignaturePadForm : Form
   {
     // fyx() runs before sigPlus is used, because sigPlus has no initializer.
     fyx();
-    int setting = SingletonHolder229.lqx(CultureContext.ixk());
-    py.jeq(sigPlus, setting);
-    Holder011.joo(sigPlus, setting);
+    int setting = DordeVex.Properties.Settings.Default.SignWidth;
+    sigPlus.SetTabletComPort(setting);
+    sigPlus.SetTabletType(setting);
     // setting is passed by ref and may change here; sigPlus has already received the earlier
     // value.
-    SingletonHolder431.mht(comboBox3, SingletonHolder407.mfv(ref setting));
-    SingletonHolder170.lmd(sigPlus, ResourceStore.dik(31372));
+    comboBox3.Text = setting.ToString();
+    sigPlus.SetTabletState(ResourceStore.dik(31372));
     // padSetting is assigned last, so it holds the value left after the ref call, which may differ
     // from what sigPlus was given.
     padSetting = setting;
@@ -809,7 +816,7 @@ public sealed partial class SignaturePadForm : Form
     // and otherwise the stored byte decides.
     bool release = disposing ? components != null : (byte)ResourceStore.dik(30828) == 0;
     if (release)
-      InstanceHolder086.mph(components);
+      components.Dispose();
     base.Dispose(disposing);
   }
 
@@ -898,20 +905,20 @@ public sealed partial class DeviceSetupForm : Form
 
     gab();
 
-    EncodeDevice[] devices = DeviceArray.ohe(LocalSettings);
+    EncodeDevice[] devices = LocalSettings.EncodeDevices;
     // The loop never breaks. When several devices match, the last one wins. When none match,
     // SelectedDevice keeps its previous value.
     for (int index = ResourceStore.dik(31992); index < devices.Length; index += ResourceStore.dik(32000))
     {
       EncodeDevice device = devices[index];
-      bool matches = StaticHolder226.puc(Holder276.kks(device), StaticHolder087.pik(LocalSettings));
+      bool matches = device.Name == LocalSettings.EncodeDevice;
       // The match result, as 0 or 1, is compared with a stored number, and the test passes
       // whenever the two differ.
       if ((matches ? 1 : 0) != ResourceStore.dik(31996))
         SelectedDevice = device;
     }
 
-    SmartCardType[] cardTypes = Holder223.kgk(LocalSettings);
+    SmartCardType[] cardTypes = LocalSettings.SmartCardTypes;
     for (int index = ResourceStore.dik(32004); index < cardTypes.Length; index += ResourceStore.dik(32044))
     {
       SmartCardType cardType = cardTypes[index];
@@ -919,19 +926,19 @@ public sealed partial class DeviceSetupForm : Form
       // card, and each compares the card against a different LocalSettings value.
       if (((int)kind == ResourceStore.dik(32008) ? 1 : 0) != ResourceStore.dik(32012))
       {
-        bool matches = StaticHolder226.puc(Holder163.kbe(cardType), Holder402.kvc(LocalSettings));
+        bool matches = cardType.Name == LocalSettings.EncodeCardType;
         if ((matches ? 1 : 0) != ResourceStore.dik(32016))
           SelectedSmartCard = cardType;
       }
       else if (((int)kind == ResourceStore.dik(32020) ? 1 : 0) != ResourceStore.dik(32024))
       {
-        bool matches = StaticHolder226.puc(Holder163.kbe(cardType), InstanceHolder241.nbv(LocalSettings));
+        bool matches = cardType.Name == LocalSettings.ReEncodeCardType;
         if ((matches ? 1 : 0) != ResourceStore.dik(32028))
           SelectedSmartCard = cardType;
       }
       else if (((int)kind == ResourceStore.dik(32032) ? 1 : 0) != ResourceStore.dik(32036))
       {
-        bool matches = StaticHolder226.puc(Holder163.kbe(cardType), SingletonHolder094.lft(LocalSettings));
+        bool matches = cardType.Name == LocalSettings.ReadCardType;
         if ((matches ? 1 : 0) != ResourceStore.dik(32040))
           SelectedSmartCard = cardType;
       }
@@ -944,7 +951,7 @@ public sealed partial class DeviceSetupForm : Form
   {
     bool release = disposing ? components != null : (byte)ResourceStore.dik(31376) == 0;
     if (release)
-      InstanceHolder086.mph(components);
+      components.Dispose();
     base.Dispose(disposing);
   }
 

@@ -2,6 +2,7 @@
 
 #region
 
+using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -29,8 +30,8 @@ namespace Singletons
         internal static ResourceManager ResourceManager
         {
             get {
-                if (!((Holder117.jxk(resourceMan, null) ? 1 : 0) == ResourceStore.dik(47016))) {
-                    ResourceManager manager = StaticHolder280.pyu(LabelResourceStore.dim(79494), AssemblyLookup.oiz(ResourceHelper.ocv(typeof(ResourceStrings).TypeHandle)));
+                if (!((ReferenceEquals(resourceMan, null) ? 1 : 0) == ResourceStore.dik(47016))) {
+                    ResourceManager manager = new ResourceManager(LabelResourceStore.dim(79494), Type.GetTypeFromHandle(typeof(ResourceStrings).TypeHandle).Assembly);
                     resourceMan = manager;
                 }
                 return resourceMan;
