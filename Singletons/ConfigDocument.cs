@@ -17,8 +17,8 @@ namespace Singletons
     public sealed class ConfigDocument : ConfigBase
     {
         /// <summary>
-        /// A null or empty DB_Path uses the default folder from pza. Otherwise the combined path
-        /// goes through pua first.
+        /// A null or empty DB_Path uses the program's start folder. Otherwise the combined path
+        /// is made absolute first.
         /// </summary>
         public ConfigDocument(string DB_Path)
         {

@@ -160,13 +160,10 @@ public sealed partial class MainForm : Form
     editorToolbar.SetGridBackColor(DordeVex.Properties.Settings.Default.BoxBackColor);
     label3.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
     label2.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
-    ToolStripItemCollection items = menuStrip.Items;
-    Color back = DordeVex.Properties.Settings.Default.BoxBackColor;
-    Color fore = DordeVex.Properties.Settings.Default.FieldTextColor;
-    foreach (ToolStripItem item in items)
+    foreach (ToolStripItem item in menuStrip.Items)
     {
-      item.BackColor = back;
-      item.ForeColor = fore;
+      item.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
+      item.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
     }
   }
 
@@ -801,12 +798,9 @@ public sealed partial class SignaturePadForm : Form
     int setting = DordeVex.Properties.Settings.Default.SignWidth;
     sigPlus.SetTabletComPort(setting);
     sigPlus.SetTabletType(setting);
-    // setting is passed by ref and may change here; sigPlus has already received the earlier
-    // value.
     comboBox3.Text = setting.ToString();
     sigPlus.SetTabletState(ResourceStore.dik(31372));
-    // padSetting is assigned last, so it holds the value left after the ref call, which may differ
-    // from what sigPlus was given.
+    // padSetting is assigned last and holds the value sigPlus was given.
     padSetting = setting;
   }
 
