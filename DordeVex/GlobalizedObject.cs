@@ -90,7 +90,7 @@ namespace DordeVex
                 globalizedProps = new PropertyDescriptorCollection(null);
                 foreach (PropertyDescriptor pd in pdc)
                 {
-                    globalizedProps.Add(Singletons.StaticHolder176.ppy(pd, fixTableName));
+                    globalizedProps.Add(new GlobalizedPropertyDescriptor(pd, fixTableName));
                 }
             }
             return globalizedProps;
@@ -104,7 +104,7 @@ namespace DordeVex
                 globalizedProps = new PropertyDescriptorCollection(null);
                 foreach (PropertyDescriptor pd in pdc)
                 {
-                    globalizedProps.Add(Singletons.StaticHolder176.ppy(pd, fixTableName));
+                    globalizedProps.Add(new GlobalizedPropertyDescriptor(pd, fixTableName));
                 }
             }
             return globalizedProps;

@@ -3,6 +3,7 @@ namespace DordeVex
     using System;
     using System.Collections;
     using System.ComponentModel;
+    using System.Diagnostics;
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Drawing.Printing;
@@ -51,8 +52,8 @@ namespace DordeVex
         /// </summary>
         public Shapes(float cw, float ch)
         {
-            InstanceHolder391.noq(LabelResourceStore.dim(76868));
-            InstanceHolder332.njo(LabelResourceStore.dim(76959));
+            Debug.WriteLine(LabelResourceStore.dim(76868));
+            Trace.WriteLine(LabelResourceStore.dim(76959));
             this.List = new ArrayList();
             this.ResetUndoHistory();
             Element.din = cw;
@@ -206,7 +207,7 @@ namespace DordeVex
                     element.Selected = false;
                     copy.Move(dx, dy);
                     copies.Add(copy);
-                    this.sRec = SingletonHolder086.lfb(copy);
+                    this.sRec = new SelRect(copy);
                     this.SelectedElement = copy;
                     this.SelectedElement.RefreshPoints();
                 }
@@ -241,7 +242,7 @@ namespace DordeVex
                 this.ClearSelection();
                 this.List.Add(copy);
                 this.PushUndoRecord(LabelResourceStore.dim(76859), copy);
-                this.sRec = SingletonHolder086.lfb(copy);
+                this.sRec = new SelRect(copy);
                 this.SelectedElement = copy;
                 this.SelectedElement.RefreshPoints();
             }
@@ -299,7 +300,7 @@ namespace DordeVex
             }
             Group group = new Group(selected);
             this.List.Add(group);
-            this.sRec = SingletonHolder086.lfb(group);
+            this.sRec = new SelRect(group);
             this.SelectedElement = group;
             this.SelectedElement.Select();
             // Grouping discards all undo and redo records. This way no older record can re-add or
@@ -383,7 +384,7 @@ namespace DordeVex
                 if (index > ResourceStore.dik(43708))
                 {
                     ((PointSet)this.SelectedElement).points.Insert(index - ResourceStore.dik(43716), point);
-                    this.sRec = Holder231.khe(this.SelectedElement);
+                    this.sRec = new SelPoly((PointSet)this.SelectedElement);
                 }
             }
             else if (this.sRec is SelGraph)
@@ -404,7 +405,7 @@ namespace DordeVex
                             PointWr start = arc.start;
                             PointWr end = arc.end;
                             ((Graph)this.SelectedElement).arcs.Remove(arc);
-                            PointWr extra = new PointWr(SingletonHolder139.ljk(point), InstanceHolder355.nll(point) + ResourceStore.dik(43724));
+                            PointWr extra = new PointWr(point.X, point.Y + ResourceStore.dik(43724));
                             int index = ((SelGraph)this.sRec).GetSelectedHandleIndex();
                             // The inserts and the three new arcs depend on this index threshold;
                             // the arc removal above does not.
@@ -415,7 +416,7 @@ namespace DordeVex
                                 ((Graph)this.SelectedElement).arcs.Add(new GraphArc(point, extra));
                                 ((Graph)this.SelectedElement).arcs.Add(new GraphArc(start, point));
                                 ((Graph)this.SelectedElement).arcs.Add(new GraphArc(point, end));
-                                this.sRec = Holder410.kvw(this.SelectedElement);
+                                this.sRec = new SelGraph((Graph)this.SelectedElement);
                             }
                         }
                         else
@@ -468,7 +469,7 @@ namespace DordeVex
                         ((Graph)this.SelectedElement).AddArcBetween(first, second);
                     }
                 }
-                this.sRec = Holder410.kvw(this.SelectedElement);
+                this.sRec = new SelGraph((Graph)this.SelectedElement);
             }
         }
 
@@ -493,7 +494,7 @@ namespace DordeVex
                         }
                     }
                 }
-                this.sRec = Holder410.kvw(this.SelectedElement);
+                this.sRec = new SelGraph((Graph)this.SelectedElement);
             }
         }
 
@@ -513,7 +514,7 @@ namespace DordeVex
                         ((PointSet)this.SelectedElement).points.Remove(point);
                     }
                 }
-                this.sRec = Holder231.khe(this.SelectedElement);
+                this.sRec = new SelPoly((PointSet)this.SelectedElement);
             }
         }
 
@@ -532,9 +533,9 @@ namespace DordeVex
                     ArrayList points = new ArrayList();
                     foreach (PointWr point in handles)
                     {
-                        points.Add(Holder135.jyw(InstanceHolder011.mjb(point)));
+                        points.Add(new PointWr(point.point));
                     }
-                    this.AddPointSetElement(this.sRec.qiw(), this.sRec.dis(), this.sRec.dit(), this.sRec.diu(), StyleProvider.nwc(this.sRec), TransformProvider.jnl(this.sRec), StaticHolder197.prt(this.sRec), SingletonHolder216.lpw(this.sRec), points, ResourceStore.dik(43816) != 0);
+                    this.AddPointSetElement(this.sRec.qiw(), this.sRec.dis(), this.sRec.dit(), this.sRec.diu(), this.sRec.LineColor, this.sRec.FillColor, this.sRec.PenWidth, this.sRec.Filled, points, ResourceStore.dik(43816) != 0);
                 }
             }
         }
@@ -753,7 +754,7 @@ namespace DordeVex
         {
             if (this.SelectedElement != null)
             {
-                if (InstanceHolder064.mnn((Element)this.List[0]) && this.List[0] != this.SelectedElement)
+                if (((Element)this.List[0]).Locked && this.List[0] != this.SelectedElement)
                 {
                     this.List.Remove(this.SelectedElement);
                     this.List.Insert(1, this.SelectedElement);
@@ -788,8 +789,8 @@ namespace DordeVex
                 this.MoveUnselected(dx, dy);
                 this.sRec.Move(dx, dy);
                 this.SelectedElement.RefreshPoints();
-                InstanceHolder155.mut(this.SelectedElement, ResourceStore.dik(43916) != 0);
-                StaticHolder349.qei(this.SelectedElement, ResourceStore.dik(43920) != 0);
+                this.SelectedElement.Selected = ResourceStore.dik(43916) != 0;
+                this.SelectedElement.rot = ResourceStore.dik(43920) != 0;
             }
         }
 
@@ -1005,7 +1006,7 @@ namespace DordeVex
             if (this.SelectedElement is PointSet)
             {
                 ((PointSet)this.SelectedElement).ApplyFlags(ResourceStore.dik(44072) != 0, ResourceStore.dik(44076) != 0);
-                this.sRec = Holder231.khe(this.SelectedElement);
+                this.sRec = new SelPoly((PointSet)this.SelectedElement);
             }
         }
 
@@ -1014,7 +1015,7 @@ namespace DordeVex
             if (this.SelectedElement is PointSet)
             {
                 ((PointSet)this.SelectedElement).ApplyFlags(ResourceStore.dik(44084) != 0, ResourceStore.dik(44088) != 0);
-                this.sRec = Holder231.khe(this.SelectedElement);
+                this.sRec = new SelPoly((PointSet)this.SelectedElement);
             }
         }
 
@@ -1023,7 +1024,7 @@ namespace DordeVex
             if (this.SelectedElement is PointSet)
             {
                 ((PointSet)this.SelectedElement).ApplyFlags(ResourceStore.dik(44096) != 0, ResourceStore.dik(44100) != 0);
-                this.sRec = Holder231.khe(this.SelectedElement);
+                this.sRec = new SelPoly((PointSet)this.SelectedElement);
             }
         }
 
@@ -1060,7 +1061,7 @@ namespace DordeVex
             bool anySelected = false;
             foreach (Element element in this.List)
             {
-                if (!StaticHolder338.qdk(element) || ShowLabels)
+                if (!element.Highlighted || ShowLabels)
                 {
                     element.Draw(g, x, y, zoom);
                 }
@@ -1092,7 +1093,7 @@ namespace DordeVex
             }
             foreach (Element element in this.List)
             {
-                if (StaticHolder338.qdk(element))
+                if (element.Highlighted)
                 {
                     if (element.GetType() == typeof(ImgBox))
                     {
@@ -1111,11 +1112,11 @@ namespace DordeVex
         {
             foreach (Element element in this.List)
             {
-                if (SingletonHolder294.lwj(element))
+                if (element.Locked)
                 {
-                    StaticHolder235.puw("");
+                    Debug.WriteLine("");
                 }
-                if (element.Selected && SingletonHolder294.lwj(element))
+                if (element.Selected && element.Locked)
                 {
                     element.Draw(g, x, y, zoom);
                 }
@@ -1129,7 +1130,7 @@ namespace DordeVex
         {
             foreach (Element element in this.List)
             {
-                if (element.Selected && SingletonHolder294.lwj(element))
+                if (element.Selected && element.Locked)
                 {
                     element.Draw(g, ResourceStore.dik(44180), ResourceStore.dik(44184), ResourceStore.qis(44188));
                 }
@@ -1169,14 +1170,14 @@ namespace DordeVex
         {
             this.ClearSelection();
             PointSet pointSet = new PointSet(x1, y1, x2, y2, points);
-            InstanceHolder248.nck(pointSet, color);
-            ColorCopier.iyf(pointSet, penWidth);
-            Holder230.khb(pointSet, fillColor);
-            Holder409.kvt(pointSet, filled);
-            Holder405.kvj(pointSet, closed);
+            pointSet.LineColor = color;
+            pointSet.PenWidth = penWidth;
+            pointSet.FillColor = fillColor;
+            pointSet.Filled = filled;
+            pointSet.Closed = closed;
             this.List.Add(pointSet);
             this.PushUndoRecord(LabelResourceStore.dim(76859), pointSet);
-            this.sRec = Holder231.khe(pointSet);
+            this.sRec = new SelPoly(pointSet);
             this.SelectedElement = pointSet;
             this.SelectedElement.Select();
         }
@@ -1185,13 +1186,13 @@ namespace DordeVex
         {
             this.ClearSelection();
             Graph graph = new Graph(x1, y1, x2, y2, points);
-            InstanceHolder248.nck(graph, color);
-            ColorCopier.iyf(graph, penWidth);
-            Holder230.khb(graph, fillColor);
-            Holder409.kvt(graph, filled);
+            graph.LineColor = color;
+            graph.PenWidth = penWidth;
+            graph.FillColor = fillColor;
+            graph.Filled = filled;
             this.List.Add(graph);
             this.PushUndoRecord(LabelResourceStore.dim(76859), graph);
-            this.sRec = Holder410.kvw(graph);
+            this.sRec = new SelGraph(graph);
             this.SelectedElement = graph;
             this.SelectedElement.Select();
         }
@@ -1200,14 +1201,14 @@ namespace DordeVex
         {
             this.ClearSelection();
             PointColorSet pointSet = new PointColorSet(x1, y1, x2, y2, points);
-            InstanceHolder248.nck(pointSet, color);
-            ColorCopier.iyf(pointSet, penWidth);
-            Holder230.khb(pointSet, fillColor);
-            Holder409.kvt(pointSet, filled);
-            Holder405.kvj(pointSet, closed);
+            pointSet.LineColor = color;
+            pointSet.PenWidth = penWidth;
+            pointSet.FillColor = fillColor;
+            pointSet.Filled = filled;
+            pointSet.Closed = closed;
             this.List.Add(pointSet);
             this.PushUndoRecord(LabelResourceStore.dim(76859), pointSet);
-            this.sRec = Holder231.khe(pointSet);
+            this.sRec = new SelPoly(pointSet);
             this.SelectedElement = pointSet;
             this.SelectedElement.Select();
         }
@@ -1230,13 +1231,13 @@ namespace DordeVex
             }
             this.ClearSelection();
             Rect rect = new Rect(x1, y1, x2, y2);
-            InstanceHolder248.nck(rect, color);
-            ColorCopier.iyf(rect, penWidth);
-            Holder230.khb(rect, fillColor);
-            Holder409.kvt(rect, filled);
+            rect.LineColor = color;
+            rect.PenWidth = penWidth;
+            rect.FillColor = fillColor;
+            rect.Filled = filled;
             this.List.Add(rect);
             this.PushUndoRecord(LabelResourceStore.dim(76859), rect);
-            this.sRec = SingletonHolder086.lfb(rect);
+            this.sRec = new SelRect(rect);
             this.SelectedElement = rect;
             this.SelectedElement.Select();
         }
@@ -1246,13 +1247,13 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             Rect rect = new Rect(bounds.X, bounds.Y, bounds.Right, bounds.Bottom);
-            InstanceHolder248.nck(rect, color);
-            ColorCopier.iyf(rect, penWidth);
-            Holder230.khb(rect, fillColor);
-            Holder409.kvt(rect, filled);
+            rect.LineColor = color;
+            rect.PenWidth = penWidth;
+            rect.FillColor = fillColor;
+            rect.Filled = filled;
             this.List.Add(rect);
             this.PushUndoRecord(LabelResourceStore.dim(76859), rect);
-            this.sRec = SingletonHolder086.lfb(rect);
+            this.sRec = new SelRect(rect);
             this.SelectedElement = rect;
             this.SelectedElement.Select();
         }
@@ -1266,13 +1267,13 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             ArcElement arc = new ArcElement(bounds.X, bounds.Y, bounds.Right, bounds.Bottom);
-            InstanceHolder248.nck(arc, color);
-            ColorCopier.iyf(arc, penWidth);
-            Holder230.khb(arc, fillColor);
-            Holder409.kvt(arc, filled);
+            arc.LineColor = color;
+            arc.PenWidth = penWidth;
+            arc.FillColor = fillColor;
+            arc.Filled = filled;
             this.List.Add(arc);
             this.PushUndoRecord(LabelResourceStore.dim(76859), arc);
-            this.sRec = SingletonHolder086.lfb(arc);
+            this.sRec = new SelRect(arc);
             this.SelectedElement = arc;
             this.SelectedElement.Select();
         }
@@ -1281,11 +1282,11 @@ namespace DordeVex
         {
             this.ClearSelection();
             Linea line = new Linea(x1, y1, x2, y2);
-            InstanceHolder248.nck(line, color);
-            ColorCopier.iyf(line, penWidth);
+            line.LineColor = color;
+            line.PenWidth = penWidth;
             this.List.Add(line);
             this.PushUndoRecord(LabelResourceStore.dim(76859), line);
-            this.sRec = SingletonHolder086.lfb(line);
+            this.sRec = new SelRect(line);
             this.SelectedElement = line;
             this.SelectedElement.Select();
         }
@@ -1294,11 +1295,11 @@ namespace DordeVex
         {
             this.ClearSelection();
             VLine line = new VLine(x1, y1, x2, y2);
-            InstanceHolder248.nck(line, color);
-            ColorCopier.iyf(line, penWidth);
+            line.LineColor = color;
+            line.PenWidth = penWidth;
             this.List.Add(line);
             this.PushUndoRecord(LabelResourceStore.dim(76859), line);
-            this.sRec = SingletonHolder086.lfb(line);
+            this.sRec = new SelRect(line);
             this.SelectedElement = line;
             this.SelectedElement.Select();
         }
@@ -1307,11 +1308,11 @@ namespace DordeVex
         {
             this.ClearSelection();
             OLine line = new OLine(x1, y1, x2, y2);
-            InstanceHolder248.nck(line, color);
-            ColorCopier.iyf(line, penWidth);
+            line.LineColor = color;
+            line.PenWidth = penWidth;
             this.List.Add(line);
             this.PushUndoRecord(LabelResourceStore.dim(76859), line);
-            this.sRec = SingletonHolder086.lfb(line);
+            this.sRec = new SelRect(line);
             this.SelectedElement = line;
             this.SelectedElement.Select();
         }
@@ -1325,14 +1326,14 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             BoxTesto box = new BoxTesto(bounds.X, bounds.Y, bounds.Right, bounds.Bottom);
-            InstanceHolder248.nck(box, color);
-            ColorCopier.iyf(box, penWidth);
-            Holder230.khb(box, fillColor);
-            Holder409.kvt(box, filled);
+            box.LineColor = color;
+            box.PenWidth = penWidth;
+            box.FillColor = fillColor;
+            box.Filled = filled;
             box.rtf = textBox.Rtf;
             this.List.Add(box);
             this.PushUndoRecord(LabelResourceStore.dim(76859), box);
-            this.sRec = SingletonHolder086.lfb(box);
+            this.sRec = new SelRect(box);
             this.SelectedElement = box;
             this.SelectedElement.Select();
         }
@@ -1342,15 +1343,15 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             Stext text = new Stext(bounds.X, bounds.Y, bounds.Right, bounds.Bottom, fields);
-            Holder315.knu(text, SingletonHolder069.ldq(textBox));
-            text.CharFont = Holder083.jus(textBox);
-            InstanceHolder248.nck(text, color);
-            ColorCopier.iyf(text, penWidth);
-            Holder230.khb(text, fillColor);
-            Holder409.kvt(text, filled);
+            text.Text = textBox.Text;
+            text.CharFont = textBox.Font;
+            text.LineColor = color;
+            text.PenWidth = penWidth;
+            text.FillColor = fillColor;
+            text.Filled = filled;
             this.List.Add(text);
             this.PushUndoRecord(LabelResourceStore.dim(76859), text);
-            this.sRec = SingletonHolder086.lfb(text);
+            this.sRec = new SelRect(text);
             this.SelectedElement = text;
             this.SelectedElement.Select();
         }
@@ -1360,13 +1361,13 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             RRect rect = new RRect(bounds.X, bounds.Y, bounds.Right, bounds.Bottom);
-            InstanceHolder248.nck(rect, color);
-            ColorCopier.iyf(rect, penWidth);
-            Holder230.khb(rect, fillColor);
-            Holder409.kvt(rect, filled);
+            rect.LineColor = color;
+            rect.PenWidth = penWidth;
+            rect.FillColor = fillColor;
+            rect.Filled = filled;
             this.List.Add(rect);
             this.PushUndoRecord(LabelResourceStore.dim(76859), rect);
-            this.sRec = SingletonHolder086.lfb(rect);
+            this.sRec = new SelRect(rect);
             this.SelectedElement = rect;
             this.SelectedElement.Select();
         }
@@ -1381,8 +1382,8 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             ImgBox image = new ImgBox(bounds.X, bounds.Y, bounds.Right, bounds.Bottom, fields);
-            InstanceHolder248.nck(image, color);
-            ColorCopier.iyf(image, penWidth);
+            image.LineColor = color;
+            image.PenWidth = penWidth;
             this.List.Add(image);
             this.PushUndoRecord(LabelResourceStore.dim(76859), image);
             if (path != null)
@@ -1390,13 +1391,13 @@ namespace DordeVex
                 try
                 {
                     Bitmap bitmap = new Bitmap(path);
-                    Holder197.kef(image, bitmap);
+                    image.Picture = bitmap;
                 }
                 catch
                 {
                 }
             }
-            this.sRec = SingletonHolder086.lfb(image);
+            this.sRec = new SelRect(image);
             this.SelectedElement = image;
             this.SelectedElement.Select();
         }
@@ -1406,13 +1407,13 @@ namespace DordeVex
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             this.ClearSelection();
             Ellipse ellipse = new Ellipse(bounds.X, bounds.Y, bounds.Right, bounds.Bottom);
-            InstanceHolder248.nck(ellipse, color);
-            ColorCopier.iyf(ellipse, penWidth);
-            Holder230.khb(ellipse, fillColor);
-            Holder409.kvt(ellipse, filled);
+            ellipse.LineColor = color;
+            ellipse.PenWidth = penWidth;
+            ellipse.FillColor = fillColor;
+            ellipse.Filled = filled;
             this.List.Add(ellipse);
             this.PushUndoRecord(LabelResourceStore.dim(76859), ellipse);
-            this.sRec = SingletonHolder086.lfb(ellipse);
+            this.sRec = new SelRect(ellipse);
             this.SelectedElement = ellipse;
             this.SelectedElement.Select();
         }
@@ -1425,11 +1426,11 @@ namespace DordeVex
         {
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             BarC barcode = new BarC(bounds.X, bounds.Y, bounds.Right, bounds.Bottom, fields);
-            InstanceHolder248.nck(barcode, color);
-            ColorCopier.iyf(barcode, penWidth);
+            barcode.LineColor = color;
+            barcode.PenWidth = penWidth;
             this.List.Add(barcode);
             this.PushUndoRecord(LabelResourceStore.dim(76859), barcode);
-            this.sRec = SingletonHolder086.lfb(barcode);
+            this.sRec = new SelRect(barcode);
             this.SelectedElement = barcode;
             this.SelectedElement.Select();
         }
@@ -1438,11 +1439,11 @@ namespace DordeVex
         {
             Rectangle bounds = this.NormalizeRect(x1, y1, x2, y2);
             MCurvedText text = new MCurvedText(bounds.X, bounds.Y, bounds.Right, bounds.Bottom, fields);
-            InstanceHolder248.nck(text, color);
-            ColorCopier.iyf(text, penWidth);
+            text.LineColor = color;
+            text.PenWidth = penWidth;
             this.List.Add(text);
             this.PushUndoRecord(LabelResourceStore.dim(76859), text);
-            this.sRec = SingletonHolder086.lfb(text);
+            this.sRec = new SelRect(text);
             this.SelectedElement = text;
             this.SelectedElement.Select();
         }
@@ -1468,7 +1469,7 @@ namespace DordeVex
             }
             if (this.SelectedElement != null)
             {
-                if (!SingletonHolder294.lwj(this.SelectedElement))
+                if (!this.SelectedElement.Locked)
                 {
                     this.SelectedElement.Selected = true;
                 }
@@ -1481,11 +1482,11 @@ namespace DordeVex
                 this.SelectedElement.Select(textBox);
                 if (this.SelectedElement is PointSet)
                 {
-                    this.sRec = Holder231.khe(this.SelectedElement);
+                    this.sRec = new SelPoly((PointSet)this.SelectedElement);
                 }
                 else
                 {
-                    this.sRec = SingletonHolder086.lfb(this.SelectedElement);
+                    this.sRec = new SelRect(this.SelectedElement);
                 }
             }
         }
@@ -1521,7 +1522,7 @@ namespace DordeVex
                 {
                     this.List.Remove(element);
                 }
-                this.AddPointSetElement(ResourceStore.dik(44312), ResourceStore.dik(44316), firstSet.dit(), firstSet.diu(), StyleProvider.nwc(firstSet), TransformProvider.jnl(firstSet), StaticHolder197.prt(firstSet), SingletonHolder216.lpw(firstSet), points, ResourceStore.dik(44320) != 0);
+                this.AddPointSetElement(ResourceStore.dik(44312), ResourceStore.dik(44316), firstSet.dit(), firstSet.diu(), firstSet.LineColor, firstSet.FillColor, firstSet.PenWidth, firstSet.Filled, points, ResourceStore.dik(44320) != 0);
             }
         }
 
@@ -1572,7 +1573,7 @@ namespace DordeVex
                 }
                 if (left <= x2 && right >= x1 && top <= y2 && bottom >= y1)
                 {
-                    if (!SingletonHolder294.lwj(element))
+                    if (!element.Locked)
                     {
                         this.SelectedElement = element;
                         element.Selected = true;
@@ -1586,11 +1587,11 @@ namespace DordeVex
             {
                 if (this.SelectedElement is PointSet)
                 {
-                    this.sRec = Holder231.khe(this.SelectedElement);
+                    this.sRec = new SelPoly((PointSet)this.SelectedElement);
                 }
                 else
                 {
-                    this.sRec = SingletonHolder086.lfb(this.SelectedElement);
+                    this.sRec = new SelRect(this.SelectedElement);
                 }
             }
         }
@@ -1663,7 +1664,7 @@ namespace DordeVex
             }
             foreach (Element element in this.List)
             {
-                if (!StaticHolder338.qdk(element))
+                if (!element.Highlighted)
                 {
                     if (element.GetType() == typeof(ImgBox))
                     {
@@ -1693,7 +1694,7 @@ namespace DordeVex
             }
             foreach (Element element in this.List)
             {
-                if (StaticHolder338.qdk(element))
+                if (element.Highlighted)
                 {
                     if (element.GetType() == typeof(ImgBox))
                     {
