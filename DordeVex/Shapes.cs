@@ -747,7 +747,7 @@ namespace DordeVex
 
         /// <summary>
         /// Moves the selection to the start of List, where it is painted first and so lies under
-        /// the others. When element 0 passes mnn and is not the selection itself, the selection
+        /// the others. When element 0 is Locked and is not the selection itself, the selection
         /// goes to index 1 and that element stays first. The selection is cleared afterwards.
         /// </summary>
         public void MoveSelectedInOrder()
@@ -1052,8 +1052,8 @@ namespace DordeVex
         }
 
         /// <summary>
-        /// Elements are painted in List order, so later ones cover earlier ones. Elements for which
-        /// qdk returns true are skipped unless ShowLabels is set. The frame is drawn last, and only
+        /// Elements are painted in List order, so later ones cover earlier ones. Elements on
+        /// which Highlighted is set are skipped unless ShowLabels is set. The frame is drawn last, and only
         /// when some element is selected and sRec is set.
         /// </summary>
         public void PaintElements(Graphics g, int x, int y, float zoom)
@@ -1080,7 +1080,7 @@ namespace DordeVex
         }
 
         /// <summary>
-        /// Draws only elements for which qdk returns true. The type test is exact, so classes
+        /// Draws only elements that are Highlighted. The type test is exact, so classes
         /// derived from ImgBox take the four-argument Draw. The caller owns the returned image.
         /// </summary>
         public Image RenderToImage(int x, int y, int width, int height, float zoom, bool fillBackground)
@@ -1450,7 +1450,7 @@ namespace DordeVex
 
         /// <summary>
         /// Every element is deselected, and the last element in List that passes HitTest wins,
-        /// which is the one painted on top. If that element passes lwj, its Selected flag comes
+        /// which is the one painted on top. If that element is Locked, its Selected flag comes
         /// from a stored flag and the method returns early. In that case sRec stays null while
         /// SelectedElement stays set.
         /// </summary>
@@ -1530,7 +1530,7 @@ namespace DordeVex
         /// Both the region and each element's bounds are put in ascending order, so corners may be
         /// given either way round. The overlap test is inclusive: a region from 0 to 10 and an
         /// element from 10 to 20 touch at 10 and count as overlapping. Every overlapping element
-        /// that fails lwj is selected. SelectedElement and sRec end on the last such element in
+        /// that is not Locked is selected. SelectedElement and sRec end on the last such element in
         /// List.
         /// </summary>
         public void SelectInRegion(int x1, int y1, int x2, int y2, RichTextBox textBox)
@@ -1650,8 +1650,8 @@ namespace DordeVex
         }
 
         /// <summary>
-        /// Draws the elements for which qdk returns false. RenderToBitmap draws those for which it
-        /// returns true, so between them the two cover all of List. The pixel format is cast from a
+        /// Draws the elements that are not Highlighted. RenderToBitmap draws those that are,
+        /// so between them the two cover all of List. The pixel format is cast from a
         /// stored number. The caller owns the bitmap and must dispose it.
         /// </summary>
         public Bitmap RenderToPixelBitmap(int x, int y, int width, int height, float zoom, bool fillBackground, bool option)
@@ -1681,7 +1681,7 @@ namespace DordeVex
         }
 
         /// <summary>
-        /// Counterpart of RenderToPixelBitmap with the default pixel format and the opposite qdk
+        /// Counterpart of RenderToPixelBitmap with the default pixel format and the opposite Highlighted
         /// filter.
         /// </summary>
         public Bitmap RenderToBitmap(int x, int y, int width, int height, float zoom, bool fillBackground, bool option)

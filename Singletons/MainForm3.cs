@@ -78,7 +78,7 @@ namespace Singletons {
         /// </summary>
         internal static readonly StaticHolder017 AlternateInstance;    }
 
-    sealed partial class StaticHolder018 {
+    sealed class StaticHolder018 {
         internal static readonly StaticHolder018 Instance;    }
 
     sealed class StaticHolder019 {
@@ -87,7 +87,7 @@ namespace Singletons {
     sealed class StaticHolder020 {
         internal static readonly StaticHolder020 Instance;    }
 
-    sealed partial class StaticHolder021 {
+    sealed class StaticHolder021 {
         protected internal static readonly StaticHolder021 Instance;    }
 
     sealed class StaticHolder022 {
@@ -164,7 +164,7 @@ namespace Singletons {
     sealed class StaticHolder045 {
         protected internal static readonly StaticHolder045 Instance;    }
 
-    sealed partial class StaticHolder046 {
+    sealed class StaticHolder046 {
         protected internal static readonly StaticHolder046 Instance;    }
 
     sealed class StaticHolder047 {
@@ -235,7 +235,7 @@ namespace Singletons {
     sealed class StaticHolder068 {
         protected internal static readonly StaticHolder068 Instance;    }
 
-    sealed partial class StaticHolder069 {
+    sealed class StaticHolder069 {
         protected internal static readonly StaticHolder069 Instance;    }
 
     sealed class StaticHolder070 {
@@ -291,7 +291,7 @@ namespace Singletons {
     sealed class StaticHolder086 {
         internal static readonly StaticHolder086 Instance;    }
 
-    sealed partial class StaticHolder087 {
+    sealed class StaticHolder087 {
         protected internal static readonly StaticHolder087 Instance;    }
 
     sealed class StaticHolder088 {
@@ -378,7 +378,7 @@ namespace Singletons {
     sealed class StaticHolder113 {
         internal static readonly StaticHolder113 Instance;    }
 
-    sealed partial class StaticHolder114 {
+    sealed class StaticHolder114 {
         protected internal static readonly StaticHolder114 Instance;    }
 
     sealed class StaticHolder115 {
@@ -475,7 +475,7 @@ namespace Singletons {
     sealed class StaticHolder144 {
         protected internal static readonly StaticHolder144 Instance;    }
 
-    sealed partial class StaticHolder145 {
+    sealed class StaticHolder145 {
         protected internal static readonly StaticHolder145 Instance;    }
 
     sealed class StaticHolder146 {
@@ -505,7 +505,7 @@ namespace Singletons {
     sealed class StaticHolder152 {
         internal static readonly StaticHolder152 Instance;    }
 
-    sealed partial class StaticHolder153 {
+    sealed class StaticHolder153 {
         protected internal static readonly StaticHolder153 Instance;    }
 
     sealed class StaticHolder154 {
@@ -547,7 +547,7 @@ namespace Singletons {
     sealed class StaticHolder166 {
         protected internal static readonly StaticHolder166 Instance;    }
 
-    sealed partial class StaticHolder167 {
+    sealed class StaticHolder167 {
         protected internal static readonly StaticHolder167 Instance;
 
         internal static readonly StaticHolder167 AlternateInstance;    }
@@ -576,7 +576,7 @@ namespace Singletons {
     sealed class StaticHolder175 {
         protected internal static readonly StaticHolder175 Instance;    }
 
-    sealed partial class StaticHolder176 {
+    sealed class StaticHolder176 {
         internal static readonly StaticHolder176 Instance;    }
 
     sealed class StaticHolder177 {
@@ -643,7 +643,7 @@ namespace Singletons {
     sealed class StaticHolder196 {
         protected internal static readonly StaticHolder196 Instance;    }
 
-    sealed partial class StaticHolder197 {
+    sealed class StaticHolder197 {
         protected internal static readonly StaticHolder197 Instance;
 
         internal static readonly StaticHolder197 AlternateInstance;    }
@@ -651,7 +651,7 @@ namespace Singletons {
     sealed class StaticHolder198 {
         protected internal static readonly StaticHolder198 Instance;    }
 
-    sealed partial class StaticHolder199 {
+    sealed class StaticHolder199 {
         protected internal static readonly StaticHolder199 Instance;    }
 
     sealed class StaticHolder200 {
@@ -731,19 +731,19 @@ namespace Singletons {
     sealed class StaticHolder224 {
         protected internal static readonly StaticHolder224 Instance;    }
 
-    sealed partial class StaticHolder225 {
+    sealed class StaticHolder225 {
         internal static readonly StaticHolder225 Instance;    }
 
-    sealed partial class StaticHolder226 {
+    sealed class StaticHolder226 {
         internal static readonly StaticHolder226 Instance;    }
 
-    sealed partial class StaticHolder227 {
+    sealed class StaticHolder227 {
         protected internal static readonly StaticHolder227 Instance;    }
 
     sealed class StaticHolder228 {
         protected internal static readonly StaticHolder228 Instance;    }
 
-    sealed partial class StaticHolder229 {
+    sealed class StaticHolder229 {
         protected internal static readonly StaticHolder229 Instance;    }
 
     sealed class StaticHolder230 {
@@ -761,7 +761,7 @@ namespace Singletons {
     sealed class StaticHolder234 {
         protected internal static readonly StaticHolder234 Instance;    }
 
-    sealed partial class StaticHolder235 {
+    sealed class StaticHolder235 {
         internal static readonly StaticHolder235 Instance;    }
 
     sealed class StaticHolder236 {
@@ -794,13 +794,13 @@ namespace Singletons {
     sealed class StaticHolder245 {
         protected internal static readonly StaticHolder245 Instance;    }
 
-    sealed partial class StaticHolder246 {
+    sealed class StaticHolder246 {
         protected internal static readonly StaticHolder246 Instance;    }
 
     sealed class StaticHolder247 {
         protected internal static readonly StaticHolder247 Instance;    }
 
-    sealed partial class StaticHolder248 {
+    sealed class StaticHolder248 {
         protected internal static readonly StaticHolder248 Instance;    }
 
     sealed class StaticHolder249 {
@@ -812,13 +812,13 @@ namespace Singletons {
     sealed class StaticHolder251 {
         protected internal static readonly StaticHolder251 Instance;    }
 
-    sealed partial class StaticHolder252 {
+    sealed class StaticHolder252 {
         protected internal static readonly StaticHolder252 Instance;    }
 
     sealed class StaticHolder253 {
         protected internal static readonly StaticHolder253 Instance;    }
 
-    sealed partial class StaticHolder254 {
+    sealed class StaticHolder254 {
         protected internal static readonly StaticHolder254 Instance;    }
 
     sealed class StaticHolder255 {
@@ -829,13 +829,13 @@ namespace Singletons {
 
         internal static readonly StaticHolder256 AlternateInstance;    }
 
-    sealed partial class StaticHolder257 {
+    sealed class StaticHolder257 {
         internal static readonly StaticHolder257 Instance;    }
 
     sealed class StaticHolder258 {
         protected internal static readonly StaticHolder258 Instance;    }
 
-    sealed partial class StaticHolder259 {
+    sealed class StaticHolder259 {
         protected internal static readonly StaticHolder259 Instance;
 
         internal static readonly StaticHolder259 AlternateInstance;    }
@@ -885,22 +885,22 @@ namespace Singletons {
     sealed class StaticHolder274 {
         protected internal static readonly StaticHolder274 Instance;    }
 
-    sealed partial class StaticHolder275 {
+    sealed class StaticHolder275 {
         internal static readonly StaticHolder275 Instance;    }
 
     sealed class StaticHolder276 {
         protected internal static readonly StaticHolder276 Instance;    }
 
-    sealed partial class StaticHolder277 {
+    sealed class StaticHolder277 {
         protected internal static readonly StaticHolder277 Instance;    }
 
     sealed class StaticHolder278 {
         protected internal static readonly StaticHolder278 Instance;    }
 
-    sealed partial class StaticHolder279 {
+    sealed class StaticHolder279 {
         internal static readonly StaticHolder279 Instance;    }
 
-    sealed partial class StaticHolder280 {
+    sealed class StaticHolder280 {
         internal static readonly StaticHolder280 Instance;    }
 
     sealed class StaticHolder281 {
@@ -909,7 +909,7 @@ namespace Singletons {
     sealed class StaticHolder282 {
         internal static readonly StaticHolder282 Instance;    }
 
-    sealed partial class StaticHolder283 {
+    sealed class StaticHolder283 {
         internal static readonly StaticHolder283 Instance;    }
 
     sealed class StaticHolder284 {
@@ -924,7 +924,7 @@ namespace Singletons {
     sealed class StaticHolder287 {
         internal static readonly StaticHolder287 Instance;    }
 
-    sealed partial class StaticHolder288 {
+    sealed class StaticHolder288 {
         internal static readonly StaticHolder288 Instance;    }
 
     sealed class StaticHolder289 {
@@ -933,7 +933,7 @@ namespace Singletons {
     sealed class StaticHolder290 {
         protected internal static readonly StaticHolder290 Instance;    }
 
-    sealed partial class StaticHolder291 {
+    sealed class StaticHolder291 {
         internal static readonly StaticHolder291 Instance;    }
 
     sealed class StaticHolder292 {
@@ -987,7 +987,7 @@ namespace Singletons {
     sealed class StaticHolder308 {
         protected internal static readonly StaticHolder308 Instance;    }
 
-    sealed partial class StaticHolder309 {
+    sealed class StaticHolder309 {
         internal static readonly StaticHolder309 Instance;    }
 
     sealed class StaticHolder310 {
@@ -1078,7 +1078,7 @@ namespace Singletons {
     sealed class StaticHolder337 {
         protected internal static readonly StaticHolder337 Instance;    }
 
-    sealed partial class StaticHolder338 {
+    sealed class StaticHolder338 {
         protected internal static readonly StaticHolder338 Instance;    }
 
     sealed class StaticHolder339 {
@@ -1113,7 +1113,7 @@ namespace Singletons {
     sealed class StaticHolder348 {
         protected internal static readonly StaticHolder348 Instance;    }
 
-    sealed partial class StaticHolder349 {
+    sealed class StaticHolder349 {
         protected internal static readonly StaticHolder349 Instance;    }
 
     sealed class StaticHolder350 {
@@ -1187,7 +1187,7 @@ namespace Singletons {
     sealed class StaticHolder372 {
         internal static readonly StaticHolder372 Instance;    }
 
-    sealed partial class StaticHolder373 {
+    sealed class StaticHolder373 {
         internal static readonly StaticHolder373 Instance;    }
 
     sealed class StaticHolder374 {
