@@ -48,13 +48,13 @@ namespace DordeVex
         protected int ChSize { get { return (X1 - X) / 2; } }
 
         /// <summary>Sine of angle, where right is the size of a right angle.</summary>
-        public static float tg(int angle, int right)
+        public static float Sine(int angle, int right)
         {
             return (float)Math.Sin(angle * Math.PI / (2 * right));
         }
 
         /// <summary>Length projected on the axis turned by angle degrees.</summary>
-        public static float bb(int angle, int length)
+        public static float ProjectedLength(int angle, int length)
         {
             return (float)(length * Math.Cos(angle * Math.PI / 180));
         }
@@ -65,7 +65,7 @@ namespace DordeVex
             foreach (Handle hd in handles)
                 if (hd.Name == "Rot")
                 {
-                    PointF c = div(new PointF(0, -(H / 2 + ROT_DISTANCE)), _rotation);
+                    PointF c = RotateAboutOrigin(new PointF(0, -(H / 2 + ROT_DISTANCE)), _rotation);
                     hd.SetRect(X + W / 2 + c.X - p / 2, Y + H / 2 + c.Y - p / 2);
                 }
         }

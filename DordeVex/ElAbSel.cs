@@ -18,7 +18,7 @@ namespace DordeVex
 			X1 = h.X1;
 			Y1 = h.Y1;
 			Selected = false;
-			base.__n9d1e0e2d9459d06523ad13e2();
+			base.InitializeElement();
 			rot = h.rot;
 			base._rotation = h._rotation;
 		}
@@ -30,14 +30,14 @@ namespace DordeVex
 
 		public string HitTestName(int x, int y)
 		{
-			if (__ndc0e9c3658a1a3ed1ec94274(x, y))
+			if (HitTest(x, y))
 			{
 				return "Pan";
 			}
 			return "NoAction";
 		}
 
-		public override void __nffe679bb831c95b67dc17819()
+		public override void TakeUndoSnapshot()
 		{
 			undoEle = CloneElement();
 		}
@@ -49,7 +49,7 @@ namespace DordeVex
 		public override void Draw(Graphics g, int orx, int ory, float z)
 		{
 			SolidBrush solidBrush = new SolidBrush(sel_fcol);
-			solidBrush.Color = dix(sel_fcol, 35);
+			solidBrush.Color = AdjustColor(sel_fcol, 35);
 			Pen penckDash = new Pen(Color.Black, 1.5f);
 			Pen pen = new Pen(Color.White);
 			g.DrawRectangle(penckDash, (float)(X + orx) * z, (float)(Y + ory) * z, (float)(X1 - X) * z, (float)(Y1 - Y) * z);
@@ -67,7 +67,7 @@ namespace DordeVex
 			X1 = h.X1;
 			Y1 = h.Y1;
 			Selected = false;
-			base.__n9d1e0e2d9459d06523ad13e2();
+			base.InitializeElement();
 			rot = h.rot;
 			base._rotation = h._rotation;
 		}
@@ -90,9 +90,9 @@ namespace DordeVex
 			bounds.Y = Y - 10;
 			bounds.Width = 20;
 			bounds.Height = 20;
-			// When dir() is true the corner handles are neither tested here nor drawn in Draw;
+			// When Locked is true the corner handles are neither tested here nor drawn in Draw;
 			// keep both guards in step.
-			if (!dir())
+			if (!Locked)
 			{
 				if (bounds.Contains(x, y))
 				{
@@ -120,11 +120,11 @@ namespace DordeVex
 				if (rot)
 				{
 					// The rotation handle is the frame centre plus (0, -half height) passed
-					// through div with _rotation. For a 100 by 60 frame, the centre is (50, 30)
+					// through RotateAboutOrigin with _rotation. For a 100 by 60 frame, the centre is (50, 30)
 					// and the vector is (0, -30).
 					float num = (X1 - X) / 2;
 					float rotationFactor = (Y1 - Y) / 2;
-					PointF pf = div(new PointF(0f, 0f - rotationFactor), _rotation);
+					PointF pf = RotateAboutOrigin(new PointF(0f, 0f - rotationFactor), _rotation);
 					num += pf.X;
 					rotationFactor += pf.Y;
 					// The sum is truncated to int before the square is placed.
@@ -135,7 +135,7 @@ namespace DordeVex
 						return "Rot";
 					}
 				}
-				if (!dir())
+				if (!Locked)
 				{
 					bounds.X = X1 - 10;
 					bounds.Y = Y - 10;
@@ -144,7 +144,7 @@ namespace DordeVex
 						return "Resize_TR";
 					}
 				}
-				// The right and bottom edge handles are tested whatever dir() returns.
+				// The right and bottom edge handles are tested whatever Locked holds.
 				bounds.X = X1 - 10;
 				bounds.Y = Y - 10 + (Y1 - Y) / 2;
 				if (bounds.Contains(x, y))
@@ -157,7 +157,7 @@ namespace DordeVex
 				{
 					return "Resize_Bottom";
 				}
-				if (!dir())
+				if (!Locked)
 				{
 					bounds.X = X - 10;
 					bounds.Y = Y1 - 10;
@@ -174,30 +174,30 @@ namespace DordeVex
 				}
 			}
 			// Pan is tested last, so any handle that overlaps the body wins over it.
-			if (__ndc0e9c3658a1a3ed1ec94274(x, y))
+			if (HitTest(x, y))
 			{
 				return "Pan";
 			}
 			return "NoAction";
 		}
 
-		public override void __nffe679bb831c95b67dc17819()
+		public override void TakeUndoSnapshot()
 		{
 			undoEle = CloneElement();
 		}
 
 		public override void Draw(Graphics g, int orx, int ory, float z)
 		{
-			// Nothing is drawn, handles included, while qiy() is false.
-			if (!qiy())
+			// Nothing is drawn, handles included, while Printable is false.
+			if (!Printable)
 			{
 				return;
 			}
 			SolidBrush solidBrush = new SolidBrush(sel_fcol);
-			solidBrush.Color = dix(sel_fcol, 35);
+			solidBrush.Color = AdjustColor(sel_fcol, 35);
 			Pen penckDash = new Pen(Color.Black, 1.5f);
 			Pen pen = new Pen(Color.White);
-			if (!dir())
+			if (!Locked)
 			{
 				// The drawing offsets by orx and ory and multiplies by z, so handles show as 20 *
 				// z on screen. HitTestName applies neither.
@@ -211,7 +211,7 @@ namespace DordeVex
 				g.DrawRectangle(penckDash, (X + orx) * z, (Y + ory) * z, (X1 - X) * z, (Y1 - Y) * z);
 				g.FillRectangle(solidBrush, (X + orx - 10 + (X1 - X) / 2) * z, (Y + ory - 10) * z, 20f * z, 20f * z);
 				g.DrawRectangle(pen, (X + orx - 10 + (X1 - X) / 2) * z, (Y + ory - 10) * z, 20f * z, 20f * z);
-				if (!dir())
+				if (!Locked)
 				{
 					g.FillRectangle(solidBrush, (X1 + orx - 10) * z, (Y + ory - 10) * z, 20f * z, 20f * z);
 					g.DrawRectangle(pen, (X1 + orx - 10) * z, (Y + ory - 10) * z, 20f * z, 20f * z);
@@ -220,7 +220,7 @@ namespace DordeVex
 				g.DrawRectangle(pen, (X1 + orx - 10) * z, (Y + ory - 10 + (Y1 - Y) / 2) * z, 20f * z, 20f * z);
 				g.FillRectangle(solidBrush, (X + orx - 10 + (X1 - X) / 2) * z, (Y1 + ory - 10) * z, 20f * z, 20f * z);
 				g.DrawRectangle(pen, (X + orx - 10 + (X1 - X) / 2) * z, (Y1 + ory - 10) * z, 20f * z, 20f * z);
-				if (!dir())
+				if (!Locked)
 				{
 					g.FillRectangle(solidBrush, (X + orx - 10) * z, (Y1 + ory - 10) * z, 20f * z, 20f * z);
 					g.DrawRectangle(pen, (X + orx - 10) * z, (Y1 + ory - 10) * z, 20f * z, 20f * z);
@@ -236,7 +236,7 @@ namespace DordeVex
 					g.FillEllipse(solidBrush, (X + num + orx - 10f) * z, (Y + ory - 10 + rotationFactor) * z, 20f * z, 20f * z);
 					g.DrawEllipse(pen, (X + num + orx - 10f) * z, (Y + ory - 10 + rotationFactor) * z, 20f * z, 20f * z);
 					PointF pointF = new PointF(0f, 0f - rotationFactor);
-					PointF pointF2 = div(pointF, _rotation);
+					PointF pointF2 = RotateAboutOrigin(pointF, _rotation);
 					pointF2.X += num;
 					pointF2.Y += rotationFactor;
 					g.FillRectangle(solidBrush, (X + pointF2.X + orx - 10f) * z, (Y + ory - 10 + pointF2.Y) * z, 20f * z, 20f * z);
@@ -310,7 +310,7 @@ namespace DordeVex
 			Selected = false;
 			starCap = System.Drawing.Drawing2D.LineCap.Round;
 			endCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-			base.__n9d1e0e2d9459d06523ad13e2();
+			base.InitializeElement();
 			rot = false;
 		}
 
@@ -324,8 +324,8 @@ namespace DordeVex
 			return new Linea(X, Y, X1, Y1)
 			{
 				fib_col = fib_col,
-				ltt = ltt,
-				lw = lw,
+				Transparency = Transparency,
+				PenWidth = PenWidth,
 				dashstyle = dashstyle,
 				sonoUnaLinea = sonoUnaLinea,
 				LineColor = LineColor,
@@ -341,62 +341,62 @@ namespace DordeVex
 		}
 
 		/// <summary>
-		/// diq runs first, so if h is not a Linea, the cast throws InvalidCastException after part
+		/// CopyElement runs first, so if h is not a Linea, the cast throws InvalidCastException after part
 		/// of the state has already been copied.
 		/// </summary>
 		public override void CopyFrom(Element h)
 		{
-			diq(h, this);
+			CopyElement(h, this);
 			endCap = ((Linea)h).endCap;
 			starCap = ((Linea)h).starCap;
 		}
 
-		public override void __nffe679bb831c95b67dc17819()
+		public override void TakeUndoSnapshot()
 		{
 			undoEle = CloneElement();
 		}
 
 		public override void AddToPath(System.Drawing.Drawing2D.GraphicsPath gp, int orx, int ory, float z)
 		{
-			gp.AddLine(((float)qiw() + (float)orx) * z, ((float)dis() + (float)ory) * z, ((float)dit() + (float)orx) * z, ((float)diu() + (float)ory) * z);
+			gp.AddLine(((float)X + (float)orx) * z, ((float)Y + (float)ory) * z, ((float)X1 + (float)orx) * z, ((float)Y1 + (float)ory) * z);
 		}
 
 		public override void DrawWithBorder(Graphics g, int orx, int ory, float z, bool DrawNumSteps)
 		{
-			if (qiy())
+			if (Printable)
 			{
 				Pen pen = null;
 				// The first match sets the pen colour: ShowLabels wins over AllowRotation, and
 				// fib_col is used only when neither applies.
-				if (Shapes.ShowLabels && hqr())
+				if (Shapes.ShowLabels && Highlighted)
 				{
-					pen = new Pen(Color.FromArgb(180, 200, 200), diq(z));
-					pen.Color = dix(Color.FromArgb(180, 200, 200), LineColor);
+					pen = new Pen(Color.FromArgb(180, 200, 200), GetPenWidth(z));
+					pen.Color = WithAlphaOf(Color.FromArgb(180, 200, 200), LineColor);
 				}
-				else if (Shapes.AllowRotation && hqr())
+				else if (Shapes.AllowRotation && Highlighted)
 				{
-					pen = new Pen(Color.FromArgb(250, 150, 180), diq(z));
-					pen.Color = dix(Color.FromArgb(250, 150, 180), LineColor);
+					pen = new Pen(Color.FromArgb(250, 150, 180), GetPenWidth(z));
+					pen.Color = WithAlphaOf(Color.FromArgb(250, 150, 180), LineColor);
 				}
 				else
 				{
-					pen = new Pen(fib_col, diq(z));
-					pen.Color = dix(fib_col, LineColor);
+					pen = new Pen(fib_col, GetPenWidth(z));
+					pen.Color = WithAlphaOf(fib_col, LineColor);
 				}
-				pen.DashPattern = hsj;
+				pen.DashPattern = DashPattern;
 				pen.StartCap = starCap;
 				pen.EndCap = endCap;
 				// The darker, 2-units-wider pen is used for both the start-point dot and the line
 				// drawn after it.
 				if (Selected)
 				{
-					pen.Color = dix(pen.Color, 64);
+					pen.Color = AdjustColor(pen.Color, 64);
 					pen.Width = pen.Width + 2f;
 					g.DrawEllipse(pen, (X + orx) * z, (Y + ory) * z, 1f, 1f);
 				}
 				// The line is drawn only when one of these two comparisons holds; otherwise this
 				// method draws nothing except the selection dot.
-				if (Shapes.LockedLayers == Shapes.hse(GetType(), AplMath.th6()))
+				if (Shapes.LockedLayers == (GetType() == typeof(Linea)))
 				{
 					// A zero-length line is drawn as a 1-by-1 ellipse, whose size does not scale
 					// with z.
@@ -409,7 +409,7 @@ namespace DordeVex
 						g.DrawLine(pen, (X + orx) * z, (Y + ory) * z, (X1 + orx) * z, (Y1 + ory) * z);
 					}
 				}
-				else if (Shapes.DebugOverlay == Shapes.hsf(GetType(), AplMath.ty4()))
+				else if (Shapes.DebugOverlay == (GetType() != typeof(Linea)))
 				{
 					if (X == X1 && Y == Y1)
 					{
@@ -440,7 +440,7 @@ namespace DordeVex
 			Selected = false;
 			starCap = System.Drawing.Drawing2D.LineCap.Round;
 			endCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-			base.__n9d1e0e2d9459d06523ad13e2();
+			base.InitializeElement();
 			rot = false;
 		}
 
@@ -490,7 +490,7 @@ namespace DordeVex
 			Selected = false;
 			starCap = System.Drawing.Drawing2D.LineCap.Round;
 			endCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-			base.__n9d1e0e2d9459d06523ad13e2();
+			base.InitializeElement();
 			rot = false;
 		}
 

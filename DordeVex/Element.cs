@@ -17,8 +17,8 @@ namespace DordeVex
     public class Element
     {
         /// <summary>Resolution of the canvas, set by each new Shapes.</summary>
-        public static float din = 96f;
-        public static float dio = 96f;
+        public static float resolutionX = 96f;
+        public static float resolutionY = 96f;
 
         public int X, Y, X1, Y1;
         public bool Selected;
@@ -50,6 +50,7 @@ namespace DordeVex
         public bool Transform;
         public PenAlignment BorderAlignment = PenAlignment.Center;
         public LineJoin lineJoin = LineJoin.Miter;
+        /// <summary>Locked elements keep their corners: no corner handles, no undo records.</summary>
         public bool Locked;
         public bool Printable = true;
         public bool Highlighted;
@@ -70,8 +71,8 @@ namespace DordeVex
         public int _UnitOfMeasure;
         public float gprZoomX = 1f, gprZoomY = 1f;
 
-        public static float ResolutionX { get { return din; } }
-        public static float ResolutionY { get { return dio; } }
+        public static float ResolutionX { get { return resolutionX; } }
+        public static float ResolutionY { get { return resolutionY; } }
 
         public Element()
         {
@@ -90,7 +91,6 @@ namespace DordeVex
         public float BorderWidth { get { return penWidth; } set { penWidth = value; } }
         public float LinedWeight { get { return penWidth; } set { penWidth = value; } }
         public float lineWidth { get { return penWidth; } set { penWidth = value; } }
-        public float lw { get { return penWidth; } set { penWidth = value; } }
         public bool Filled { get { return isFilled; } set { isFilled = value; } }
         public bool filled { get { return isFilled; } set { isFilled = value; } }
         public bool CheckedInCheckbox { get { return isFilled; } set { isFilled = value; } }
@@ -101,7 +101,6 @@ namespace DordeVex
         public DashStyle DashStyle { get { return dashStyle; } set { dashStyle = value; } }
         public DashStyle dashstyle { get { return dashStyle; } set { dashStyle = value; } }
         public DashStyle LineStyle { get { return dashStyle; } set { dashStyle = value; } }
-        public int ltt { get { return Transparency; } set { Transparency = value; } }
         public bool locked { get { return Locked; } set { Locked = value; } }
         public int Angle { get { return _rotation; } set { _rotation = value; } }
 
@@ -109,7 +108,7 @@ namespace DordeVex
         /// Dash pattern of the current DashStyle, in pen widths. A pattern needs a gap above zero,
         /// so a solid line is one dash longer than any card.
         /// </summary>
-        public float[] hsj
+        public float[] DashPattern
         {
             get
             {
@@ -131,21 +130,13 @@ namespace DordeVex
         public int Height { get { return Y1 - Y; } set { Y1 = Y + value; } }
         public int BoundingBoxX { get { return X1 - X; } }
         public int BoundingBoxY { get { return Y1 - Y; } }
-        public int qiw() { return X; }
-        public int dis() { return Y; }
-        public int dit() { return X1; }
-        public int diu() { return Y1; }
 
-        /// <summary>Locked elements keep their corners: no corner handles, no undo records.</summary>
-        public bool dir() { return Locked; }
-        public bool hqr() { return Highlighted; }
 
         /// <summary>Whether the element's picture takes the special-panel processing.</summary>
         public static bool NeedsProcessing(Element e) { return e.Highlighted; }
 
         public bool IsVisible() { return Printable; }
         public bool IsVisibleOnLayer() { return Printable; }
-        public bool qiy() { return Printable; }
         public bool _isPrintable() { return Printable; }
         public bool ShouldDrawMe() { return Printable; }
 
@@ -156,9 +147,7 @@ namespace DordeVex
             Printable = true;
             RefreshPoints();
         }
-        public void new_() { InitializeElement(); }
         public void ApplyDefaultStyle() { InitializeElement(); }
-        public void __n9d1e0e2d9459d06523ad13e2() { InitializeElement(); }
 
         public virtual void Move(int dx, int dy)
         {
@@ -178,13 +167,10 @@ namespace DordeVex
             FillTextBox(textBox);
         }
 
-        public bool __ndc0e9c3658a1a3ed1ec94274(int x, int y) { return HitTest(x, y); }
-
         // Pens and brushes.
         public float GetPenWidth(float zoom) { return penWidth * zoom; }
         public float ScaledLineWidth(float zoom) { return penWidth * zoom; }
         public float getLineWidth(float zoom) { return penWidth * zoom; }
-        public float diq(float zoom) { return penWidth * zoom; }
 
         /// <summary>Fill brush: FillColor at the element's Transparency.</summary>
         public Brush GetBrush(int x, int y, float zoom) { return new SolidBrush(Color.FromArgb(Transparency, fillColor)); }
@@ -193,7 +179,7 @@ namespace DordeVex
         public Brush getBackColor(int x, int y, float zoom) { return GetBrush(x, y, zoom); }
 
         /// <summary>Shaded fill: a linear gradient from a to b over the element at ShadingAngle.</summary>
-        public Brush diq(int x, int y, Color a, Color b, float zoom)
+        public Brush CreateGradientBrush(int x, int y, Color a, Color b, float zoom)
         {
             RectangleF r = new RectangleF((X + x) * zoom, (Y + y) * zoom, Math.Max(1, X1 - X) * zoom, Math.Max(1, Y1 - Y) * zoom);
             return new LinearGradientBrush(r, a, b, ShadingAngle);
@@ -202,9 +188,8 @@ namespace DordeVex
         /// <summary>The colour with the given alpha.</summary>
         public static Color AdjustColor(Color c, int alpha) { return Color.FromArgb(Math.Max(0, Math.Min(255, alpha)), c); }
         public static Color ApplyTransparency(Color c, int alpha) { return AdjustColor(c, alpha); }
-        public static Color dix(Color c, int alpha) { return AdjustColor(c, alpha); }
         /// <summary>The colour with the alpha of the second.</summary>
-        public static Color dix(Color c, Color alphaOf) { return Color.FromArgb(alphaOf.A, c); }
+        public static Color WithAlphaOf(Color c, Color alphaOf) { return Color.FromArgb(alphaOf.A, c); }
         /// <summary>The colour made lighter by step on each channel.</summary>
         public static Color ShiftColor(Color c, int step)
         {
@@ -218,14 +203,14 @@ namespace DordeVex
         }
 
         /// <summary>p turned by angle degrees about the origin.</summary>
-        public static PointF div(PointF p, int angle)
+        public static PointF RotateAboutOrigin(PointF p, int angle)
         {
             double a = angle * Math.PI / 180;
             return new PointF((float)(p.X * Math.Cos(a) - p.Y * Math.Sin(a)), (float)(p.X * Math.Sin(a) + p.Y * Math.Cos(a)));
         }
 
-        /// <summary>Whether angle is turned by quarter (modulo a half turn), e.g. ew(270, 90).</summary>
-        public static bool ew(int angle, int quarter)
+        /// <summary>Whether angle is turned by quarter (modulo a half turn), e.g. IsTurnedBy(270, 90).</summary>
+        public static bool IsTurnedBy(int angle, int quarter)
         {
             return ((angle % 180) + 180) % 180 == quarter % 180;
         }
@@ -235,12 +220,10 @@ namespace DordeVex
         public void CopyValues(Element from) { CopyCommon(from, this); }
         public void Assign(Element from) { CopyCommon(from, this); }
         public void _drawData(Element from) { CopyCommon(from, this); }
-        public void diq(Element from) { CopyCommon(from, this); }
         public static void CopyElement(Element from, Element to) { CopyCommon(from, to); }
         public static void CopyValues(Element from, Element to) { CopyCommon(from, to); }
         public static void CopyBase(Element from, Element to) { CopyCommon(from, to); }
         public static void _drawData(Element from, Element to) { CopyCommon(from, to); }
-        public static void diq(Element from, Element to) { CopyCommon(from, to); }
 
         // Drawing: Draw(4) -> Draw(5) -> DrawContent -> DrawWithBorder -> DrawText -> DrawCurvedText.
         public virtual void Draw(Graphics g, int x, int y, float zoom)
@@ -305,7 +288,7 @@ namespace DordeVex
         public virtual void SaveUndoState() { SaveUndo(); }
         public virtual void setStateInfo() { SaveUndo(); }
         public virtual void BeforeOperation() { SaveUndo(); }
-        public virtual void __nffe679bb831c95b67dc17819() { SaveUndo(); }
+        public virtual void TakeUndoSnapshot() { SaveUndo(); }
 
         // Outline for hit tests: AddToPath -> AddOutline -> AppendToPath.
         public virtual void AddToPath(GraphicsPath path, int x, int y, float zoom)

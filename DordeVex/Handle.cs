@@ -128,19 +128,19 @@ namespace DordeVex
         }
 
         /// <summary>The offered point.</summary>
-        public PointWr djj()
+        public PointWr OfferedPoint()
         {
             return point;
         }
 
         /// <summary>The arc the handle is bound to, or null.</summary>
-        public GraphArc dji()
+        public GraphArc BoundArc()
         {
             return boundArc;
         }
 
         /// <summary>The vertex the handle is bound to, or null.</summary>
-        public PointWr qjc()
+        public PointWr BoundPoint()
         {
             return boundPoint;
         }

@@ -41,7 +41,7 @@ namespace DordeVex
             X1 = x1;
             Y1 = y1;
             Selected = ResourceStore.dik(43648) != 0;
-            this.__n9d1e0e2d9459d06523ad13e2();
+            this.InitializeElement();
             this.ShowBorder = ResourceStore.dik(43652) != 0;
         }
 
@@ -251,17 +251,17 @@ namespace DordeVex
                 img = new Bitmap(w, h);
                 eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
-                Brush CBrush = diq(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
+                Brush CBrush = CreateGradientBrush(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
                 // The background and border go straight onto g in screen coordinates, before any
                 // offscreen work. They stay painted even if a later step throws.
                 if ((this.Filled ? 1 : 0) != ResourceStore.dik(42796))
                 {
                     gp.AddRectangle(new RectangleF((X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel));
-                    Brush CBack = new SolidBrush(dix(this.FillColor, this.Transparency));
+                    Brush CBack = new SolidBrush(AdjustColor(this.FillColor, this.Transparency));
                     g.FillPath(CBack, gp);
                     if ((this.ShowBorder ? 1 : 0) != ResourceStore.dik(42800))
                     {
-                        Pen CPen = new Pen(this.LineColor, diq(ZoomLevel));
+                        Pen CPen = new Pen(this.LineColor, GetPenWidth(ZoomLevel));
                         CPen.DashStyle = this.DashStyle;
                         g.DrawPath(CPen, gp);
                         CPen.Dispose();
@@ -330,7 +330,7 @@ namespace DordeVex
                     eGraph.Clear(Color.White);
                 }
                 // The text follows gp in bitmap coordinates.
-                PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(42972), (PathTextLineAlignment) ResourceStore.dik(42976), this.vLetterSpace, (float) this.vLetterAngle, gp);
+                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(42972), (PathTextLineAlignment) ResourceStore.dik(42976), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
                 // r2 is truncated to whole pixels. At a small ZoomLevel its width or height can
                 // reach 0; new Bitmap then throws an ArgumentException into the catch.
@@ -475,15 +475,15 @@ namespace DordeVex
                 img = new Bitmap(w, h);
                 eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
-                Brush CBrush = diq(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
+                Brush CBrush = CreateGradientBrush(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
                 if ((this.Filled ? 1 : 0) != ResourceStore.dik(43196))
                 {
                     gp.AddRectangle(new RectangleF((X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel));
-                    Brush CBack = new SolidBrush(dix(this.FillColor, this.Transparency));
+                    Brush CBack = new SolidBrush(AdjustColor(this.FillColor, this.Transparency));
                     g.FillPath(CBack, gp);
                     if ((this.ShowBorder ? 1 : 0) != ResourceStore.dik(43200))
                     {
-                        Pen CPen = new Pen(this.LineColor, diq(ZoomLevel));
+                        Pen CPen = new Pen(this.LineColor, GetPenWidth(ZoomLevel));
                         CPen.DashStyle = this.DashStyle;
                         g.DrawPath(CPen, gp);
                         CPen.Dispose();
@@ -537,7 +537,7 @@ namespace DordeVex
                 {
                     eGraph.Clear(Color.White);
                 }
-                PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43372), (PathTextLineAlignment) ResourceStore.dik(43376), this.vLetterSpace, (float) this.vLetterAngle, gp);
+                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43372), (PathTextLineAlignment) ResourceStore.dik(43376), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
                 oimg = new Bitmap(r2.Width, r2.Height);
                 ge = Graphics.FromImage(oimg);
@@ -649,15 +649,15 @@ namespace DordeVex
                 img = new Bitmap(w, h);
                 Graphics eGraph = Graphics.FromImage(img);
                 gp = new GraphicsPath();
-                Brush CBrush = diq(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
+                Brush CBrush = CreateGradientBrush(x2, y2, this.LineColor, this.LinearGradientColor, ZoomLevel);
                 if ((this.Filled ? 1 : 0) != ResourceStore.dik(43556))
                 {
                     gp.AddRectangle(new RectangleF((X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel));
-                    Brush CBack = new SolidBrush(dix(this.FillColor, this.Transparency));
+                    Brush CBack = new SolidBrush(AdjustColor(this.FillColor, this.Transparency));
                     g.FillPath(CBack, gp);
                     if ((this.ShowBorder ? 1 : 0) != ResourceStore.dik(43560))
                     {
-                        Pen CPen = new Pen(this.LineColor, diq(ZoomLevel));
+                        Pen CPen = new Pen(this.LineColor, GetPenWidth(ZoomLevel));
                         CPen.DashStyle = this.DashStyle;
                         g.DrawPath(CPen, gp);
                         CPen.Dispose();
@@ -678,7 +678,7 @@ namespace DordeVex
                 {
                     eGraph.DrawPath(new Pen(this.LineColor), gp);
                 }
-                PathTextPainter.qkt(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43608), (PathTextLineAlignment) ResourceStore.dik(43612), this.vLetterSpace, (float) this.vLetterAngle, gp);
+                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43608), (PathTextLineAlignment) ResourceStore.dik(43612), this.vLetterSpace, (float) this.vLetterAngle, gp);
                 // The bitmap is stretched with g's current smoothing settings, which this method
                 // does not set.
                 g.DrawImage(img, (X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel);
@@ -721,7 +721,7 @@ namespace DordeVex
             d.Layer = this.Layer;
             d.GroupId = this.GroupId;
             // Called last, after all the copied values are in place on d.
-            d.diq((Element) this);
+            d.CopyBaseFrom((Element) this);
             return d;
         }
     }

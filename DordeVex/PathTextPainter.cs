@@ -11,7 +11,7 @@ namespace DordeVex
     /// <summary>Writes text letter by letter along a path, each letter turned to the path's direction.</summary>
     public static class PathTextPainter
     {
-        public static void qkt(Graphics g, string text, Font font, Brush brush, PathTextAlignment align, PathTextLineAlignment lineAlign, int letterSpace, float letterAngle, GraphicsPath path)
+        public static void DrawTextOnPath(Graphics g, string text, Font font, Brush brush, PathTextAlignment align, PathTextLineAlignment lineAlign, int letterSpace, float letterAngle, GraphicsPath path)
         {
             if (string.IsNullOrEmpty(text) || path == null || path.PointCount < 2)
                 return;

@@ -25,7 +25,7 @@ namespace DordeVex
             X1 = Xe;
             Y1 = Ye;
             Selected = false;
-            new_();
+            InitializeElement();
             RotationAngle = 0;
             rot = false;
         }

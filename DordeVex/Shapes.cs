@@ -47,7 +47,7 @@ namespace DordeVex
         public int minDim = ResourceStore.dik(44472);
 
         /// <summary>
-        /// din and dio are static on Element. Each new Shapes overwrites them for every element in
+        /// resolutionX and resolutionY are static on Element. Each new Shapes overwrites them for every element in
         /// the process, including the elements of other Shapes instances.
         /// </summary>
         public Shapes(float cw, float ch)
@@ -56,8 +56,8 @@ namespace DordeVex
             Trace.WriteLine(LabelResourceStore.dim(76959));
             this.List = new ArrayList();
             this.ResetUndoHistory();
-            Element.din = cw;
-            Element.dio = ch;
+            Element.resolutionX = cw;
+            Element.resolutionY = ch;
             this.SelPageSettings = new PageSettings();
             this.SelPrinterSetting = new PrinterSettings();
             this.SelMargins = new Margins();
@@ -81,16 +81,6 @@ namespace DordeVex
         public static Brush SelectionBrush()
         {
             return new SolidBrush(SystemColors.Highlight);
-        }
-
-        public static bool hse(object a, object b)
-        {
-            return Equals(a, b);
-        }
-
-        public static bool hsf(object a, object b)
-        {
-            return !Equals(a, b);
         }
 
         /// <summary>
@@ -392,8 +382,8 @@ namespace DordeVex
                 NewPointHandle handle = ((SelGraph)this.sRec).GetSelectedNewHandle();
                 if (handle != null)
                 {
-                    PointWr point = handle.djj();
-                    GraphArc arc = handle.dji();
+                    PointWr point = handle.OfferedPoint();
+                    GraphArc arc = handle.BoundArc();
                     if (point != null)
                     {
                         if (arc != null)
@@ -421,7 +411,7 @@ namespace DordeVex
                         }
                         else
                         {
-                            PointWr other = handle.qjc();
+                            PointWr other = handle.BoundPoint();
                             if (other != null)
                             {
                                 ((Graph)this.SelectedElement).arcs.Add(new GraphArc(other, point));
@@ -535,7 +525,7 @@ namespace DordeVex
                     {
                         points.Add(new PointWr(point.point));
                     }
-                    this.AddPointSetElement(this.sRec.qiw(), this.sRec.dis(), this.sRec.dit(), this.sRec.diu(), this.sRec.LineColor, this.sRec.FillColor, this.sRec.PenWidth, this.sRec.Filled, points, ResourceStore.dik(43816) != 0);
+                    this.AddPointSetElement(this.sRec.X, this.sRec.Y, this.sRec.X1, this.sRec.Y1, this.sRec.LineColor, this.sRec.FillColor, this.sRec.PenWidth, this.sRec.Filled, points, ResourceStore.dik(43816) != 0);
                 }
             }
         }
@@ -568,7 +558,7 @@ namespace DordeVex
 
         /// <summary>
         /// Refreshes the points of each selected element. An in-place record is made only for those
-        /// where dir() returns false.
+        /// that are not Locked.
         /// </summary>
         public void PruneEmptyElements()
         {
@@ -577,7 +567,7 @@ namespace DordeVex
                 if (element.Selected)
                 {
                     element.RefreshPoints();
-                    if (!element.dir())
+                    if (!element.Locked)
                     {
                         this.PushUndoRecord(LabelResourceStore.dim(76865), element);
                     }
@@ -598,12 +588,12 @@ namespace DordeVex
 
         public bool CanUndo()
         {
-            return this.undoHistory.qmd();
+            return this.undoHistory.CanStepBack();
         }
 
         public bool CanRedo()
         {
-            return this.undoHistory.qme();
+            return this.undoHistory.CanStepForward();
         }
 
         /// <summary>
@@ -622,7 +612,7 @@ namespace DordeVex
             }
             Element current = element.Clone();
             ElementGroup record = new ElementGroup(element, current, previous, action);
-            this.undoHistory.hum(record);
+            this.undoHistory.Add(record);
             element.undoEle = element.Clone();
         }
 
@@ -635,7 +625,7 @@ namespace DordeVex
         /// </summary>
         public void Undo()
         {
-            ElementGroup record = (ElementGroup)this.undoHistory.hum();
+            ElementGroup record = (ElementGroup)this.undoHistory.StepBack();
             if (record != null)
             {
                 string action = record.Label;
@@ -660,7 +650,7 @@ namespace DordeVex
         /// </summary>
         public void Redo()
         {
-            ElementGroup record = (ElementGroup)this.undoHistory.hun();
+            ElementGroup record = (ElementGroup)this.undoHistory.StepForward();
             if (record != null)
             {
                 string action = record.Label;
@@ -779,13 +769,13 @@ namespace DordeVex
         {
             if (this.SelectedElement != null && this.sRec != null)
             {
-                int width = this.SelectedElement.dit() - this.SelectedElement.qiw();
-                int height = this.SelectedElement.diu() - this.SelectedElement.dis();
+                int width = this.SelectedElement.X1 - this.SelectedElement.X;
+                int height = this.SelectedElement.Y1 - this.SelectedElement.Y;
                 this.SelectedElement.Resize(bounds.Right + ResourceStore.dik(43900) - width, bounds.Bottom + ResourceStore.dik(43904) - height, LabelResourceStore.dim(21847));
                 this.sRec.Resize(bounds.Right + ResourceStore.dik(43908) - width, bounds.Bottom + ResourceStore.dik(43912) - height, LabelResourceStore.dim(21847));
                 this.SelectedElement.RefreshPoints();
-                int dx = this.SelectedElement.qiw() - bounds.X;
-                int dy = this.SelectedElement.dis() - bounds.Y;
+                int dx = this.SelectedElement.X - bounds.X;
+                int dy = this.SelectedElement.Y - bounds.Y;
                 this.MoveUnselected(dx, dy);
                 this.sRec.Move(dx, dy);
                 this.SelectedElement.RefreshPoints();
@@ -1522,7 +1512,7 @@ namespace DordeVex
                 {
                     this.List.Remove(element);
                 }
-                this.AddPointSetElement(ResourceStore.dik(44312), ResourceStore.dik(44316), firstSet.dit(), firstSet.diu(), firstSet.LineColor, firstSet.FillColor, firstSet.PenWidth, firstSet.Filled, points, ResourceStore.dik(44320) != 0);
+                this.AddPointSetElement(ResourceStore.dik(44312), ResourceStore.dik(44316), firstSet.X1, firstSet.Y1, firstSet.LineColor, firstSet.FillColor, firstSet.PenWidth, firstSet.Filled, points, ResourceStore.dik(44320) != 0);
             }
         }
 
@@ -1554,10 +1544,10 @@ namespace DordeVex
             {
                 element.Selected = false;
                 element.ResetSelection();
-                int left = element.qiw();
-                int right = element.dit();
-                int top = element.dis();
-                int bottom = element.diu();
+                int left = element.X;
+                int right = element.X1;
+                int top = element.Y;
+                int bottom = element.Y1;
                 int temp;
                 if (left > right)
                 {

@@ -41,7 +41,7 @@ namespace DordeVex
             Y1 = Ye;
 
             Selected = false;
-            new_();
+            InitializeElement();
             RotationAngle = 0;
 
             rot = false;

@@ -38,7 +38,7 @@ namespace Singletons
         /// <summary>
         /// Records value after the current one; records that were undone are dropped.
         /// </summary>
-        public void hum(object value) {
+        public void Add(object value) {
             ListNode node = new ListNode(value);
             node.Previous = current;
             if (current == null)
@@ -52,7 +52,7 @@ namespace Singletons
         /// <summary>
         /// Steps back one record and returns it (null when there is none to undo).
         /// </summary>
-        public object hum() {
+        public object StepBack() {
             if (current == null)
                 return null;
             object value = current.Value;
@@ -63,7 +63,7 @@ namespace Singletons
         /// <summary>
         /// Steps forward one record and returns it (null when there is none to redo).
         /// </summary>
-        public object hun() {
+        public object StepForward() {
             ListNode next = current == null ? first : current.Next;
             if (next == null)
                 return null;
@@ -71,11 +71,11 @@ namespace Singletons
             return next.Value;
         }
 
-        public bool qmd() {
+        public bool CanStepBack() {
             return current != null;
         }
 
-        public bool qme() {
+        public bool CanStepForward() {
             return (current == null ? first : current.Next) != null;
         }
     }

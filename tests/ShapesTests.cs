@@ -360,7 +360,7 @@ namespace Tests
             // The insertion handle bound to a vertex grows a new point joined to it.
             object first = graph.points[0];
             foreach (Handle h in ((SelGraph)doc.sRec).handles)
-                if (h is NewPointHandle && ((NewPointHandle)h).qjc() == first)
+                if (h is NewPointHandle && ((NewPointHandle)h).BoundPoint() == first)
                     h.Selected = true;
             doc.RemoveSelectedPoint();
             Assert.Equal(4, graph.points.Count);
