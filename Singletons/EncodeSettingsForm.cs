@@ -9,11 +9,11 @@ namespace Singletons
     {
 		public TorreLin_LocalSettings Settings;
 
-		private List<EncodeDevice> dqe;
+		private List<EncodeDevice> encodeDevices;
 		private bool dqf;
-		private IContainer dqg;
-		private TabControl dqh;
-		private TabPage dqi;
+		private IContainer components;
+		private TabControl tabControl;
+		private TabPage deviceTabPage;
 		private GroupBox dqj;
 		private TextBox dqk;
 		private Label dql;
@@ -63,15 +63,15 @@ namespace Singletons
 
 		public EncodeSettingsForm(TorreLin_LocalSettings settings)
 		{
-			dqe = new List<EncodeDevice>();
+			encodeDevices = new List<EncodeDevice>();
 			dqf = (ResourceStore.dik(10560) != 0);
-			dqg = null;
+			components = null;
 			Settings = settings;
-			// dsd() must run first, because the font and layout pass below walks dqh.TabPages and
+			// InitializeComponent() must run first, because the font and layout pass below walks tabControl.TabPages and
 			// Controls.
-			dsd();
+			InitializeComponent();
 			this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
-			foreach (TabPage page in dqh.TabPages)
+			foreach (TabPage page in tabControl.TabPages)
 			{
 				page.BackColor = DordeVex.Properties.Settings.Default.DesignBackColor;
 				foreach (Control label in page.Controls)
@@ -98,10 +98,10 @@ namespace Singletons
 				if ((label1.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10576))
 					label1.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 			}
-			// dqe and dqz are filled together, so a combo index also indexes dqe.
+			// encodeDevices and dqz are filled together, so a combo index also indexes encodeDevices.
 			foreach (EncodeDevice encodeDevice in Settings.EncodeDevices)
 			{
-				dqe.Add(encodeDevice);
+				encodeDevices.Add(encodeDevice);
 				dqz.Items.Add(encodeDevice.Name);
 			}
 			// With no devices, nothing is selected and SelectedIndex stays at -1.
@@ -111,15 +111,15 @@ namespace Singletons
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && dqg != null)
-				dqg.Dispose();
+			if (disposing && components != null)
+				components.Dispose();
 			base.Dispose(disposing);
 		}
 
-		private void dsd()
+		private void InitializeComponent()
 		{
-			dqh = new TabControl();
-			dqi = new TabPage();
+			tabControl = new TabControl();
+			deviceTabPage = new TabPage();
 			dqj = new GroupBox();
 			dqk = new TextBox();
 			dql = new Label();
@@ -185,7 +185,7 @@ namespace Singletons
 			dqw.SetBounds(376, 20, 150, 20);
 			dqt.Controls.AddRange(new Control[] { dqv, dqu, dqx, dqw });
 			dqt.SetBounds(8, 155, 540, 54);
-			dqi.Controls.AddRange(new Control[] { dqz, dqj, dqo, dqt });
+			deviceTabPage.Controls.AddRange(new Control[] { dqz, dqj, dqo, dqt });
 			drd.SetBounds(8, 8, 100, 20);
 			dre.SetBounds(114, 8, 150, 20);
 			drf.SetBounds(270, 8, 100, 20);
@@ -214,12 +214,12 @@ namespace Singletons
 			dru.Controls.AddRange(new Control[] { drv, drw, drx, dry, drz, dsa, dsb, dsc });
 			dru.SetBounds(8, 138, 502, 86);
 			dqy.Controls.AddRange(new Control[] { drd, dre, drf, drg, drh, dri, drj, drk, drl, drm, drn, dro, drp, drq, drr, drs, drt, dru });
-			dqh.TabPages.AddRange(new TabPage[] { dqi, dqy });
-			dqh.SetBounds(8, 8, 572, 268);
+			tabControl.TabPages.AddRange(new TabPage[] { deviceTabPage, dqy });
+			tabControl.SetBounds(8, 8, 572, 268);
 			dra.SetBounds(586, 8, 75, 23);
 			drb.SetBounds(8, 282, 75, 23);
 			drc.SetBounds(89, 282, 75, 23);
-			this.Controls.AddRange(new Control[] { dqh, dra, drb, drc });
+			this.Controls.AddRange(new Control[] { tabControl, dra, drb, drc });
 			this.ClientSize = new System.Drawing.Size(675, 319);
 		}
     }

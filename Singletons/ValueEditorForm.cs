@@ -14,8 +14,8 @@ namespace Singletons
 
 		public IWindowsFormsEditorService editorService;
 
-		private string[] ebd;
-		private IContainer ebe;
+		private string[] givenValues;
+		private IContainer components;
 		private Label ebf;
 		private Label ebg;
 		private Button ebh;
@@ -25,25 +25,25 @@ namespace Singletons
 		private Button ebp;
 
 		/// <summary>
-		/// ebd is assigned after ebq(), so ebq() still sees it as null. The array itself is kept,
+		/// givenValues is assigned after InitializeComponent(), so InitializeComponent() still sees it as null. The array itself is kept,
 		/// so later changes by the caller show through.
 		/// </summary>
 		public ValueEditorForm(string[] values)
 		{
-			ebe = null;
-			ebq();
-			ebd = values;
+			components = null;
+			InitializeComponent();
+			givenValues = values;
 			this.ShowInTaskbar = ResourceStore.dik(12848) != 0;
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && ebe != null)
-				ebe.Dispose();
+			if (disposing && components != null)
+				components.Dispose();
 			base.Dispose(disposing);
 		}
 
-		private void ebq()
+		private void InitializeComponent()
 		{
 			valueTextBox = new TextBox();
 			firstComboBox = new ComboBox();
