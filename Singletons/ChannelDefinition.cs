@@ -1,15 +1,15 @@
 namespace Singletons
 {
     /// <summary>
-    /// One capture channel listed by DeviceListForm: its kind (eev) and its path (eez).
+    /// One capture channel listed by DeviceListForm: its kind (GetKind) and its path (GetPath).
     /// </summary>
     public sealed class ChannelDefinition
     {
         private readonly int kind;
         private readonly string path;
 
-        public int eev() { return kind; }
+        public int GetKind() { return kind; }
 
-        public string eez() { return path; }
+        public string GetPath() { return path; }
     }
 }

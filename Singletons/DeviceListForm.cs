@@ -32,44 +32,44 @@ namespace Singletons
 			}
 		}
 
-		private List<DeviceEntry> dsr;
+		private List<DeviceEntry> deviceEntries;
 
-		private DataSet dss;
+		private DataSet deviceDataSet;
 
-		private ComponentResourceManager dst;
-		private IContainer dsu;
+		private ComponentResourceManager resources;
+		private IContainer components;
 		private Button dsv;
 		private TextBox dsw;
-		private ListBox dsx;
+		private ListBox deviceListBox;
 		private Label dsy;
 		private Label dsz;
 		private Label dta;
 		private TextBox dtb;
 		private Button dtc;
-		private FolderBrowserDialog dtd;
-		private OpenFileDialog dte;
-		private GroupBox dtf;
+		private FolderBrowserDialog folderBrowserDialog;
+		private OpenFileDialog openFileDialog;
+		private GroupBox deviceGroupBox;
 		private CheckBox dtg;
 		private Label dth;
-		private ComboBox dti;
+		private ComboBox channelComboBox;
 		private Button dtj;
 		private Button dtk;
-		private ProgressBar dtl;
+		private ProgressBar progressBar;
 		private Label dtm;
 		private TextBox dtn;
-		private ChannelDefinition[] dsq;
+		private ChannelDefinition[] channelDefinitions;
 
 		/// <summary>
-		/// channels is kept as dsq and is also iterated below. A null array throws at the foreach.
+		/// channels is kept as channelDefinitions and is also iterated below. A null array throws at the foreach.
 		/// </summary>
 		public DeviceListForm(ChannelDefinition[] channels, DataSet dataSet)
 		{
-			dsr = new List<DeviceEntry>();
-			dsu = null;
-			dst = new ComponentResourceManager(typeof(DordeVex.Language));
-			dsq = channels;
-			dss = dataSet;
-			dto();
+			deviceEntries = new List<DeviceEntry>();
+			components = null;
+			resources = new ComponentResourceManager(typeof(DordeVex.Language));
+			channelDefinitions = channels;
+			deviceDataSet = dataSet;
+			InitializeComponent();
 			this.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
 			foreach (Control group in Controls)
 			{
@@ -85,61 +85,61 @@ namespace Singletons
 				if ((group.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10956))
 					group.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 			}
-			// Each channel goes either to dsx, with a DeviceEntry added to dsr in the same order,
-			// or to dti, depending on how eev() compares with a stored value. Entries in dti get
+			// Each channel goes either to deviceListBox, with a DeviceEntry added to deviceEntries in the same order,
+			// or to channelComboBox, depending on how GetKind() compares with a stored value. Entries in channelComboBox get
 			// no DeviceEntry.
 			foreach (ChannelDefinition channel in channels)
 			{
-				if (((int)channel.eev() == ResourceStore.dik(10964) ? 1 : 0) != ResourceStore.dik(10968))
+				if (((int)channel.GetKind() == ResourceStore.dik(10964) ? 1 : 0) != ResourceStore.dik(10968))
 				{
 					DeviceEntry entry = new DeviceEntry();
-					entry.path = channel.eez();
-					dsr.Add(entry);
-					dsx.Items.Add(channel.eez());
+					entry.path = channel.GetPath();
+					deviceEntries.Add(entry);
+					deviceListBox.Items.Add(channel.GetPath());
 				}
 				else
 				{
-					dti.Items.Add(channel.eez());
+					channelComboBox.Items.Add(channel.GetPath());
 				}
 			}
-			// When dsx is empty nothing is selected, and dtf.Enabled is set from a
+			// When deviceListBox is empty nothing is selected, and deviceGroupBox.Enabled is set from a
 			// stored flag instead.
-			if (dsx.Items.Count > 0)
-				dsx.SelectedIndex = 0;
+			if (deviceListBox.Items.Count > 0)
+				deviceListBox.SelectedIndex = 0;
 			else
-				dtf.Enabled = ResourceStore.dik(10988) != 0;
+				deviceGroupBox.Enabled = ResourceStore.dik(10988) != 0;
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && dsu != null)
-				dsu.Dispose();
+			if (disposing && components != null)
+				components.Dispose();
 			base.Dispose(disposing);
         }
 
-		private void dto()
+		private void InitializeComponent()
 		{
-			dss = new DataSet();
+			deviceDataSet = new DataSet();
 			dsv = new Button();
 			dsw = new TextBox();
-			dsx = new ListBox();
+			deviceListBox = new ListBox();
 			dsy = new Label();
 			dsz = new Label();
 			dta = new Label();
 			dtb = new TextBox();
 			dtc = new Button();
-			dtd = new FolderBrowserDialog();
-			dte = new OpenFileDialog();
-			dtf = new GroupBox();
+			folderBrowserDialog = new FolderBrowserDialog();
+			openFileDialog = new OpenFileDialog();
+			deviceGroupBox = new GroupBox();
 			dtg = new CheckBox();
 			dth = new Label();
-			dti = new ComboBox();
+			channelComboBox = new ComboBox();
 			dtj = new Button();
 			dtk = new Button();
-			dtl = new ProgressBar();
+			progressBar = new ProgressBar();
 			dtm = new Label();
 			dtn = new TextBox();
-			dsx.SetBounds(8, 8, 150, 95);
+			deviceListBox.SetBounds(8, 8, 150, 95);
 			dsy.SetBounds(8, 20, 100, 20);
 			dsw.SetBounds(114, 20, 150, 20);
 			dsz.SetBounds(270, 20, 100, 20);
@@ -148,16 +148,16 @@ namespace Singletons
 			dta.SetBounds(89, 46, 100, 20);
 			dtg.SetBounds(195, 46, 150, 24);
 			dth.SetBounds(351, 46, 100, 20);
-			dti.SetBounds(8, 76, 150, 21);
-			dtf.Controls.AddRange(new Control[] { dsy, dsw, dsz, dtb, dtc, dta, dtg, dth, dti });
-			dtf.SetBounds(8, 109, 540, 111);
-			dtl.SetBounds(8, 226, 200, 23);
+			channelComboBox.SetBounds(8, 76, 150, 21);
+			deviceGroupBox.Controls.AddRange(new Control[] { dsy, dsw, dsz, dtb, dtc, dta, dtg, dth, channelComboBox });
+			deviceGroupBox.SetBounds(8, 109, 540, 111);
+			progressBar.SetBounds(8, 226, 200, 23);
 			dtm.SetBounds(214, 226, 100, 20);
 			dtn.SetBounds(320, 226, 150, 20);
 			dsv.SetBounds(476, 226, 75, 23);
 			dtj.SetBounds(8, 255, 75, 23);
 			dtk.SetBounds(89, 255, 75, 23);
-			this.Controls.AddRange(new Control[] { dsx, dtf, dtl, dtm, dtn, dsv, dtj, dtk });
+			this.Controls.AddRange(new Control[] { deviceListBox, deviceGroupBox, progressBar, dtm, dtn, dsv, dtj, dtk });
 			this.ClientSize = new System.Drawing.Size(565, 292);
 		}
     }
