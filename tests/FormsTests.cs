@@ -158,7 +158,7 @@ namespace Tests
             settings.SmartCardTypes = new[] { new SmartCardType { Name = "MIFARE" }, new SmartCardType { Name = "DESFire" } };
             using (SmartCardSettingsForm form = new SmartCardSettingsForm(settings))
             {
-                ComboBox types = Field<ComboBox>(form, "dnp");
+                ComboBox types = Field<ComboBox>(form, "cardTypeComboBox");
                 Assert.Equal(new object[] { "MIFARE", "DESFire" }, new List<object>(System.Linq.Enumerable.Cast<object>(types.Items)));
                 Assert.Equal(0, types.SelectedIndex);
             }
@@ -172,7 +172,7 @@ namespace Tests
             settings.SmartCardTypes = null;
             using (SmartCardSettingsForm form = new SmartCardSettingsForm(settings))
             {
-                ComboBox types = Field<ComboBox>(form, "dnp");
+                ComboBox types = Field<ComboBox>(form, "cardTypeComboBox");
                 Assert.Empty(types.Items);
                 Assert.Equal(-1, types.SelectedIndex);
             }
