@@ -30,7 +30,7 @@ namespace Singletons
 		private TextBox dqw;
 		private Label dqx;
 		private TabPage dqy;
-		private ComboBox dqz;
+		private ComboBox deviceComboBox;
 		private Button dra;
 		private Button drb;
 		private Button drc;
@@ -98,15 +98,15 @@ namespace Singletons
 				if ((label1.GetType() == typeof(Label) ? 1 : 0) != ResourceStore.dik(10576))
 					label1.ForeColor = DordeVex.Properties.Settings.Default.FieldTextColor;
 			}
-			// encodeDevices and dqz are filled together, so a combo index also indexes encodeDevices.
+			// encodeDevices and deviceComboBox are filled together, so a combo index also indexes encodeDevices.
 			foreach (EncodeDevice encodeDevice in Settings.EncodeDevices)
 			{
 				encodeDevices.Add(encodeDevice);
-				dqz.Items.Add(encodeDevice.Name);
+				deviceComboBox.Items.Add(encodeDevice.Name);
 			}
 			// With no devices, nothing is selected and SelectedIndex stays at -1.
-			if (dqz.Items.Count > 0)
-				dqz.SelectedIndex = 0;
+			if (deviceComboBox.Items.Count > 0)
+				deviceComboBox.SelectedIndex = 0;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -136,7 +136,7 @@ namespace Singletons
 			dqw = new TextBox();
 			dqx = new Label();
 			dqy = new TabPage();
-			dqz = new ComboBox();
+			deviceComboBox = new ComboBox();
 			dra = new Button();
 			drb = new Button();
 			drc = new Button();
@@ -166,7 +166,7 @@ namespace Singletons
 			dsa = new Button();
 			dsb = new Button();
 			dsc = new Button();
-			dqz.SetBounds(8, 8, 150, 21);
+			deviceComboBox.SetBounds(8, 8, 150, 21);
 			dql.SetBounds(8, 20, 100, 20);
 			dqk.SetBounds(114, 20, 150, 20);
 			dqn.SetBounds(270, 20, 100, 20);
@@ -185,7 +185,7 @@ namespace Singletons
 			dqw.SetBounds(376, 20, 150, 20);
 			dqt.Controls.AddRange(new Control[] { dqv, dqu, dqx, dqw });
 			dqt.SetBounds(8, 155, 540, 54);
-			deviceTabPage.Controls.AddRange(new Control[] { dqz, dqj, dqo, dqt });
+			deviceTabPage.Controls.AddRange(new Control[] { deviceComboBox, dqj, dqo, dqt });
 			drd.SetBounds(8, 8, 100, 20);
 			dre.SetBounds(114, 8, 150, 20);
 			drf.SetBounds(270, 8, 100, 20);

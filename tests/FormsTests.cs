@@ -143,7 +143,7 @@ namespace Tests
             TorreLin_LocalSettings settings = LoadedLocalSettings();
             using (EncodeSettingsForm form = new EncodeSettingsForm(settings))
             {
-                ComboBox devices = Field<ComboBox>(form, "dqz");
+                ComboBox devices = Field<ComboBox>(form, "deviceComboBox");
                 Assert.Equal(settings.EncodeDevices.Length, devices.Items.Count);
                 Assert.Equal(settings.EncodeDevices[0].Name, devices.Items[0]);
                 Assert.Equal(0, devices.SelectedIndex);
