@@ -75,7 +75,7 @@ namespace Tests
             }
         }
 
-        // Job 20: every form of part 006 opens with the controls its fields declare.
+        // Every form of part 006 opens with the controls its fields declare.
         [Theory]
         [MemberData(nameof(FormNames))]
         public void FormOpensWithItsControls(string name)
@@ -90,7 +90,7 @@ namespace Tests
             }
         }
 
-        // Job 20: the grid forms show the columns they create.
+        // The grid forms show the columns they create.
         [Fact]
         public void TableEditorAndImportFormsShowTheirGridColumns()
         {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The card designer document (job 17), driven through Shapes as the designer form drives it.</summary>
+    /// <summary>The card designer document, driven through Shapes as the designer form drives it.</summary>
     public class ShapesTests
     {
         static Shapes Doc()
