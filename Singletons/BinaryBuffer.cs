@@ -8,10 +8,10 @@ namespace Singletons {
   /// </summary>
   public sealed class BinaryBuffer : ByteBuffer {
     public BinaryBuffer(byte[] data, int length) {
-      igb(data, unchecked((long)length));
+      CopyFrom(data, unchecked((long)length));
     }
     public BinaryBuffer(byte[] data) {
-      igb(data);
+      SetBytes(data);
     }
     /// <summary>
     /// Appends first and second after a copy of data. Null data yields just those two bytes, so the
@@ -27,15 +27,15 @@ namespace Singletons {
         result = new byte[data.Length + 2]; i = 0; while (i < data.Length) { result[i] = data[i]; i++; }
         result[data.Length] = first; result[data.Length + 1] = second;
       }
-      igb(result);
+      SetBytes(result);
     }
     public BinaryBuffer(byte first, byte second) {
-      byte[] result = new byte[2]; result[0] = first; result[1] = second; igb(result);
+      byte[] result = new byte[2]; result[0] = first; result[1] = second; SetBytes(result);
     }
     public BinaryBuffer(ushort value) {
       // Splits high byte first: 0x6A82 becomes 0x6A, 0x82.
       byte[] result = new byte[2]; result[0] = unchecked((byte)(value / 256)); result[1] = unchecked((byte)(value % 256));
-      igb(result);
+      SetBytes(result);
     }
     public bool IsTooShort { get { return (bytes == null || bytes.Length < 2) == true; } }
     public bool IsValid { get { if (!(bytes == null || bytes.Length < 2)) return true; return false; } }
@@ -47,6 +47,6 @@ namespace Singletons {
     /// 255, so the ushort cannot overflow.
     /// </summary>
     public ushort StatusWord { get { if (bytes == null || bytes.Length < 2) return 0; ushort a = bytes[bytes.Length - 2]; a *= 256; a += bytes[bytes.Length - 1]; return a; } }
-    public string StatusText { get { return ScardNative.idi(Sw2, Sw1); } }
+    public string StatusText { get { return ScardNative.StatusWordText(Sw2, Sw1); } }
   }
 }

@@ -33,15 +33,15 @@ namespace Singletons
         }
 
         public ByteBuffer(byte[] data, long offset) {
-            igb(data, offset);
+            CopyFrom(data, offset);
         }
 
         public ByteBuffer(byte[] data, long offset, long length) {
-            igc(data, offset, length);
+            CopyFrom(data, offset, length);
         }
 
         public ByteBuffer(string text) {
-            igb(text);
+            ParseHex(text);
         }
 
         /// <summary>
@@ -68,21 +68,21 @@ namespace Singletons
         /// <summary>
         /// Keeps the given array as the buffer.
         /// </summary>
-        protected void igb(byte[] data) {
+        protected void SetBytes(byte[] data) {
             bytes = data;
         }
 
         /// <summary>
         /// Copies the first length bytes of data.
         /// </summary>
-        protected void igb(byte[] data, long length) {
-            igc(data, 0, length);
+        protected void CopyFrom(byte[] data, long length) {
+            CopyFrom(data, 0, length);
         }
 
         /// <summary>
         /// Copies length bytes of data starting at offset.
         /// </summary>
-        protected void igc(byte[] data, long offset, long length) {
+        protected void CopyFrom(byte[] data, long offset, long length) {
             bytes = new byte[length];
             System.Array.Copy(data, offset, bytes, 0, length);
         }
@@ -90,7 +90,7 @@ namespace Singletons
         /// <summary>
         /// Reads hex text such as "00A4 0400": two digits a byte, blanks skipped.
         /// </summary>
-        protected void igb(string text) {
+        protected void ParseHex(string text) {
             string hex = System.Text.RegularExpressions.Regex.Replace(text, @"\s", "");
             bytes = new byte[hex.Length / 2];
             for (int i = 0; i < bytes.Length; i++)
@@ -100,14 +100,14 @@ namespace Singletons
         /// <summary>
         /// The raw bytes.
         /// </summary>
-        public byte[] igb() {
+        public byte[] GetBytes() {
             return bytes;
         }
 
         /// <summary>
         /// The byte at index.
         /// </summary>
-        public byte igb(long index) {
+        public byte ByteAt(long index) {
             return bytes[index];
         }
     }

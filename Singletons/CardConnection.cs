@@ -55,12 +55,12 @@ namespace Singletons
         /// protocolMask and the handles.
         /// </summary>
         public CardConnection(uint slot, string name) {
-            ifg(slot, name);
+            SetReader(slot, name);
         }
 
         /// <summary>
         /// Resets the fields that the initializers already set, giving shareMode and protocolMask
-        /// other stored values. Ifg then runs with a stored slot number.
+        /// other stored values. SetReader then runs with a stored slot number.
         /// </summary>
         public CardConnection(string name) {
             shareMode = (uint)ResourceStore.dik(49452);
@@ -69,7 +69,7 @@ namespace Singletons
             cardHandle = IntPtr.Zero;
             responseHandler = null;
             thread = null;
-			ifg((uint)ResourceStore.dik(49460), name);
+			SetReader((uint)ResourceStore.dik(49460), name);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Singletons
             thread = null;
             // The slot and name are taken from the snapshot when this runs. Later changes to the
             // snapshot are not followed.
-            ifg(reader.SlotNumber(), reader.Name());
+            SetReader(reader.SlotNumber(), reader.Name());
         }
 
         /// <summary>
@@ -109,13 +109,13 @@ namespace Singletons
         }
 
         public bool ResetTimedOut() {
-            // Calls ifg with no arguments before reading state, as Atr and CardReady also do.
-            ifg();
+            // Calls RefreshStatus with no arguments before reading state, as Atr and CardReady also do.
+            RefreshStatus();
             if (!(((int)state & ResourceStore.dik(48972)) == ResourceStore.dik(48976))) return ResourceStore.dik(48980) != 0; else return ResourceStore.dik(48984) != 0;
         }
 
         public bool CardReady() {
-            ifg();
+            RefreshStatus();
             if ((byte)(!(((int)state & ResourceStore.dik(48988)) != 0 && ((int)state & ResourceStore.dik(48992)) == 0) ? ResourceStore.dik(49008) : (((int)state & ResourceStore.dik(48996)) == ResourceStore.dik(49000) ? 1 : 0) == ResourceStore.dik(49004) ? 1 : 0) == 0) return ResourceStore.dik(49012) != 0; else return ResourceStore.dik(49016) != 0;
         }
 
@@ -123,7 +123,7 @@ namespace Singletons
         /// Ответ к сбросу карты
         /// </summary>
         public ByteBuffer Atr() {
-            ifg();
+            RefreshStatus();
             return atr;
         }
 
@@ -146,7 +146,7 @@ namespace Singletons
         }
 
         public string ActiveProtocolText() {
-            return ScardNative.idj(protocol);
+            return ScardNative.ProtocolName(protocol);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace Singletons
         }
 
         public string ProtocolMaskText() {
-            return ScardNative.idk(protocolMask);
+            return ScardNative.ProtocolMaskText(protocolMask);
         }
 
         /// <summary>
@@ -251,11 +251,11 @@ namespace Singletons
         }
 
         /// <summary>
-        /// Formats slot through ScardNative.idh, the same helper that ReaderMonitor uses for its
+        /// Formats slot through ScardNative.StateFlagsText, the same helper that ReaderMonitor uses for its
         /// state.
         /// </summary>
         public string StateCodeName() {
-            return ScardNative.idh(slot);
+            return ScardNative.StateFlagsText(slot);
         }
 
         #endregion
@@ -266,7 +266,7 @@ namespace Singletons
 
         #endregion
 
-        private void ifg(uint slot, string name) {
+        private void SetReader(uint slot, string name) {
             this.slot = slot;
             readerName = name;
         }
@@ -274,7 +274,7 @@ namespace Singletons
         /// <summary>
         /// Reads the card's state, protocol and ATR from the reader while a card is connected.
         /// </summary>
-        private void ifg() {
+        private void RefreshStatus() {
             if (cardHandle == IntPtr.Zero)
                 return;
             uint nameLength = 0;

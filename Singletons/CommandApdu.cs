@@ -53,12 +53,12 @@ namespace Singletons
         }
 
         /// <summary>
-        /// The string is converted through ByteBuffer.igb first, so Lc counts the converted bytes,
+        /// The string is converted through ByteBuffer.ParseHex first, so Lc counts the converted bytes,
         /// not characters.
         /// </summary>
         public CommandApdu(byte cla, byte ins, byte p1, byte p2, string data) {
             int m;
-            byte[] o = new ByteBuffer(data).igb();
+            byte[] o = new ByteBuffer(data).GetBytes();
             bytes = new byte[ResourceStore.dik(50188) + o.Length];
             bytes[ResourceStore.dik(50192)] = cla;
             bytes[ResourceStore.dik(50196)] = ins;
@@ -88,7 +88,7 @@ namespace Singletons
             int o;
             // As in the other string constructor, Lc counts converted bytes, and Le follows the
             // data.
-            byte[] p = new ByteBuffer(data).igb();
+            byte[] p = new ByteBuffer(data).GetBytes();
             bytes = new byte[ResourceStore.dik(50264) + p.Length];
             bytes[ResourceStore.dik(50268)] = cla;
             bytes[ResourceStore.dik(50272)] = ins;
@@ -101,7 +101,7 @@ namespace Singletons
         }
 
         public CommandApdu(string text) {
-            igb(text);
+            ParseHex(text);
         }
 
         /// <summary>
@@ -168,27 +168,27 @@ namespace Singletons
         /// Длина поля данных в команде
         /// </summary>
         public byte DataLength() {
-            if (!igo()) return (byte)ResourceStore.dik(49976); else return bytes[ResourceStore.dik(49980)];
+            if (!HasData()) return (byte)ResourceStore.dik(49976); else return bytes[ResourceStore.dik(49980)];
         }
 
         /// <summary>
         /// длина поля данных в ответе
         /// </summary>
         public byte Le() {
-            // Igp decides whether an Le byte is present. When it is, Le is read counting from the
+            // HasLe decides whether an Le byte is present. When it is, Le is read counting from the
             // end of the array.
-            if (!igp()) return (byte)ResourceStore.dik(49984); else return bytes[bytes.Length - ResourceStore.dik(49988)];
+            if (!HasLe()) return (byte)ResourceStore.dik(49984); else return bytes[bytes.Length - ResourceStore.dik(49988)];
         }
 
         /// <summary>
         /// длина поля данных в ответе
         /// </summary>
         public void Le(byte le) {
-            // If igp reports no Le, the array is grown and the old bytes are copied to the front.
+            // If HasLe reports no Le, the array is grown and the old bytes are copied to the front.
             // Header and data keep their positions, and Le is then written counting from the end.
             bool present = (bytes == null ? 1 : 0) == ResourceStore.dik(49992);
             if (!present) bytes = new byte[ResourceStore.dik(49996)];
-            present = igp();
+            present = HasLe();
             if (!present) {
                 // A new array is needed because .NET arrays cannot be resized in place.
                 byte[] extended = new byte[bytes.Length + ResourceStore.dik(50000)];
@@ -202,8 +202,8 @@ namespace Singletons
         /// Данные команды
         /// </summary>
         public ByteBuffer Data() {
-            // Returns null rather than an empty buffer when igo reports no data field.
-            if (!igo()) return null;
+            // Returns null rather than an empty buffer when HasData reports no data field.
+            if (!HasData()) return null;
             // Copies into a new array, so changes to the returned buffer do not reach this
             // command.
             byte[] data = new byte[DataLength()];
@@ -216,7 +216,7 @@ namespace Singletons
         /// </summary>
         public void SetData(ByteBuffer data) {
             // Builds a new array sized from the data length plus the header, with room for Le when
-            // igp reports one. The header and any Le come from the old array.
+            // HasLe reports one. The header and any Le come from the old array.
             int length;
             bool flag = (data == null ? 1 : 0) == ResourceStore.dik(50028);
             if (!flag) length = ResourceStore.dik(50032); else length = data.Length();
@@ -225,18 +225,18 @@ namespace Singletons
                 flag = (length < ResourceStore.dik(50044) ? 1 : 0) == ResourceStore.dik(50048);
                 if (!flag) {
                     int size;
-                    flag = (igp() ? 1 : 0) == ResourceStore.dik(50052);
+                    flag = (HasLe() ? 1 : 0) == ResourceStore.dik(50052);
                     if (!flag) size = ResourceStore.dik(50056) + length; else size = ResourceStore.dik(50060) + length;
                     byte[] result = new byte[size];
-                    flag = (igq() ? 1 : 0) == ResourceStore.dik(50064);
+                    flag = (HasHeader() ? 1 : 0) == ResourceStore.dik(50064);
                     if (!flag) {
                         for (int index = ResourceStore.dik(50068); index < ResourceStore.dik(50076); index += ResourceStore.dik(50072)) result[index] = bytes[index];
-                        flag = (igp() ? 1 : 0) == ResourceStore.dik(50080);
+                        flag = (HasLe() ? 1 : 0) == ResourceStore.dik(50080);
                         // Copies Le from the old array's end to the new array's end, so it stays
                         // after the data when the data grows or shrinks.
                         if (!flag) result[result.Length - ResourceStore.dik(50084)] = bytes[bytes.Length - ResourceStore.dik(50088)];
                     }
-                    for (int index = ResourceStore.dik(50092); index < length; index += ResourceStore.dik(50100)) result[ResourceStore.dik(50096) + index] = data.igb((long)index);
+                    for (int index = ResourceStore.dik(50092); index < length; index += ResourceStore.dik(50100)) result[ResourceStore.dik(50096) + index] = data.ByteAt((long)index);
                     // Lc is the low byte of length, so lengths above 255 wrap around.
                     result[ResourceStore.dik(50104)] = (byte)length;
                     // Bytes is replaced only at the end, so the command is not left half-written
@@ -249,21 +249,21 @@ namespace Singletons
         /// <summary>
         /// Whether the command has Lc and a data field (ISO 7816-4 cases 3 and 4).
         /// </summary>
-        private bool igo() {
+        private bool HasData() {
             return bytes != null && bytes.Length > 5;
         }
 
         /// <summary>
         /// Whether the command ends in Le (case 2: header and Le; case 4: header, Lc, data and Le).
         /// </summary>
-        private bool igp() {
+        private bool HasLe() {
             return bytes != null && (bytes.Length == 5 || (bytes.Length > 5 && bytes.Length == 6 + bytes[4]));
         }
 
         /// <summary>
         /// Whether the four header bytes CLA, INS, P1 and P2 are there.
         /// </summary>
-        private bool igq() {
+        private bool HasHeader() {
             return bytes != null && bytes.Length >= 4;
         }
     }

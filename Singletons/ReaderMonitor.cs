@@ -87,9 +87,9 @@ namespace Singletons
         /// Описание состояния считывателя
         /// </summary>
         public string StateText() {
-            // Formats state through ScardNative.idh, the same helper that ReaderSnapshot.SlotText
+            // Formats state through ScardNative.StateFlagsText, the same helper that ReaderSnapshot.SlotText
             // uses for its slot.
-            return ScardNative.idh(state);
+            return ScardNative.StateFlagsText(state);
         }
 
         public delegate void ReaderChangedHandler(string ReaderName, uint ReaderState, ByteBuffer CardAtr);

@@ -28,7 +28,7 @@ namespace Singletons
 
         /// <summary>
         /// SlotNumber gets a stored default first and then the argument. State and atr keep their
-        /// starting values until ieo runs.
+        /// starting values until RefreshState runs.
         /// </summary>
         public ReaderSnapshot(uint slot, string name) {
             slotNumber = (uint)ResourceStore.dik(48836);
@@ -72,9 +72,9 @@ namespace Singletons
         /// Состояние считывателя
         /// </summary>
         public uint State() {
-            // State, StateText, Atr, ResetTimedOut and CardReady call ieo before reading.
+            // State, StateText, Atr, ResetTimedOut and CardReady call RefreshState before reading.
             // SlotNumber, Name, Slot and SlotText read their fields directly.
-            ieo();
+            RefreshState();
             return state;
         }
 
@@ -82,16 +82,16 @@ namespace Singletons
         /// Описание состояния считывателя
         /// </summary>
         public string StateText() {
-            ieo();
-            return ScardNative.idi(state);
+            RefreshState();
+            return ScardNative.StateText(state);
         }
 
         /// <summary>
         /// Masks state with one stored value, compares the result with another, and maps the
-        /// outcome to a stored boolean. Ieo runs first, so the test sees the state it leaves.
+        /// outcome to a stored boolean. RefreshState runs first, so the test sees the state it leaves.
         /// </summary>
         public bool ResetTimedOut() {
-            ieo();
+            RefreshState();
             if (!(((int)state & ResourceStore.dik(48788)) == ResourceStore.dik(48792))) return ResourceStore.dik(48796) != 0; else return ResourceStore.dik(48800) != 0;
         }
 
@@ -100,7 +100,7 @@ namespace Singletons
         /// and a masked equality test. The first two decide whether the third is consulted.
         /// </summary>
         public bool CardReady() {
-            ieo();
+            RefreshState();
             if ((byte)(!(((int)state & ResourceStore.dik(48804)) != 0 && ((int)state & ResourceStore.dik(48808)) == 0) ? ResourceStore.dik(48824) : (((int)state & ResourceStore.dik(48812)) == ResourceStore.dik(48816) ? 1 : 0) == ResourceStore.dik(48820) ? 1 : 0) == 0) return ResourceStore.dik(48828) != 0; else return ResourceStore.dik(48832) != 0;
         }
 
@@ -108,7 +108,7 @@ namespace Singletons
         /// Ответ к сбросу карты
         /// </summary>
         public ByteBuffer Atr() {
-            ieo();
+            RefreshState();
             // Returns the stored buffer itself rather than a copy. The constructors set it to
             // null, so callers must allow for null.
             return atr;
@@ -125,7 +125,7 @@ namespace Singletons
         /// Описание слота подключения
         /// </summary>
         public string SlotText() {
-            return ScardNative.idh(connectionSlot);
+            return ScardNative.StateFlagsText(connectionSlot);
         }
 
         /// <param name="ReaderState">Состояние считывателя</param>
@@ -136,7 +136,7 @@ namespace Singletons
         /// Asks the smart-card service for the reader's current state and ATR. Where the system has
         /// no smart-card service (no WinScard library), the state stays as it is.
         /// </summary>
-        private void ieo() {
+        private void RefreshState() {
             IntPtr context = IntPtr.Zero;
             try {
                 if (ScardNative.SCardEstablishContext(2, IntPtr.Zero, IntPtr.Zero, ref context) != 0)

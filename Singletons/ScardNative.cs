@@ -351,17 +351,17 @@ namespace Singletons
         private static IntPtr cardHandle = IntPtr.Zero;
 
         /// <summary>
-        /// Returns whatever qmp returns, with no copy made here.
+        /// Returns whatever ListReaders returns, with no copy made here.
         /// </summary>
         public static string[] ReaderNames() {
-            return qmp();
+            return ListReaders();
         }
 
         /// <summary>
         /// Lists the readers the smart-card service knows; null when there is none or the system has
         /// no smart-card service (no WinScard library).
         /// </summary>
-        private static string[] qmp() {
+        private static string[] ListReaders() {
             IntPtr context = IntPtr.Zero;
             try {
                 if (SCardEstablishContext(2, IntPtr.Zero, IntPtr.Zero, ref context) != 0)
@@ -388,7 +388,7 @@ namespace Singletons
         /// <summary>
         /// Names the reader state flags (SCARD_STATE_*) set in state, e.g. 0x22 gives "Changed, Present".
         /// </summary>
-        public static string idh(uint state) {
+        public static string StateFlagsText(uint state) {
             string text = "";
             for (int bit = 0; bit < StateNames.Length; bit++)
                 if ((state & (1u << bit)) != 0)
@@ -396,14 +396,14 @@ namespace Singletons
             return text.Length > 0 ? text : "Unaware";
         }
 
-        public static string idi(uint state) {
-            return idh(state);
+        public static string StateText(uint state) {
+            return StateFlagsText(state);
         }
 
         /// <summary>
         /// Describes a card's status word SW1 SW2 (ISO 7816-4).
         /// </summary>
-        public static string idi(byte sw2, byte sw1) {
+        public static string StatusWordText(byte sw2, byte sw1) {
             switch (sw1) {
                 case 0x90: if (sw2 == 0) return "Command successfully executed"; break;
                 case 0x61: return sw2 + " response bytes still available";
@@ -442,7 +442,7 @@ namespace Singletons
         /// <summary>
         /// Names an active protocol (SCARD_PROTOCOL_*).
         /// </summary>
-        public static string idj(uint protocol) {
+        public static string ProtocolName(uint protocol) {
             switch (protocol) {
                 case 0: return "Undefined";
                 case 1: return "T=0";
@@ -455,12 +455,12 @@ namespace Singletons
         /// <summary>
         /// Names the protocols allowed by a mask, e.g. 3 gives "T=0 | T=1".
         /// </summary>
-        public static string idk(uint mask) {
+        public static string ProtocolMaskText(uint mask) {
             string text = "";
             foreach (uint protocol in new uint[] { 1, 2, 0x10000 })
                 if ((mask & protocol) != 0)
-                    text += (text.Length > 0 ? " | " : "") + idj(protocol);
-            return text.Length > 0 ? text : idj(0);
+                    text += (text.Length > 0 ? " | " : "") + ProtocolName(protocol);
+            return text.Length > 0 ? text : ProtocolName(0);
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Tests
         {
             BinaryBuffer response = new BinaryBuffer(new byte[] { 0x6F, 0x10, 0x90, 0x00, 0xEE }, 4);
             Assert.True(response.IsValid);
-            Assert.Equal(new byte[] { 0x6F, 0x10 }, response.Data.igb());
+            Assert.Equal(new byte[] { 0x6F, 0x10 }, response.Data.GetBytes());
             Assert.Equal(0x90, response.Sw1);
             Assert.Equal(0x00, response.Sw2);
             Assert.Equal(0x9000, response.StatusWord);
@@ -33,7 +33,7 @@ namespace Tests
         public void CommandIsBuiltFromHexText()
         {
             CommandApdu select = new CommandApdu("00 A4 04 00 02 3F00");
-            Assert.Equal(new byte[] { 0x00, 0xA4, 0x04, 0x00, 0x02, 0x3F, 0x00 }, select.igb());
+            Assert.Equal(new byte[] { 0x00, 0xA4, 0x04, 0x00, 0x02, 0x3F, 0x00 }, select.GetBytes());
             Assert.Equal(7, select.Length());
         }
 
