@@ -24,12 +24,12 @@ namespace Singletons
 
 		/// <summary>
 		/// The loop fills only targetComboBox; sourceComboBox must already hold at least one item
-		/// after hpo(), because SelectedIndex = 0 on an empty list throws
+		/// after InitializeComponent(), because SelectedIndex = 0 on an empty list throws
 		/// ArgumentOutOfRangeException.
 		/// </summary>
 		public MainForm4(string[] lugares, string ll)
 		{
-			hpo();
+			InitializeComponent();
 			string[] array = lugares;
 			// lugares must not be null; entries are added in array order, duplicates included.
 			for (int i = 0; i < array.Length; i = checked(i + 1))
@@ -50,7 +50,7 @@ namespace Singletons
 			base.Dispose(disposing);
 		}
 
-		private void hpo()
+		private void InitializeComponent()
 		{
 			button1 = new Button();
 			sourceComboBox = new ComboBox();

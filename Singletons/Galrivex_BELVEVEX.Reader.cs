@@ -132,25 +132,25 @@ public sealed partial class MainForm : Form
 
   public MainForm()
   {
-    // The fields read below have no initializer, so each must be assigned before it is used; fso()
+    // The fields read below have no initializer, so each must be assigned before it is used; InitializeComponent()
     // is the only call ahead of them.
-    fso();
+    InitializeComponent();
     // Set the custom renderer before the colour and font calls that follow, which also work on
     // toolStrip2.
     toolStrip2.Renderer = new ToolbarRenderer();
-    fsn();
+    FinishLayout();
     // Language resources are looked up through DordeVex.Language, not through MainForm's own
     // resources.
     resources = new ComponentResourceManager(typeof(DordeVex.Language));
-    itemValue1.fey = ResourceStore.dik(30804);
-    itemValue2.fey = ResourceStore.dik(30808);
-    itemValue1.fhl();
+    itemValue1.Value = ResourceStore.dik(30804);
+    itemValue2.Value = ResourceStore.dik(30808);
+    itemValue1.Repaint();
     comboBox2.SelectedIndex = ResourceStore.dik(30812);
     toolStrip2.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
     editorToolbar.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
     toolStrip1.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
-    itemValue1.qgw = DordeVex.Properties.Settings.Default.GridCellsColor;
-    itemValue2.qgw = DordeVex.Properties.Settings.Default.GridCellsColor;
+    itemValue1.CellColor = DordeVex.Properties.Settings.Default.GridCellsColor;
+    itemValue2.CellColor = DordeVex.Properties.Settings.Default.GridCellsColor;
     menuStrip.BackColor = DordeVex.Properties.Settings.Default.BoxBackColor;
     toolStrip3.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
     toolStrip4.BackColor = DordeVex.Properties.Settings.Default.ToolbarColor;
@@ -178,7 +178,7 @@ public sealed partial class MainForm : Form
     base.Dispose(disposing);
   }
 
-  private void fso()
+  private void InitializeComponent()
   {
     SuspendLayout();
     splitContainer1 = new SplitContainer();
@@ -311,7 +311,7 @@ public sealed partial class MainForm : Form
     this.ClientSize = new System.Drawing.Size(900, 600);
   }
 
-  private void fsn()
+  private void FinishLayout()
   {
     ResumeLayout(false);
     PerformLayout();
@@ -793,8 +793,8 @@ public sealed partial class SignaturePadForm : Form
 
   public SignaturePadForm(int padType)
   {
-    // fyx() runs before sigPlus is used, because sigPlus has no initializer.
-    fyx();
+    // InitializeComponent() runs before sigPlus is used, because sigPlus has no initializer.
+    InitializeComponent();
     int setting = DordeVex.Properties.Settings.Default.SignWidth;
     sigPlus.SetTabletComPort(setting);
     sigPlus.SetTabletType(setting);
@@ -815,7 +815,7 @@ public sealed partial class SignaturePadForm : Form
   }
 
 
-  private void fyx()
+  private void InitializeComponent()
   {
     button1 = new Button();
     button2 = new Button();
@@ -889,7 +889,7 @@ public sealed partial class DeviceSetupForm : Form
 
   public DeviceSetupForm(TorreLin_LocalSettings localSettings, TorreLin_Settings settings, string sourceName, DataRow dataRow, SourceKind kind)
   {
-    // The arguments are stored before gab() runs, so anything gab() reads from these fields
+    // The arguments are stored before InitializeComponent() runs, so anything InitializeComponent() reads from these fields
     // already holds the passed values.
     sourceKind = kind;
     this.settings = settings;
@@ -897,7 +897,7 @@ public sealed partial class DeviceSetupForm : Form
     SourceName = sourceName;
     LocalSettings = localSettings;
 
-    gab();
+    InitializeComponent();
 
     EncodeDevice[] devices = LocalSettings.EncodeDevices;
     // The loop never breaks. When several devices match, the last one wins. When none match,
@@ -960,7 +960,7 @@ public sealed partial class DeviceSetupForm : Form
     Tertiary = 2,
   }
 
-  private void gab()
+  private void InitializeComponent()
   {
     label1 = new Label();
     button1 = new Button();

@@ -109,7 +109,7 @@ namespace Singletons {
     /// </summary>
     public ImageSettingsForm (TorreLin_LocalSettings p_instanceSettings) {
       settings = p_instanceSettings;
-      ikq ();
+      InitializeComponent ();
       // Panels 2 and 3 take panel1's initial visibility.
       panel3.Visible = panel1.Visible;
       panel2.Visible = panel1.Visible;
@@ -205,7 +205,7 @@ namespace Singletons {
       base.Dispose (disposing);
     }
 
-    private void ikq()
+    private void InitializeComponent()
     {
       checkBox1 = new CheckBox();
       checkBox2 = new CheckBox();

@@ -5,20 +5,20 @@ using System.Windows.Forms;
 namespace Singletons
 {
     /// <summary>
-    /// The list control of the editor forms: ffx() fills it from a list; fey is its value, qgw its colour,
-    /// fhl() repaints it.
+    /// The list control of the editor forms: Fill() fills it from a list; Value is its value, CellColor its colour,
+    /// Repaint() repaints it.
     /// </summary>
     public sealed class ItemValue : ListBox
     {
-        public int fey;
-        public Color qgw;
+        public int Value;
+        public Color CellColor;
 
-        public void fhl()
+        public void Repaint()
         {
             Invalidate();
         }
 
-        public void ffx(ArrayList list)
+        public void Fill(ArrayList list)
         {
             Items.Clear();
             Items.AddRange(list.ToArray());

@@ -27,15 +27,15 @@ namespace Singletons {
     private ComponentResourceManager resources;
     private LanguageInfo languageInfo;
     /// <summary>
-    /// The resource manager is created before iox and ioy run.
+    /// The resource manager is created before InitializeComponent and FinishLayout run.
     /// </summary>
     public LanguageForm(LanguageInfo p_languageInfo) {
       languageInfo = p_languageInfo;
       // Strings come from the resources attached to the Language type.
       resources = new System.ComponentModel.ComponentResourceManager(typeof (DordeVex.Language));
-      iox ();
-      ioy ();
-      // textBox2 is only set once iox and ioy have run. If "String3" is missing, GetString returns
+      InitializeComponent ();
+      FinishLayout ();
+      // textBox2 is only set once InitializeComponent and FinishLayout have run. If "String3" is missing, GetString returns
       // null and the box shows empty text.
       this.textBox2.Text = resources.GetString("String3");
     }
@@ -47,7 +47,7 @@ namespace Singletons {
       base.Dispose(disposing);
     }
 
-    private void iox()
+    private void InitializeComponent()
     {
       SuspendLayout();
       comboBox1 = new ComboBox();
@@ -92,7 +92,7 @@ namespace Singletons {
       this.ClientSize = new System.Drawing.Size(484, 200);
     }
 
-    private void ioy()
+    private void FinishLayout()
     {
       ResumeLayout(false);
       PerformLayout();

@@ -60,7 +60,7 @@ namespace Singletons
             panel2.Dock = (System.Windows.Forms.DockStyle)ResourceStore.dik(6268);
             panel3.Dock = (System.Windows.Forms.DockStyle)ResourceStore.dik(6272);
             SetupLayout();
-            padSession.efj(resources.GetString(LabelResourceStore.dim(19526)));
+            padSession.SetCaption(resources.GetString(LabelResourceStore.dim(19526)));
         }
 
         private System.ComponentModel.IContainer components = null;

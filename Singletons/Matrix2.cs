@@ -36,29 +36,29 @@ namespace Singletons
         #endregion
 
         public Matrix2() {
-            qmg();
+            SetIdentity();
         }
 
         public Matrix2(float[,] values) {
             elements = new float[ResourceStore.dik(46572), ResourceStore.dik(46576)];
             if (!((values == null ? 1 : 0) == ResourceStore.dik(46580))) {
-                qmg();
-            } else hwu(values);
+                SetIdentity();
+            } else CopyFrom(values);
         }
 
         public Matrix2(float[][] values) {
             elements = new float[ResourceStore.dik(46584), ResourceStore.dik(46588)];
-            hwt(values);
+            CopyFrom(values);
         }
 
         public Matrix2(Matrix2 source) {
             elements = new float[ResourceStore.dik(46592), ResourceStore.dik(46596)];
-            hwu(source);
+            CopyFrom(source);
         }
 
         public Matrix2(ColorMatrix source) {
             elements = new float[ResourceStore.dik(46600), ResourceStore.dik(46604)];
-            hwt(source);
+            CopyFrom(source);
         }
 
         /// <summary>
@@ -77,29 +77,29 @@ namespace Singletons
         /// <summary>
         /// Makes the matrix the identity: ones on the diagonal, zeros elsewhere.
         /// </summary>
-        private void qmg() {
+        private void SetIdentity() {
             for (int i = 0; i < elements.GetLength(0); i++)
                 for (int j = 0; j < elements.GetLength(1); j++)
                     elements[i, j] = i == j ? 1f : 0f;
         }
 
-        private void hwu(float[,] values) {
+        private void CopyFrom(float[,] values) {
             for (int i = 0; i < elements.GetLength(0); i++)
                 for (int j = 0; j < elements.GetLength(1); j++)
                     elements[i, j] = values[i, j];
         }
 
-        private void hwu(Matrix2 source) {
-            hwu(source.elements);
+        private void CopyFrom(Matrix2 source) {
+            CopyFrom(source.elements);
         }
 
-        private void hwt(float[][] values) {
+        private void CopyFrom(float[][] values) {
             for (int i = 0; i < elements.GetLength(0); i++)
                 for (int j = 0; j < elements.GetLength(1); j++)
                     elements[i, j] = values[i][j];
         }
 
-        private void hwt(ColorMatrix source) {
+        private void CopyFrom(ColorMatrix source) {
             for (int i = 0; i < elements.GetLength(0); i++)
                 for (int j = 0; j < elements.GetLength(1); j++)
                     elements[i, j] = source[i, j];

@@ -8,7 +8,7 @@ namespace Singletons
     public sealed class PadSession : UserControl
     {
         /// <summary>Sets the caption the panel shows.</summary>
-        public void efj(string caption)
+        public void SetCaption(string caption)
         {
             Text = caption;
         }

@@ -9,25 +9,25 @@ namespace Singletons
 		public ReportViewer reportViewer;
 		public BindingSource bindingSource;
 
-		private IContainer dpd = null;
+		private IContainer components = null;
 
 		public ReportForm()
 		{
-			dpg();
+			InitializeComponent();
 		}
 
 		/// <summary>
-		/// dpd is disposed only when disposing is true and the container exists. A null container
+		/// components is disposed only when disposing is true and the container exists. A null container
 		/// skips that step.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && dpd != null)
-				dpd.Dispose();
+			if (disposing && components != null)
+				components.Dispose();
 			base.Dispose(disposing);
 		}
 
-		private void dpg()
+		private void InitializeComponent()
 		{
 			reportViewer = new ReportViewer();
 			reportViewer.Dock = DockStyle.Fill;

@@ -4,19 +4,19 @@ using System.Windows.Forms.Design;
 namespace Singletons
 {
     /// <summary>
-    /// The pen dialog PenEditor opens: exk is the pen being edited, shown in the grid exn; exl is the editor service.
+    /// The pen dialog PenEditor opens: Pen is the pen being edited, shown in the grid Grid; EditorService is the editor service.
     /// </summary>
     public sealed class ce : Form
     {
-        public DordeVex.PenWR exk;
-        public IWindowsFormsEditorService exl;
-        public PropertyGrid exn;
+        public DordeVex.PenWR Pen;
+        public IWindowsFormsEditorService EditorService;
+        public PropertyGrid Grid;
 
         public ce()
         {
-            exn = new PropertyGrid();
-            exn.Dock = DockStyle.Fill;
-            Controls.Add(exn);
+            Grid = new PropertyGrid();
+            Grid.Dock = DockStyle.Fill;
+            Controls.Add(Grid);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Singletons
             if (editorService != null)
             {
                 EditorDialog fontBoxDesigner = new EditorDialog();
-                fontBoxDesigner.Value.ffx((ArrayList)value);
+                fontBoxDesigner.Value.Fill((ArrayList)value);
                 fontBoxDesigner.EditorService = editorService;
                 editorService.ShowDialog(fontBoxDesigner);
                 // A null Items result keeps the original list.
@@ -57,13 +57,13 @@ namespace Singletons
             {
                 ce penDesigner = new ce();
                 // The value must be a PenWR or null; any other type throws InvalidCastException.
-                penDesigner.exk = (DordeVex.PenWR)value;
-                penDesigner.exn.SelectedObject = penDesigner.exk;
-                penDesigner.exl = editorService;
+                penDesigner.Pen = (DordeVex.PenWR)value;
+                penDesigner.Grid.SelectedObject = penDesigner.Pen;
+                penDesigner.EditorService = editorService;
                 editorService.ShowDialog(penDesigner);
                 // A null pen after the dialog leaves the original value in place.
-                if (penDesigner.exk != null)
-                    value = penDesigner.exk;
+                if (penDesigner.Pen != null)
+                    value = penDesigner.Pen;
                 penDesigner.Dispose();
             }
             return value;

@@ -5,7 +5,7 @@ namespace Singletons
     /// <summary>
     /// Event data of ListSelectionForm.SelectionChangedHandler.
     /// </summary>
-    public sealed class gl : EventArgs
+    public sealed class SelectionChangedEventArgs : EventArgs
     {
     }
 }

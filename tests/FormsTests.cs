@@ -231,7 +231,7 @@ namespace Tests
             List<string> labels = new List<string>();
             host.OnShow = f =>
             {
-                GridItem root = ((ce)f).exn.SelectedGridItem;
+                GridItem root = ((ce)f).Grid.SelectedGridItem;
                 while (root.Parent != null) root = root.Parent;
                 foreach (GridItem category in root.GridItems)
                     foreach (GridItem item in category.GridItems)
