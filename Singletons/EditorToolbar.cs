@@ -24,7 +24,7 @@ namespace Singletons
 		private ToolStripDropDownButton dus;
 		private ToolStripMenuItem dut;
 		private ToolStripMenuItem duu;
-		private ColorDialog duv;
+		private ColorDialog colorDialog;
 		private ToolStripButton duw;
 		private ToolStripSeparator dux;
 		private ToolStripButton duy;
@@ -49,7 +49,7 @@ namespace Singletons
 		private ToolStripButton dvr;
 		private ToolStripButton dvs;
 		private ToolStripButton dvt;
-		private PropertyGrid dvu;
+		private PropertyGrid propertyGrid;
 		private ToolStripDropDownButton dvv;
 		private ToolStripMenuItem dvw;
 		private ToolStripMenuItem dvx;
@@ -99,21 +99,21 @@ namespace Singletons
 		private ToolStripMenuItem dxp;
 		private ToolStripMenuItem dxq;
 
-		private IContainer duf = null;
+		private IContainer components = null;
 		/// <summary>
-		/// The parameterless constructor assigns these again. There dxt reads key 12704 instead of
+		/// The parameterless constructor assigns these again. There gridBackColor reads key 12704 instead of
 		/// 12700, so the two constructors can start with different back colours.
 		/// </summary>
-		private Color dxr = SystemColors.ControlDark;
-		private Color dxs = SystemColors.ControlDark;
-		private Color dxt = Color.FromKnownColor((KnownColor)ResourceStore.dik(12700));
+		private Color borderColor = SystemColors.ControlDark;
+		private Color gridLineColor = SystemColors.ControlDark;
+		private Color gridBackColor = Color.FromKnownColor((KnownColor)ResourceStore.dik(12700));
 
 		public EditorToolbar(EditorContext owner)
 		{
-			// Owner is set only after dxu() and dyb(), so anything those two reach sees Owner as
+			// Owner is set only after InitializeComponent() and ResumeAndPerformLayout(), so anything those two reach sees Owner as
 			// null.
-			dxu();
-			dyb();
+			InitializeComponent();
+			ResumeAndPerformLayout();
 			Owner = owner;
 		}
 
@@ -122,18 +122,18 @@ namespace Singletons
 		/// </summary>
 		public EditorToolbar()
 		{
-			duf = null;
-			dxr = SystemColors.ControlDark;
-			dxs = SystemColors.ControlDark;
-			dxt = Color.FromKnownColor((KnownColor)ResourceStore.dik(12704));
-			dxu();
-			dyb();
+			components = null;
+			borderColor = SystemColors.ControlDark;
+			gridLineColor = SystemColors.ControlDark;
+			gridBackColor = Color.FromKnownColor((KnownColor)ResourceStore.dik(12704));
+			InitializeComponent();
+			ResumeAndPerformLayout();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && duf != null)
-				duf.Dispose();
+			if (disposing && components != null)
+				components.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -143,42 +143,42 @@ namespace Singletons
 		/// </summary>
 		public Color GetBorderColor()
 		{
-			return dxr;
+			return borderColor;
 		}
 
 		/// <summary>
-		/// Each setter stores the colour first and then pushes it to dvu. The getter returns the
-		/// stored field, not a value read back from dvu.
+		/// Each setter stores the colour first and then pushes it to propertyGrid. The getter returns the
+		/// stored field, not a value read back from propertyGrid.
 		/// </summary>
 		public void SetBorderColor(Color color)
 		{
-			dxr = color;
-			dvu.BackColor = dxr;
+			borderColor = color;
+			propertyGrid.BackColor = borderColor;
 		}
 
 		public Color GetGridLineColor()
 		{
-			return dxs;
+			return gridLineColor;
 		}
 
 		public void SetGridLineColor(Color color)
 		{
-			dxs = color;
-			dvu.LineColor = dxs;
+			gridLineColor = color;
+			propertyGrid.LineColor = gridLineColor;
 		}
 
 		public Color GetGridBackColor()
 		{
-			return dxt;
+			return gridBackColor;
 		}
 
 		public void SetGridBackColor(Color color)
 		{
-			dxt = color;
-			dvu.ViewBackColor = dxt;
+			gridBackColor = color;
+			propertyGrid.ViewBackColor = gridBackColor;
 		}
 
-		private void dxu()
+		private void InitializeComponent()
 		{
 			SuspendLayout();
 			dug = new ToolStrip();
@@ -196,7 +196,7 @@ namespace Singletons
 			dus = new ToolStripDropDownButton();
 			dut = new ToolStripMenuItem();
 			duu = new ToolStripMenuItem();
-			duv = new ColorDialog();
+			colorDialog = new ColorDialog();
 			duw = new ToolStripButton();
 			dux = new ToolStripSeparator();
 			duy = new ToolStripButton();
@@ -221,7 +221,7 @@ namespace Singletons
 			dvr = new ToolStripButton();
 			dvs = new ToolStripButton();
 			dvt = new ToolStripButton();
-			dvu = new PropertyGrid();
+			propertyGrid = new PropertyGrid();
 			dvv = new ToolStripDropDownButton();
 			dvw = new ToolStripMenuItem();
 			dvx = new ToolStripMenuItem();
@@ -270,7 +270,7 @@ namespace Singletons
 			dxo = new ToolStripMenuItem();
 			dxp = new ToolStripMenuItem();
 			dxq = new ToolStripMenuItem();
-			dvu.Dock = DockStyle.Fill;
+			propertyGrid.Dock = DockStyle.Fill;
 			dvp.Items.AddRange(new ToolStripItem[] { dvq, dvr, dvs, dvt, dvv, dwa, dwb, dwc, dwd, dwe, dwh, dwv, dwy, dxh, dxk, dxl });
 			dvv.DropDownItems.AddRange(new ToolStripItem[] { dvw, dvx, dvy, dvz });
 			dwe.DropDownItems.AddRange(new ToolStripItem[] { dwf, dwg, dwi, dwj, dwk, dwl, dwm, dwn, dwo, dwp, dwq, dwr, dws, dwt, dwu });
@@ -280,11 +280,11 @@ namespace Singletons
 			duh.DropDownItems.AddRange(new ToolStripItem[] { dui, duj, duk, dul, dum, dun, duo, dup, duq });
 			dus.DropDownItems.AddRange(new ToolStripItem[] { dut, duu });
 			dvf.DropDownItems.AddRange(new ToolStripItem[] { dvg, dvh, dvi, dvj, dvk, dvl, dvm, dvn });
-			this.Controls.AddRange(new Control[] { dvu, dvp, dug });
+			this.Controls.AddRange(new Control[] { propertyGrid, dvp, dug });
 			this.ClientSize = new System.Drawing.Size(300, 200);
 		}
 
-		private void dyb()
+		private void ResumeAndPerformLayout()
 		{
 			ResumeLayout(false);
 			PerformLayout();
