@@ -110,10 +110,10 @@ namespace Singletons
 
 		public EditorToolbar(EditorContext owner)
 		{
-			// Owner is set only after InitializeComponent() and ResumeAndPerformLayout(), so anything those two reach sees Owner as
-			// null.
+			// Owner is set only after InitializeComponent() and FinishLayout(), so anything those two
+			// reach sees Owner as null.
 			InitializeComponent();
-			ResumeAndPerformLayout();
+			FinishLayout();
 			Owner = owner;
 		}
 
@@ -127,7 +127,7 @@ namespace Singletons
 			gridLineColor = SystemColors.ControlDark;
 			gridBackColor = Color.FromKnownColor((KnownColor)ResourceStore.dik(12704));
 			InitializeComponent();
-			ResumeAndPerformLayout();
+			FinishLayout();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -284,7 +284,7 @@ namespace Singletons
 			this.ClientSize = new System.Drawing.Size(300, 200);
 		}
 
-		private void ResumeAndPerformLayout()
+		private void FinishLayout()
 		{
 			ResumeLayout(false);
 			PerformLayout();
