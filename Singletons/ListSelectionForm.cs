@@ -20,7 +20,7 @@ namespace Singletons
             base.Dispose(disposing);
         }
 
-        public delegate void SelectionChangedHandler(object sender, SelectionChangedEventArgs Fe);
+        public delegate void SelectionChangedHandler(object sender, SelectionChangedEventArgs e);
         /// <summary>
         /// Synchronized locks on this instance, so concurrent add and remove calls cannot lose a
         /// handler.

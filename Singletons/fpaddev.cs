@@ -55,7 +55,7 @@ namespace Singletons
             IWindowsFormsEditorService editorService = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
             if (editorService != null)
             {
-                ce penDesigner = new ce();
+                PenEditorForm penDesigner = new PenEditorForm();
                 // The value must be a PenWR or null; any other type throws InvalidCastException.
                 penDesigner.Pen = (DordeVex.PenWR)value;
                 penDesigner.Grid.SelectedObject = penDesigner.Pen;

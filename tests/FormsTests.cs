@@ -218,7 +218,7 @@ namespace Tests
         {
             EditorHost host = new EditorHost();
             new PenEditor().EditValue(host, host, null);
-            Assert.IsType<ce>(host.Shown);
+            Assert.IsType<PenEditorForm>(host.Shown);
             new ArrayListEditor().EditValue(host, host, new System.Collections.ArrayList { "a" });
             Assert.IsType<EditorDialog>(host.Shown);
         }
@@ -231,7 +231,7 @@ namespace Tests
             List<string> labels = new List<string>();
             host.OnShow = f =>
             {
-                GridItem root = ((ce)f).Grid.SelectedGridItem;
+                GridItem root = ((PenEditorForm)f).Grid.SelectedGridItem;
                 while (root.Parent != null) root = root.Parent;
                 foreach (GridItem category in root.GridItems)
                     foreach (GridItem item in category.GridItems)
