@@ -67,7 +67,7 @@ namespace DordeVex
             newimg.GroupId = this.GroupId;
             newimg.BorderWidth = this.BorderWidth;
             newimg.Locked = this.Locked;
-            newimg.Assign((Element)this);
+            newimg.Assign(this);
             // rtf is set after Assign, so the copied text is what the clone keeps.
             newimg.rtf = this.rtf;
             return newimg;

@@ -115,8 +115,8 @@ namespace DordeVex
 		/// </summary>
 		public void ScaleFromStart(float zx, float zy)
 		{
-			X = (int)((float)startp.X * zx);
-			Y = (int)((float)startp.Y * zy);
+			X = (int)(startp.X * zx);
+			Y = (int)(startp.Y * zy);
 		}
 
 		public void SaveStart()
@@ -166,7 +166,7 @@ namespace DordeVex
 
 		protected PointF RotatePoint(PointF p, int rot)
 		{
-			double num = (double)rot * 3.141592653589793 / 180.0;
+			double num = rot * 3.141592653589793 / 180.0;
 			double cos = Math.Cos(num);
 			double sin = Math.Sin(num);
 			float x = (float)((double)p.X * cos - (double)p.Y * sin);

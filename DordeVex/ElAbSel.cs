@@ -52,7 +52,7 @@ namespace DordeVex
 			solidBrush.Color = AdjustColor(sel_fcol, 35);
 			Pen penckDash = new Pen(Color.Black, 1.5f);
 			Pen pen = new Pen(Color.White);
-			g.DrawRectangle(penckDash, (float)(X + orx) * z, (float)(Y + ory) * z, (float)(X1 - X) * z, (float)(Y1 - Y) * z);
+			g.DrawRectangle(penckDash, (X + orx) * z, (Y + ory) * z, (X1 - X) * z, (Y1 - Y) * z);
 			penckDash.Dispose();
 			solidBrush.Dispose();
 		}
@@ -358,7 +358,7 @@ namespace DordeVex
 
 		public override void AddToPath(System.Drawing.Drawing2D.GraphicsPath gp, int orx, int ory, float z)
 		{
-			gp.AddLine(((float)X + (float)orx) * z, ((float)Y + (float)ory) * z, ((float)X1 + (float)orx) * z, ((float)Y1 + (float)ory) * z);
+			gp.AddLine((X + (float)orx) * z, (Y + (float)ory) * z, (X1 + (float)orx) * z, (Y1 + (float)ory) * z);
 		}
 
 		public override void DrawWithBorder(Graphics g, int orx, int ory, float z, bool DrawNumSteps)

@@ -286,7 +286,7 @@ namespace DordeVex
             newimg.Picture = this.Picture;
             // Assign runs after the explicit copies, so any member it sets overrides the values
             // copied above.
-            newimg.Assign((Element)this);
+            newimg.Assign(this);
             return newimg;
         }
 
@@ -296,7 +296,7 @@ namespace DordeVex
         /// <param name="p_Ele"></param>
         public override void CopyFrom(Element p_Ele)
         {
-            CopyCommon(p_Ele, (Element)this);
+            CopyCommon(p_Ele, this);
             Picture = ((ImgBox)p_Ele).Picture;
         }
 
@@ -451,11 +451,11 @@ namespace DordeVex
                     {
                         // Opacity is a percentage turned into a fraction, for example 75 becomes
                         // 0.75.
-                        float lsdas = ((float)Opacity / ((float)100.0));
-                        zzz = ApplyOpacity((Image)zzz, lsdas);
+                        float lsdas = (Opacity / ((float)100.0));
+                        zzz = ApplyOpacity(zzz, lsdas);
                     }
                     GraphicsState savedg = g.Save();
-                    float sld = (float)Im.Width / (float)Im.Height;
+                    float sld = Im.Width / (float)Im.Height;
                     gfx.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     gfx.SmoothingMode = SmoothingMode.HighQuality;
                     gfx.PixelOffsetMode = PixelOffsetMode.HighQuality;
@@ -472,7 +472,7 @@ namespace DordeVex
                         // narrower, otherwise to its width. Because the canvas side equals the
                         // image diagonal, the canvas is drawn at the diagonal of the fitted image,
                         // centred on the rectangle.
-                        if (((float)Im.Width / (float)Im.Height) < ((float)rt.Width / (float)rt.Height))
+                        if ((Im.Width / (float)Im.Height) < (rt.Width / (float)rt.Height))
                         {
                             // Fitted to height h with width h*sld. For a 100x200 image in a
                             // 200x100 box, sld = 0.5 and the side is sqrt(50² + 100²) = 111.
@@ -501,7 +501,7 @@ namespace DordeVex
                     SolidBrush b = new SolidBrush(System.Drawing.Color.Red);
                     b.Color = ApplyTransparency(System.Drawing.Color.Red, 80);
                     Pen dmr = new Pen(System.Drawing.Color.White);
-                    gfx.FillRectangle(b, new RectangleF((float)(X + nudax) * r, (float)(Y + nuday) * r, (float)(X1 - X) * r, (float)(Y1 - Y) * r));
+                    gfx.FillRectangle(b, new RectangleF((X + nudax) * r, (Y + nuday) * r, (X1 - X) * r, (Y1 - Y) * r));
                 }
                 if (ShowBorder)
                     gfx.DrawRectangle(p, (X + nudax) * r, (Y + nuday) * r, (X1 - X) * r, (Y1 - Y) * r);
@@ -551,7 +551,7 @@ namespace DordeVex
                 // 2000, this gives 14 * 1.2 = 16.8.
                 float dpilnow = v_MicroFont.Size * dpil / v_MicroFont.FontFamily.GetEmHeight(v_MicroFont.Style);
 
-                float rapporto = (float)inputImage.Width / (float)inputImage.Height;
+                float rapporto = inputImage.Width / (float)inputImage.Height;
                 // The height becomes ScaleImageTo and the width keeps the aspect. For example,
                 // 600x800 at 450 becomes 337x450, so the drawn image has this resolution rather
                 // than the original one.
@@ -566,7 +566,7 @@ namespace DordeVex
                 Bitmap hippa = new Bitmap(wi, hi);
                 Graphics gip = Graphics.FromImage(hippa);
                 gip.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-                string trtmp = this.BuildMicroLine(sdamicrotext, gip, v_MicroFont, (int)((float)hippa.Width * 1.0));
+                string trtmp = this.BuildMicroLine(sdamicrotext, gip, v_MicroFont, (int)(hippa.Width * 1.0));
 
                 SolidBrush sldb1 = new SolidBrush(Color.FromArgb(csl, csl, csl));
 
@@ -590,7 +590,7 @@ namespace DordeVex
                 ImageTuning studio = new ImageTuning();
                 // The text layer is blended onto the resized copy, and that copy is what is
                 // returned.
-                studio.Apply((Image)g, 0, 0, g.Width, g.Height, (Image)hippa, 0, 0, ImageTuning.StepKind.Blend);
+                studio.Apply(g, 0, 0, g.Width, g.Height, hippa, 0, 0, ImageTuning.StepKind.Blend);
                 gip.Dispose();
                 sldb1.Dispose();
                 sldr.Dispose();

@@ -152,7 +152,7 @@ namespace DordeVex
 			{
 				// If the resource cannot be found, the key itself is returned. A null from
 				// GetString leaves the base class showing the unlocalized category.
-				return (string)name;
+				return name;
 			}
 		}
 

@@ -58,7 +58,7 @@ namespace DordeVex
             }
             set
             {
-                _rotation = (int)value;
+                _rotation = value;
             }
         }
 

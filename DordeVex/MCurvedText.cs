@@ -221,7 +221,7 @@ namespace DordeVex
                 Rectangle r = new Rectangle(X, Y, X1 - X, Y1 - Y);
                 // A box with zero height makes this division Infinity or NaN. h then becomes 0,
                 // and new Bitmap(w, 0) throws into the catch.
-                float ratio = ((float) r.Width) / ((float) r.Height);
+                float ratio = r.Width / ((float) r.Height);
                 float higherPixel = r.Width / ResourceStore.qis(42756);
                 int w = (int) (this.vScaleImageTo * higherPixel);
                 // h keeps the box's aspect ratio, truncated to int. For a 200×50 box the ratio is
@@ -278,7 +278,7 @@ namespace DordeVex
                     // t / w runs across the bitmap width and the argument is proportional to
                     // Frequency. Doubling Frequency therefore doubles the number of wave periods
                     // across the box.
-                    float ty = newRatio * (float) Math.Cos((float) t / (float) w * ResourceStore.qit(42812) * this.vFrequency * ResourceStore.qit(42820));
+                    float ty = newRatio * (float) Math.Cos(t / (float) w * ResourceStore.qit(42812) * this.vFrequency * ResourceStore.qit(42820));
                     Points[t / stepToReach] = new Point(t, (int) ty + baseLine);
                     t += ResourceStore.dik(42828);
                 }
@@ -330,7 +330,7 @@ namespace DordeVex
                     eGraph.Clear(Color.White);
                 }
                 // The text follows gp in bitmap coordinates.
-                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(42972), (PathTextLineAlignment) ResourceStore.dik(42976), this.vLetterSpace, (float) this.vLetterAngle, gp);
+                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(42972), (PathTextLineAlignment) ResourceStore.dik(42976), this.vLetterSpace, this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
                 // r2 is truncated to whole pixels. At a small ZoomLevel its width or height can
                 // reach 0; new Bitmap then throws an ArgumentException into the catch.
@@ -455,7 +455,7 @@ namespace DordeVex
                     this.FinalMicroText = LabelResourceStore.dim(76804);
                 }
                 Rectangle r = new Rectangle(X, Y, X1 - X, Y1 - Y);
-                float ratio = ((float) r.Width) / ((float) r.Height);
+                float ratio = r.Width / ((float) r.Height);
                 float higherPixel = r.Width / ResourceStore.qis(43156);
                 int w = (int) (this.vScaleImageTo * higherPixel);
                 int h = (int) (w / ratio);
@@ -494,7 +494,7 @@ namespace DordeVex
                 int t = ResourceStore.dik(43208);
                 while ((t > w ? 1 : 0) == ResourceStore.dik(43232))
                 {
-                    float ty = newRatio * (float) Math.Cos((float) t / (float) w * ResourceStore.qit(43212) * this.vFrequency * ResourceStore.qit(43220));
+                    float ty = newRatio * (float) Math.Cos(t / (float) w * ResourceStore.qit(43212) * this.vFrequency * ResourceStore.qit(43220));
                     Points[t / stepToReach] = new Point(t, (int) ty + baseLine);
                     t += ResourceStore.dik(43228);
                 }
@@ -537,7 +537,7 @@ namespace DordeVex
                 {
                     eGraph.Clear(Color.White);
                 }
-                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43372), (PathTextLineAlignment) ResourceStore.dik(43376), this.vLetterSpace, (float) this.vLetterAngle, gp);
+                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43372), (PathTextLineAlignment) ResourceStore.dik(43376), this.vLetterSpace, this.vLetterAngle, gp);
                 Rectangle r2 = new Rectangle((int) ((X + x2) * ZoomLevel), (int) ((Y + y2) * ZoomLevel), (int) ((X1 - X) * ZoomLevel), (int) ((Y1 - Y) * ZoomLevel));
                 oimg = new Bitmap(r2.Width, r2.Height);
                 ge = Graphics.FromImage(oimg);
@@ -637,7 +637,7 @@ namespace DordeVex
                     this.FinalMicroText = LabelResourceStore.dim(76804);
                 }
                 Rectangle r = new Rectangle(X, Y, X1 - X, Y1 - Y);
-                float ratio = ((float) r.Width) / ((float) r.Height);
+                float ratio = r.Width / ((float) r.Height);
                 float higherPixel = r.Width / ResourceStore.qis(43536);
                 int w = (int) (this.vScaleImageTo * higherPixel);
                 int h = (int) (w / ratio);
@@ -667,7 +667,7 @@ namespace DordeVex
                 int t = ResourceStore.dik(43568);
                 while ((t > w ? 1 : 0) == ResourceStore.dik(43592))
                 {
-                    float ty = newRatio * (float) Math.Cos((float) t / (float) w * ResourceStore.qit(43572) * this.vFrequency * ResourceStore.qit(43580));
+                    float ty = newRatio * (float) Math.Cos(t / (float) w * ResourceStore.qit(43572) * this.vFrequency * ResourceStore.qit(43580));
                     Points[t / stepToReach] = new Point(t, (int) ty + baseLine);
                     t += ResourceStore.dik(43588);
                 }
@@ -678,7 +678,7 @@ namespace DordeVex
                 {
                     eGraph.DrawPath(new Pen(this.LineColor), gp);
                 }
-                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43608), (PathTextLineAlignment) ResourceStore.dik(43612), this.vLetterSpace, (float) this.vLetterAngle, gp);
+                PathTextPainter.DrawTextOnPath(eGraph, this.FinalMicroText, this.vFont, CBrush, (PathTextAlignment) ResourceStore.dik(43608), (PathTextLineAlignment) ResourceStore.dik(43612), this.vLetterSpace, this.vLetterAngle, gp);
                 // The bitmap is stretched with g's current smoothing settings, which this method
                 // does not set.
                 g.DrawImage(img, (X + x2) * ZoomLevel, (Y + y2) * ZoomLevel, (X1 - X) * ZoomLevel, (Y1 - Y) * ZoomLevel);
@@ -721,7 +721,7 @@ namespace DordeVex
             d.Layer = this.Layer;
             d.GroupId = this.GroupId;
             // Called last, after all the copied values are in place on d.
-            d.CopyBaseFrom((Element) this);
+            d.CopyBaseFrom(this);
             return d;
         }
     }

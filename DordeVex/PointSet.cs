@@ -175,8 +175,8 @@ namespace DordeVex
             // Factor is the current width over the width at the last RefreshPoints. For example,
             // 100 at start and 150 now gives 1.5. Scaling from the start snapshot keeps repeated
             // calls during one drag from compounding.
-            float x = (startX1 - startX) != 0 ? (float)(this.X1 - this.X) / (float)(startX1 - startX) : 1f;
-            float y = (startY1 - startY) != 0 ? (float)(this.Y1 - this.Y) / (float)(startY1 - startY) : 1f;
+            float x = (startX1 - startX) != 0 ? (this.X1 - this.X) / (float)(startX1 - startX) : 1f;
+            float y = (startY1 - startY) != 0 ? (this.Y1 - this.Y) / (float)(startY1 - startY) : 1f;
             foreach (PointWr p in points)
             {
 
@@ -323,7 +323,7 @@ namespace DordeVex
         public override void CopyStateFrom(Element o)
         {
             // o must be a PointSet, or the casts throw InvalidCastException.
-            _drawData(o, (Element)this);
+            _drawData(o, this);
             this.Angle = ((PointSet)o).Angle;
             this.Closed = ((PointSet)o).Closed;
             this.Curved = ((PointSet)o).Curved;

@@ -54,7 +54,7 @@ namespace DordeVex
             }
             set
             {
-                _rotation = (int)value;
+                _rotation = value;
             }
         }
 

@@ -60,7 +60,7 @@ namespace DordeVex
             }
             set
             {
-                hsa = (String)value;
+                hsa = value;
             }
         }
 
@@ -93,7 +93,7 @@ namespace DordeVex
             }
             set
             {
-                _rotation = (int)value;
+                _rotation = value;
             }
         }
 
@@ -109,7 +109,7 @@ namespace DordeVex
             }
             set
             {
-                Hsa = (StringAlignment)value;
+                Hsa = value;
             }
         }
 
@@ -125,7 +125,7 @@ namespace DordeVex
             }
             set
             {
-                Vsa = (StringAlignment)value;
+                Vsa = value;
             }
         }
 
@@ -141,7 +141,7 @@ namespace DordeVex
             }
             set
             {
-                vTextAdjustment = (TextAdjustment)value;
+                vTextAdjustment = value;
             }
         }
 
@@ -157,7 +157,7 @@ namespace DordeVex
             }
             set
             {
-                f = (Font)value;
+                f = value;
             }
         }
 
@@ -329,7 +329,7 @@ namespace DordeVex
 
                 // Only positive angles rotate; zero and negative values leave the text unrotated.
                 if (RotationAngle > 0)
-                    w.RotateAt((float)RotationAngle, p, MatrixOrder.Prepend);
+                    w.RotateAt(RotationAngle, p, MatrixOrder.Prepend);
 
                 // This replaces the caller's transform rather than extending it. The Save at the
                 // start and the Restore at the end put the caller's transform back.
@@ -367,7 +367,7 @@ namespace DordeVex
             p.Y = (float)(pc * ((Y + y) + (Y1 - Y) / 2));
 
             if (RotationAngle > 0)
-                w.RotateAt((float)RotationAngle, p, MatrixOrder.Prepend);
+                w.RotateAt(RotationAngle, p, MatrixOrder.Prepend);
 
             g.Transform = w;
 
@@ -446,7 +446,7 @@ namespace DordeVex
             p.Y = (float)(pc * ((Y + y) + (Y1 - Y) / 2));
 
             if (RotationAngle > 0)
-                w.RotateAt((float)RotationAngle, p, MatrixOrder.Prepend);
+                w.RotateAt(RotationAngle, p, MatrixOrder.Prepend);
 
             g.Transform = w;
 

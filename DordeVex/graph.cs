@@ -148,8 +148,8 @@ public override void ApplyScale(int x,int y,String  state)
 {
 base.ApplyScale( x, y, state);
 // Ratio of current size to the size saved by ResetPoints: start width 100, now 150 gives 1.5.
-float dx=(startX1-startX)!=0?(float)(X1-X)/(float)(startX1-startX):1;
-float dy=(startY1-startY)!=0?(float)(Y1-Y)/(float)(startY1-startY):1;
+float dx=(startX1-startX)!=0? (X1 - X) / (float)(startX1-startX):1;
+float dy=(startY1-startY)!=0? (Y1 - Y) / (float)(startY1-startY):1;
 foreach(PointWr p in this.points)p.ScaleFromStart(dx, dy);
 }
 public override bool HitTest(int x,int y)

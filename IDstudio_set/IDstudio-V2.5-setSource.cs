@@ -414,7 +414,7 @@ namespace IDstudio_set
 
                 foreach (Attribute attr in basePropertyDescriptor.Attributes)
                 {
-                    if ((bool)(Attribute.ReferenceEquals(attr.GetType(), typeof(GlobalizedPropertyAttribute))))
+                    if (Attribute.ReferenceEquals(attr.GetType(), typeof(GlobalizedPropertyAttribute)))
                     {
                         retResourceName = ((GlobalizedPropertyAttribute)attr).Description;
                         retResourceTable = ((GlobalizedPropertyAttribute)attr).Table;
@@ -476,7 +476,7 @@ namespace IDstudio_set
         {
             get
             {
-                return (bool)(basePropertyDescriptor.IsReadOnly);
+                return basePropertyDescriptor.IsReadOnly;
             }
         }
 
@@ -521,7 +521,7 @@ namespace App.Singletons
 
             // Without the editor service, as outside a property grid, the value is returned
             // unchanged.
-            if ((object)(EditorService)!=null)
+            if (EditorService != null)
             {
                 System.Windows.Forms.FolderBrowserDialog OpenFile = new System.Windows.Forms.FolderBrowserDialog();
                 OpenFile.Description = "Select the directory of the file.";

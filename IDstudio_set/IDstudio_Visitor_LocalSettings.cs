@@ -402,9 +402,9 @@ namespace IDstudio_set
                 {
                     // A file whose root element is not this type is skipped without any message.
                     // All settings then fall back to constructor defaults.
-                    if (xmlObjSer.CanDeserialize((System.Xml.XmlReader)xmlReader))
+                    if (xmlObjSer.CanDeserialize(xmlReader))
                     {
-                        objSettings = (IDstudio_Visitor_LocalSettings)xmlObjSer.Deserialize((System.Xml.XmlReader)xmlReader);
+                        objSettings = (IDstudio_Visitor_LocalSettings)xmlObjSer.Deserialize(xmlReader);
                     }
 
                 }

@@ -19,7 +19,7 @@ namespace Singletons
             this.options = new DordeVex.TorreLin_Settings();
             this.ProgressBar1 = new ProgressBar();
             // Any nonzero int converts to true, so sketch mode starts on.
-            this.isSketchMode = Convert.ToBoolean((int)-1);
+            this.isSketchMode = Convert.ToBoolean(-1);
             this.BatchFilename_IDstudio = "";	// 2014.11.19, for Batch Scan
 
             // Resources are looked up by the type DordeVex.Language, so the resource file

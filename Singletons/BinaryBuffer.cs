@@ -8,7 +8,7 @@ namespace Singletons {
   /// </summary>
   public sealed class BinaryBuffer : ByteBuffer {
     public BinaryBuffer(byte[] data, int length) {
-      CopyFrom(data, unchecked((long)length));
+      CopyFrom(data, length);
     }
     public BinaryBuffer(byte[] data) {
       SetBytes(data);

@@ -236,7 +236,7 @@ namespace Singletons
                         // after the data when the data grows or shrinks.
                         if (!flag) result[result.Length - ResourceStore.dik(50084)] = bytes[bytes.Length - ResourceStore.dik(50088)];
                     }
-                    for (int index = ResourceStore.dik(50092); index < length; index += ResourceStore.dik(50100)) result[ResourceStore.dik(50096) + index] = data.ByteAt((long)index);
+                    for (int index = ResourceStore.dik(50092); index < length; index += ResourceStore.dik(50100)) result[ResourceStore.dik(50096) + index] = data.ByteAt(index);
                     // Lc is the low byte of length, so lengths above 255 wrap around.
                     result[ResourceStore.dik(50104)] = (byte)length;
                     // Bytes is replaced only at the end, so the command is not left half-written

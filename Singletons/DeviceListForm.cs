@@ -90,7 +90,7 @@ namespace Singletons
 			// no DeviceEntry.
 			foreach (ChannelDefinition channel in channels)
 			{
-				if (((int)channel.GetKind() == ResourceStore.dik(10964) ? 1 : 0) != ResourceStore.dik(10968))
+				if ((channel.GetKind() == ResourceStore.dik(10964) ? 1 : 0) != ResourceStore.dik(10968))
 				{
 					DeviceEntry entry = new DeviceEntry();
 					entry.path = channel.GetPath();
