@@ -166,7 +166,7 @@ namespace DordeVex
 
 		protected PointF RotatePoint(PointF p, int rot)
 		{
-			double num = rot * 3.141592653589793 / 180.0;
+			double num = rot * Math.PI / 180.0;
 			double cos = Math.Cos(num);
 			double sin = Math.Sin(num);
 			float x = (float)((double)p.X * cos - (double)p.Y * sin);
