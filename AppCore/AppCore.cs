@@ -29,7 +29,7 @@ namespace AppCore
         {
             // The special folder comes from m.ql(808) and is cast to Environment.SpecialFolder.
             // The cast does not check that the number is a defined member, so any int gets through
-            // to xy.
+            // to GetFolderPath.
             return Environment.GetFolderPath((Environment.SpecialFolder)m.ql(808)) + o.qq(7475);
         }
 
