@@ -16,10 +16,6 @@ namespace DordeVex
     [Serializable]
     public class Element
     {
-        /// <summary>Resolution of the canvas, set by each new Shapes.</summary>
-        public static float resolutionX = 96f;
-        public static float resolutionY = 96f;
-
         public int X, Y, X1, Y1;
         public bool Selected;
         public Element undoEle;
@@ -71,8 +67,9 @@ namespace DordeVex
         public int _UnitOfMeasure;
         public float gprZoomX = 1f, gprZoomY = 1f;
 
-        public static float ResolutionX { get { return resolutionX; } }
-        public static float ResolutionY { get { return resolutionY; } }
+        /// <summary>Resolution of the canvas, set by each new Shapes.</summary>
+        public static float ResolutionX { get; set; } = 96f;
+        public static float ResolutionY { get; set; } = 96f;
 
         public Element()
         {

@@ -47,7 +47,7 @@ namespace DordeVex
         public int minDim = ResourceStore.dik(44472);
 
         /// <summary>
-        /// resolutionX and resolutionY are static on Element. Each new Shapes overwrites them for every element in
+        /// ResolutionX and ResolutionY are static on Element. Each new Shapes overwrites them for every element in
         /// the process, including the elements of other Shapes instances.
         /// </summary>
         public Shapes(float cw, float ch)
@@ -56,8 +56,8 @@ namespace DordeVex
             Trace.WriteLine(LabelResourceStore.dim(76959));
             this.List = new ArrayList();
             this.ResetUndoHistory();
-            Element.resolutionX = cw;
-            Element.resolutionY = ch;
+            Element.ResolutionX = cw;
+            Element.ResolutionY = ch;
             this.SelPageSettings = new PageSettings();
             this.SelPrinterSetting = new PrinterSettings();
             this.SelMargins = new Margins();
