@@ -3505,6 +3505,11 @@ namespace STPadLibNet_Demo_App
 		}
 		private void SetOverlayRect()
 		{
+			if (this.overlayLeftTextBox.Text == "" || this.overlayTopTextBox.Text == "" || this.overlayWidthTextBox.Text == "" || this.overlayHeightTextBox.Text == "")
+			{
+				DialogResult dialogResult3 = MessageBox.Show("You must specify the full overlay rect.");
+				return;
+			}
 			int num = int.Parse(this.overlayLeftTextBox.Text);
 			int num2 = int.Parse(this.overlayTopTextBox.Text);
 			int num3 = int.Parse(this.overlayWidthTextBox.Text);

@@ -248,7 +248,9 @@ namespace Tests
 			int x = -1, y = -1;
 			window.STPad.DisplayGetScrollPos(ref x, ref y);
 			Assert.Equal(120, y);
-			Assert.Empty(messages);
+			Ctl<MaskedTextBox>("overlayHeightTextBox").Text = "";
+			Call("SendButton_Click");
+			Assert.Equal(new[] { "You must specify the full overlay rect." }, messages);
 		}
 
 		[Fact]
