@@ -154,7 +154,7 @@ namespace DordeVex
         }
         public void AddPoint(Point pt)
         {
-            int indx = points.Add(pt);
+            int indx = points.Add(new PointWr(pt));
         }
         public void RemovePoint(Point pt)
         {

@@ -174,6 +174,8 @@ namespace Tests
             Assert.True(poly.HitTest(10, 10));
             Assert.False(poly.HitTest(50, 20));
             Assert.False(poly.HitTest(30, 40));
+            ((PointSet)poly).AddPoint(new Point(0, 50));
+            Assert.True(poly.HitTest(30, 55));
         }
 
         [Fact]
