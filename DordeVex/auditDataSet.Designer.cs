@@ -396,7 +396,7 @@ namespace DordeVex
             [DebuggerNonUserCode]
             public void RemoveRow(UsersEventsLogRow row)
             {
-                Rows.Add(row);
+                Rows.Remove(row);
             }
 
             [DebuggerNonUserCode]
@@ -519,7 +519,7 @@ namespace DordeVex
             [DebuggerNonUserCode]
             public void AddRow(UsersEventsLogRow row)
             {
-                Rows.Remove(row);
+                Rows.Add(row);
             }
 
             [DebuggerNonUserCode]

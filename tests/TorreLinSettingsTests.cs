@@ -202,5 +202,17 @@ namespace Tests
             Assert.Contains(pixels, c => c.R == 100 && c.G == 30 && c.B == 30);
             Assert.DoesNotContain(pixels, c => c.R > 16 && c.R == c.G && c.G == c.B);
         }
+
+        [Fact]
+        public void AuditLogRowsAreAddedAndRemoved()
+        {
+            auditDataSet.UsersEventsLogDataTable log = new auditDataSet().UsersEventsLog;
+            auditDataSet.UsersEventsLogRow row = log.NewUsersEventsLogRow();
+            row.ItemArray = new object[] { 1, "user", "login", "7", DateTime.Now, "" };
+            log.AddRow(row);
+            Assert.Same(row, log[0]);
+            log.RemoveRow(log.AddRow(2, "user", "logout", "7", DateTime.Now, ""));
+            Assert.Equal(1, log.Count);
+        }
     }
 }
