@@ -251,8 +251,8 @@ namespace Singletons
         }
 
         /// <summary>
-        /// Formats slot through ScardNative.StateFlagsText, the same helper that ReaderMonitor uses for its
-        /// state.
+        /// Formats slot through ScardNative.StateFlagsText, the same helper that ReaderSnapshot.SlotText
+        /// uses for its slot.
         /// </summary>
         public string StateCodeName() {
             return ScardNative.StateFlagsText(slot);

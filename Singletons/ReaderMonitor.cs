@@ -87,9 +87,7 @@ namespace Singletons
         /// Описание состояния считывателя
         /// </summary>
         public string StateText() {
-            // Formats state through ScardNative.StateFlagsText, the same helper that ReaderSnapshot.SlotText
-            // uses for its slot.
-            return ScardNative.StateFlagsText(state);
+            return ScardNative.StateText(state);
         }
 
         public delegate void ReaderChangedHandler(string ReaderName, uint ReaderState, ByteBuffer CardAtr);
