@@ -244,7 +244,7 @@ namespace Singletons
         /// </summary>
         /// <returns>Status</returns>
         [DllImport("winscard.dll", SetLastError = true, CharSet = CharSet.Unicode)]
-        public static extern UInt32 SCardListReadersW(IntPtr hContext, string mszGroups, string mszReaders, ref UInt32 pcchReaders);
+        public static extern UInt32 SCardListReadersW(IntPtr hContext, string mszGroups, [Out] char[] mszReaders, ref UInt32 pcchReaders);
 
         /// <summary>
         /// The function blocks the execution until there are changes to the SCARD state.
@@ -371,10 +371,10 @@ namespace Singletons
                     if (SCardListReadersW(context, null, null, ref size) != 0)
                         return null;
                     // The service writes the reader names, each ended by a zero, into this buffer.
-                    string names = new string('\0', (int)size);
+                    char[] names = new char[size];
                     if (SCardListReadersW(context, null, names, ref size) != 0)
                         return null;
-                    return names.Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
+                    return new string(names).Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
                 } finally {
                     SCardReleaseContext(context);
                 }
