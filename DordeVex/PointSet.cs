@@ -158,7 +158,12 @@ namespace DordeVex
         }
         public void RemovePoint(Point pt)
         {
-            points.Remove(pt);
+            foreach (PointWr p in points)
+                if (p.point == pt)
+                {
+                    points.Remove(p);
+                    return;
+                }
         }
 
         public override void RefreshPoints()

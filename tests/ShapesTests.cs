@@ -176,6 +176,8 @@ namespace Tests
             Assert.False(poly.HitTest(30, 40));
             ((PointSet)poly).AddPoint(new Point(0, 50));
             Assert.True(poly.HitTest(30, 55));
+            ((PointSet)poly).RemovePoint(new Point(0, 50));
+            Assert.False(poly.HitTest(30, 55));
         }
 
         [Fact]
