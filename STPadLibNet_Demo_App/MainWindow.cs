@@ -3507,7 +3507,7 @@ namespace STPadLibNet_Demo_App
 		{
 			if (this.overlayLeftTextBox.Text == "" || this.overlayTopTextBox.Text == "" || this.overlayWidthTextBox.Text == "" || this.overlayHeightTextBox.Text == "")
 			{
-				DialogResult dialogResult3 = MessageBox.Show("You must specify the full overlay rect.");
+				DialogResult dialogResult = MessageBox.Show("You must specify the full overlay rect.");
 				return;
 			}
 			int num = int.Parse(this.overlayLeftTextBox.Text);
